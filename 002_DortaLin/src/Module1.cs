@@ -1,0 +1,2494 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Media;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Security.Permissions;
+using System.Threading;
+using System.Windows.Forms;
+
+using DortaLin;
+using ValvoNix;
+
+#region Native interlude
+
+internal partial class Module1 {
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.p* StringConstruct(std.p* p0, sbyte* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.exception* ExceptionConstruct(std.exception* p0, std.exception* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void* @new(ulong p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern int __CxxQueryExceptionSize();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int __CxxDetectRethrow(void* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.p* StringConstruct(std.p* p0, std.p* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void StringDestroy(std.p* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe sbyte* StringData(std.p* p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void _invalid_parameter_noinfo();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int LoadStringA(HINSTANCE__* p0, uint p1, sbyte* p2, int p3);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public static extern unsafe void* NewArray(ulong p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void DeleteArray(void* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void delete(void* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void ExceptionDestroy(std.exception* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.exception* ExceptionConstruct(std.exception* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int fclose(_iobuf* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe _iobuf* fopen(sbyte* p0, sbyte* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public static extern int STEndScale(uint p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public static extern unsafe int STScaleImage(uint p0, STScaleImageStruct* p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public static extern unsafe int STStartScale(uint p0, STStartScaleStruct* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public static extern int STCloseScaler(uint p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public static extern unsafe int STOpenScaler(uint* p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public static extern unsafe int STSetScaleControlStruct(STScaleControlStruct* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public static extern unsafe int STGetScaleControlStruct(STScaleControlStruct* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe ulong fread(void* p0, ulong p1, ulong p2, _iobuf* p3);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int fseek(_iobuf* p0, int p1, int p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int* _errno();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int ferror(_iobuf* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe ulong fwrite(void* p0, ulong p1, ulong p2, _iobuf* p3);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int FindActCtxSectionStringW(uint p0, _GUID* p1, uint p2, char* p3, tagACTCTX_SECTION_KEYED_DATA* p4);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void OutputDebugStringA(sbyte* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void SetLastError(uint p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern uint GetLastError();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern int DeactivateActCtx(uint p0, ulong p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe uint GetModuleFileNameW(HINSTANCE__* p0, char* p1, uint p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe HINSTANCE__* LoadLibraryW(char* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int ActivateActCtx(void* p0, ulong* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void* CreateActCtxW(tagACTCTXW* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int QueryActCtxW(uint p0, void* p1, void* p2, uint p3, void* p4, ulong p5, ulong* p6);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int GetModuleHandleExW(uint p0, char* p1, HINSTANCE__** p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFString* __CFStringMakeConstantString(sbyte* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int FreeLibrary(HINSTANCE__* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe HINSTANCE__* LoadLibraryA(sbyte* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void GetSystemTime(_SYSTEMTIME* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe long _time64(long* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void srand(uint p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern int rand();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int ClientToScreen(HWND__* p0, tagPOINT* p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int GetWindowRect(HWND__* p0, tagRECT* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe HWND__* GetParent(HWND__* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int GetClientRect(HWND__* p0, tagRECT* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int GetWindowLongA(HWND__* p0, int p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int EndDialog(HWND__* p0, long p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe HWND__* GetDesktopWindow();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int SetWindowPos(HWND__* p0, HWND__* p1, int p2, int p3, int p4, int p5, uint p6);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern int GetSystemMetrics(int p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe uint GetDlgItemTextA(HWND__* p0, int p1, sbyte* p2, int p3);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int SetDlgItemTextA(HWND__* p0, int p1, sbyte* p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe uint GetModuleFileNameA(HINSTANCE__* p0, sbyte* p1, uint p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe ulong CStringLength(sbyte* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [return:  MarshalAs(UnmanagedType.U1)]
+    public static extern unsafe bool IntCompare(int* p0, int* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [return:  MarshalAs(UnmanagedType.U1)]
+    public static extern unsafe bool StreamGood(std.ios_base* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int StreamState(std.ios_base* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe long StreamWidth(std.ios_base* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe long StreamWidth(std.ios_base* p0, long p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void OutputStreamDestroy(std.ej* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void StreamClear(std.cv* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.cu* StreamBuffer(std.cv* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.cw* StreamFlush(std.cw* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.ej* OutputStreamConstruct(std.ej* p0, int p1, int p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.p* OutputStreamString(std.ej* p0, std.p* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int BufferPutChar(std.cu* p0, sbyte p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void BufferLock(std.cu* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void BufferUnlock(std.cu* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.cw* StreamTie(std.cv* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void StreamFinish(std.cw* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe long BufferPutChars(std.cu* p0, sbyte* p1, long p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe sbyte StreamFill(std.cv* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void StringReserve(std.p* p0, ulong p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe long DefWindowProcA(HWND__* p0, uint p1, ulong p2, long p3);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe HWND__* GetActiveWindow();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [return:  MarshalAs(UnmanagedType.U1)]
+    public static extern bool UncaughtException();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.p* StringConstruct(std.p* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.p* StringAssign(std.p* p0, std.p* p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void* CFPropertyListCreateDeepCopy(__CFAllocator* p0, void* p1, ulong p2);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void CFDictionarySetValue(__CFDictionary* p0, void* p1, void* p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void CFDictionaryRemoveValue(__CFDictionary* p0, void* p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFDictionary* CFDictionaryCreateMutable(__CFAllocator* p0, long p1, CFDictionaryKeyCallBacks* p2, CFDictionaryValueCallBacks* p3);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void CFStringAppend(__CFString* p0, __CFString* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFString* CFStringCreateMutableCopy(__CFAllocator* p0, long p1, __CFString* p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe byte CFURLWriteDataAndPropertiesToResource(__CFURL* p0, __CFData* p1, __CFDictionary* p2, int* p3);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFData* CFPropertyListCreateXMLData(__CFAllocator* p0, void* p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void* CFPropertyListCreateFromXMLData(__CFAllocator* p0, __CFData* p1, ulong p2, __CFString** p3);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe byte CFBooleanGetValue(__CFBoolean* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void* CFDictionaryGetValue(__CFDictionary* p0, void* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe byte CFURLCreateDataAndPropertiesFromResource(__CFAllocator* p0, __CFURL* p1, __CFData** p2, __CFDictionary** p3, __CFArray* p4, int* p5);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFURL* CFURLCreateCopyAppendingPathComponent(__CFAllocator* p0, __CFURL* p1, __CFString* p2, byte p3);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFURL* CFURLCreateWithFileSystemPath(__CFAllocator* p0, __CFString* p1, long p2, byte p3);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFString* CFStringCreateWithCharacters(__CFAllocator* p0, ushort* p1, long p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe byte CFNumberGetValue(__CFNumber* p0, long p1, void* p2);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFNumber* CFNumberCreate(__CFAllocator* p0, long p1, void* p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void CFRelease(void* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int RegQueryValueExA(HKEY__* p0, sbyte* p1, uint* p2, uint* p3, byte* p4, uint* p5);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int RegOpenKeyExA(HKEY__* p0, sbyte* p1, uint p2, uint p3, HKEY__** p4);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int RegCloseKey(HKEY__* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.p* StringAppend(std.p* p0, sbyte* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe ulong StringFind(std.p* p0, sbyte p1, ulong p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.p* StringAssignRange(std.p* p0, std.p* p1, ulong p2, ulong p3);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [return:  MarshalAs(UnmanagedType.U1)]
+    public static extern bool OnCheckUpdate(int p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void OnInitToolbox(HINSTANCE__* p0, HWND__* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int atoi(sbyte* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.p* StringAssign(std.p* p0, sbyte* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void StringPushBack(std.p* p0, sbyte p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe ulong StringSize(std.p* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int SHGetSpecialFolderPathW(HWND__* p0, char* p1, int p2, int p3);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int ftell(_iobuf* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void StringClear(std.p* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFString* CFStringCreateCopy(__CFAllocator* p0, __CFString* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe byte CFStringGetCString(__CFString* p0, sbyte* p1, long p2, uint p3);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern ulong CFStringGetTypeID();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe ulong CFGetTypeID(void* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern float floorf(float p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void* CFRetain(void* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void CFStringGetCharacters(__CFString* p0, CFRange p1, ushort* p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe long CFStringGetLength(__CFString* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [return:  MarshalAs(UnmanagedType.U1)]
+    public static extern unsafe bool StringEmpty(std.p* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.p* StringAddAssign(std.p* p0, sbyte* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFString* CFStringCreateWithCString(__CFAllocator* p0, sbyte* p1, uint p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void CFDictionaryAddValue(__CFDictionary* p0, void* p1, void* p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFDictionary* CFDictionaryCreateMutableCopy(__CFAllocator* p0, long p1, __CFDictionary* p2);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int GetWindowPlacement(HWND__* p0, tagWINDOWPLACEMENT* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void OnAboutProduct(short p0, int* p1, int* p2, int p3);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int SetWindowPlacement(HWND__* p0, tagWINDOWPLACEMENT* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe sbyte* CFStringGetCStringPtr(__CFString* p0, uint p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe byte CFDictionaryContainsKey(__CFDictionary* p0, void* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe long CFStringCompare(__CFString* p0, __CFString* p1, ulong p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void* CFArrayGetValueAtIndex(__CFArray* p0, long p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe long CFArrayGetCount(__CFArray* p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFArray* CFArrayCreateMutable(__CFAllocator* p0, long p1, CFArrayCallBacks* p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFArray* CFArrayCreateMutableCopy(__CFAllocator* p0, long p1, __CFArray* p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void CFArrayAppendValue(__CFArray* p0, void* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void CFArrayRemoveAllValues(__CFArray* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe uint doWelcomeDialog(sbyte* p0, uint p1, sbyte* p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFString* CFURLCopyFileSystemPath(__CFURL* p0, long p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe HICON__* LoadCursorA(HINSTANCE__* p0, sbyte* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int @remove(sbyte* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.p* StringErase(std.p* p0, ulong p1, ulong p2);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe HINSTANCE__* ShellExecuteA(HWND__* p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4, int p5);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void GetLocalTime(_SYSTEMTIME* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe ulong StringFindLast(std.p* p0, sbyte p1, ulong p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern ulong CFArrayGetTypeID();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe __CFData* CFDataCreateWithBytesNoCopy(__CFAllocator* p0, byte* p1, long p2, __CFAllocator* p3);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern ulong CFDictionaryGetTypeID();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern ulong CFBooleanGetTypeID();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern ulong CFNumberGetTypeID();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void CFDataGetBytes(__CFData* p0, CFRange p1, byte* p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe long CFDataGetLength(__CFData* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.p* StringAppend(std.p* p0, std.p* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [return:  MarshalAs(UnmanagedType.U1)]
+    public static extern unsafe bool StringEquals(std.p* p0, std.p* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe sbyte* StringAt(std.p* p0, ulong p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int FindNextFileW(void* p0, _WIN32_FIND_DATAW* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe sbyte* strrchr(sbyte* p0, int p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int stricmp(sbyte* p0, sbyte* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int FindClose(void* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe uint GetFileAttributesA(sbyte* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int _wmkdir(char* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void* FindFirstFileW(char* p0, _WIN32_FIND_DATAW* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe std.p* StringConcat(std.p* p0, std.p* p1, sbyte* p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int _wfopen_s(_iobuf** p0, char* p1, char* p2);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int GetColorProfileElement(void* p0, uint p1, uint p2, uint* p3, void* p4, int* p5);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void* OpenColorProfileA(tagPROFILE* p0, uint p1, uint p2, uint p3);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int CloseColorProfile(void* p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int GetColorProfileHeader(void* p0, tagPROFILEHEADER* p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public static extern unsafe void* _getFiberPtrId();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void _amsg_exit(int p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public static extern void __security_init_cookie();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void Sleep(uint p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void ThrowModuleLoadException(string p0, System.Exception p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void ThrowModuleLoadException(string p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void ThrowModuleLoadFailure();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void ThrowCleanupException(System.Exception p0, System.Exception p1);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void RegisterModuleUninitializer(System.EventHandler p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void _cexit();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void terminate();
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void* _encode_pointer(void* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void* _decode_pointer(void* p0);
+    
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void* _encoded_null();
+    
+    [FixedAddressValueType]
+    internal static f.Progress.State ProgressStateA;
+    
+    [FixedAddressValueType]
+    internal static bool ProgressFlag;
+    
+    [FixedAddressValueType]
+    internal static f.Progress.State ProgressStateB;
+    
+    [FixedAddressValueType]
+    internal static f.Progress.State ProgressStateC;
+    
+    [FixedAddressValueType]
+    internal static int ExitCallbackLatch;
+    
+    [FixedAddressValueType]
+    internal static int ExitCallbackPending;
+    
+    [FixedAddressValueType]
+    internal static f.Progress.State ProgressStateD;
+    
+    [FixedAddressValueType]
+    internal static ulong __exit_list_size_app_domain;
+    
+    [FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    
+    [FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    
+    [FixedAddressValueType]
+    internal static int StartupRefCount;
+    
+    [FixedAddressValueType]
+    internal static unsafe void* ModuleHandleValue;
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool LessThan(std.z* a, int* _Left, int* _Right) {
+        return *(int*)_Left < *(int*)_Right;
+    }
+    
+    internal static unsafe int* ValueAddress(std.w* _Val) {
+        return (int*)_Val;
+    }
+    
+    internal static unsafe std.l.const_iterator* IteratorIncrement(std.l.const_iterator* a) {
+        anm((std.k.const_iterator*)a);
+        return a;
+    }
+    
+    internal static unsafe std.l.const_iterator* IteratorDecrement(std.l.const_iterator* a) {
+        anl((std.k.const_iterator*)a);
+        return a;
+    }
+    
+    internal static unsafe std.u._Node** NodeLeft(std.u._Node* _Pnode) {
+        return (std.u._Node**)_Pnode;
+    }
+    
+    internal static unsafe void DeallocateNode(std.ab* a, std.u._Node* _Ptr, ulong _Count) {
+        delete((void*)_Ptr);
+    }
+    
+    internal static unsafe void delete(void* a, void* b) {
+    }
+    
+    /// <summary>
+    /// Maps the mode codes 10 to 15 onto other display codes (10→1, 11→3, 12→9, 13→4, 14→7, 15→8).
+    /// Any other value, for example 7, is returned unchanged, so callers can pass already-mapped
+    /// codes through safely.
+    /// </summary>
+    internal static int displayPixelsMode(short mode) {
+        int num = (int)mode;
+        // The switch is on mode minus 10, so case 0 is mode 10. Modes below 10 give negative cases
+        // and fall through to the default.
+        switch (mode - 10) {
+            case 0:
+                num = 1;
+                break;
+            case 1:
+                num = 3;
+                break;
+            case 2:
+                num = 9;
+                break;
+            case 3:
+                num = 4;
+                break;
+            case 4:
+                num = 7;
+                break;
+            case 5:
+                num = 8;
+                break;
+        }
+        return num;
+    }
+    
+    internal static unsafe int GetImageStatus(GFImage* a) {
+        return 0;
+    }
+    
+    internal static unsafe void SetBlitMode(LTBlitter* a, BlitMode bm) {
+        *(int*)a = (int)bm;
+    }
+    
+    internal static unsafe int PrepareTileBuffer(GFImageTile* a) {
+        GFBuffer* gFBufferPtr = (GFBuffer*)a;
+        asb(gFBufferPtr);
+        return asa(gFBufferPtr, aqs(a));
+    }
+    
+    internal static unsafe void ResetTileBlitter(GFImageTile* a) {
+        aro(a, (LTBlitter*)null);
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsTileReady(GFImageTile* a) {
+        return true;
+    }
+    
+    internal static unsafe LTBlitter* InitializeBlitter(LTBlitter* a) {
+        *(int*)a = (int)BlitMode.BMNormal;
+        return a;
+    }
+    
+    internal static unsafe HINSTANCE__* IsolationAwarePrivatezlybNQyVOeNelJ(char* s) {
+        return LoadLibraryW(s);
+    }
+    
+    internal static unsafe int IsolationAwareFindActCtxSectionStringW(uint dwFlags, _GUID* lpExtensionGuid, uint ulSectionId, char* lpStringToFind, tagACTCTX_SECTION_KEYED_DATA* ReturnedData) {
+        return FindActCtxSectionStringW(dwFlags, lpExtensionGuid, ulSectionId, lpStringToFind, ReturnedData);
+    }
+    
+    /// <summary>
+    /// Draws a random parameter and stores it with an offset derived from it. DecodeValidationValue
+    /// subtracts that same offset, so both values must come from one call.
+    /// </summary>
+    internal static unsafe void CreateValidationParam(int* param, int* offset) {
+        // Reseeds from the current second on every call, so two calls within the same second draw
+        // the same parameter.
+        srand((uint)_time64((long*)null));
+        int num = ata(1, 500);
+        *(int*)param = num;
+        *(int*)offset = (gGValueSkew - gCopyBufferSize) * num % (gBValueSkew - gCopyBufferSize) - gCopyBufferSize + gRValueSkew;
+    }
+    
+    internal static int DecodeValidationValue(int value, int offset) {
+        int num = value - offset;
+        return num;
+    }
+    
+    /// <summary>
+    /// Maps a licence result and the caller's parameter to 0, 1 or 2. The exact value 10000 always
+    /// gives 1. A negative result other than -4 gives 1 only for -83 or -13, otherwise 0.
+    /// </summary>
+    internal static int InterpretValidationResult(int nalpeironResult, int param) {
+        int num = 0;
+        if (nalpeironResult == 10000) {
+            return 1;
+        }
+        if (nalpeironResult < 0 && nalpeironResult != -4) {
+            if (nalpeironResult == -83 || nalpeironResult == -13) {
+                return 1;
+            }
+        }
+        else {
+            // Reached for non-negative results and for -4. The switch subtracts 2, so param 2
+            // gives 1; params 3 to 8, 13, 15 and 16 give 2; params 9 to 12 and 14 give 0; any
+            // other param falls through to 0.
+            switch (param - 2) {
+                case 0:
+                    return 1;
+                case 1:
+                case 2:
+                case 3:
+                case 4:
+                case 5:
+                case 6:
+                case 11:
+                case 13:
+                case 14:
+                    return 2;
+                case 7:
+                case 8:
+                case 9:
+                case 10:
+                case 12:
+                    return 0;
+            }
+        }
+        return num;
+    }
+    
+    /// <summary>
+    /// Allocates 824 bytes for the filter and constructs it in place. The flag stays false only if
+    /// construction throws, and in that case the finally block frees the raw memory so it is not
+    /// leaked.
+    /// </summary>
+    internal static unsafe Plugin* AllocatePlugin() {
+        GFFilter* ptr = (GFFilter*)@new(824ul);
+        bool flag = false;
+        GFFilter* result;
+        try {
+            // A failed allocation returns null rather than throwing, and nothing is freed in that
+            // case.
+            if (ptr != null) {
+                result = (GFFilter*)ati(ptr);
+                flag = true;
+                return (Plugin*)result;
+            }
+            result = (GFFilter*)null;
+            flag = true;
+        }
+        finally {
+            if (!flag) {
+                delete((void*)ptr);
+            }
+        }
+        return (Plugin*)result;
+    }
+    
+    internal static unsafe void FilterPrepare(GFFilter* a) {
+    }
+    
+    internal static unsafe void FilterStart(GFFilter* a) {
+    }
+    
+    internal static unsafe void FilterFinish(GFFilter* a) {
+    }
+    
+    /// <summary>
+    /// Calls the helper with true and always reports success (0).
+    /// </summary>
+    internal static unsafe int FilterActivate(GFFilter* a) {
+        bpk(true);
+        return 0;
+    }
+    
+    /// <summary>
+    /// Frees the handle stored in the slot and zeroes the slot. Each slot must be freed exactly
+    /// once per allocation, because converting a zero IntPtr back to a GCHandle throws
+    /// InvalidOperationException.
+    /// </summary>
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(NativeGcHandle* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    internal static unsafe void RegisterExitHandler1() {
+        _atexit_m((delegate*<void>)(&auj));
+    }
+    
+    internal static unsafe void RegisterExitHandler2() {
+        _atexit_m((delegate*<void>)(&aul));
+    }
+    
+    internal static unsafe void RegisterExitHandler3() {
+        _atexit_m((delegate*<void>)(&aun));
+    }
+    
+    internal static unsafe void RegisterExitHandler4() {
+        _atexit_m((delegate*<void>)(&aup));
+    }
+    
+    internal static unsafe void RegisterExitHandler5() {
+        _atexit_m((delegate*<void>)(&aur));
+    }
+    
+    internal static unsafe void RegisterExitHandler6() {
+        _atexit_m((delegate*<void>)(&aut));
+    }
+    
+    internal static unsafe void RegisterExitHandler7() {
+        _atexit_m((delegate*<void>)(&auv));
+    }
+    
+    internal static unsafe void RegisterExitHandler8() {
+        _atexit_m((delegate*<void>)(&aux));
+    }
+    
+    internal static unsafe void RegisterExitHandler9() {
+        _atexit_m((delegate*<void>)(&auz));
+    }
+    
+    internal static unsafe void RegisterExitHandler10() {
+        _atexit_m((delegate*<void>)(&avb));
+    }
+    
+    internal static unsafe void RegisterExitHandler11() {
+        _atexit_m((delegate*<void>)(&avd));
+    }
+    
+    internal static unsafe void RegisterExitHandler12() {
+        _atexit_m((delegate*<void>)(&avf));
+    }
+    
+    internal static unsafe void RegisterExitHandler13() {
+        _atexit_m((delegate*<void>)(&avh));
+    }
+    
+    internal static unsafe void RegisterExitHandler14() {
+        _atexit_m((delegate*<void>)(&avj));
+    }
+    
+    internal static unsafe void RegisterExitHandler15() {
+        _atexit_m((delegate*<void>)(&avl));
+    }
+    
+    internal static unsafe void RegisterExitHandler16() {
+        _atexit_m((delegate*<void>)(&avn));
+    }
+    
+    internal static unsafe void RegisterExitHandler17() {
+        _atexit_m((delegate*<void>)(&avp));
+    }
+    
+    internal static unsafe void RegisterExitHandler18() {
+        _atexit_m((delegate*<void>)(&avr));
+    }
+    
+    internal static unsafe void RegisterExitHandler19() {
+        _atexit_m((delegate*<void>)(&avt));
+    }
+    
+    internal static unsafe void DialogInit(PIDialog* a) {
+    }
+    
+    internal static unsafe void DialogItemHit(PIDialog* a, int longParam) {
+    }
+    
+    internal static unsafe void DialogMessage(PIDialog* a, uint wMsg, ulong wParam, long lParam) {
+    }
+    
+    internal static unsafe void FreeContainerProxy(std.ek* a) {
+        delete((void*)(*(long*)a));
+    }
+    
+    internal static unsafe void ReleasePlugin(Plugin* a) {
+        PIUSuitesRelease();
+    }
+    
+    internal static unsafe void FreeContainerProxy(std.eu* a) {
+        delete((void*)(*(long*)a));
+    }
+    
+    /// <summary>
+    /// Skipping the swap when both pointers are the same keeps the call valid for self-swaps.
+    /// </summary>
+    internal static unsafe void SwapChars(sbyte* _Left, sbyte* _Right) {
+        if (_Left != _Right) {
+            sbyte b = *(sbyte*)_Left;
+            *(sbyte*)_Left = *(sbyte*)_Right;
+            *(sbyte*)_Right = b;
+        }
+    }
+    
+    /// <summary>
+    /// Stores a normal (strong) GCHandle to the control in native memory. This keeps the control
+    /// alive until the matching FreeGcHandle runs, so every allocation needs a matching free.
+    /// </summary>
+    internal static unsafe GcHandleOwner* AllocGcHandle(GcHandleOwner* a, Button t) {
+        IntPtr handle = (IntPtr)GCHandle.Alloc(t);
+        *(IntPtr*)a = handle;
+        return a;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(GcHandleOwner* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    internal static unsafe GcHandleSlot* AllocGcHandle(GcHandleSlot* a, CheckBox t) {
+        IntPtr handle = (IntPtr)GCHandle.Alloc(t);
+        *(IntPtr*)a = handle;
+        return a;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(GcHandleSlot* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    internal static unsafe NativeGcRefOne* AllocGcHandle(NativeGcRefOne* a, ComboBox t) {
+        IntPtr handle = (IntPtr)GCHandle.Alloc(t);
+        *(IntPtr*)a = handle;
+        return a;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(NativeGcRefOne* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    internal static unsafe NativeGcRefTwo* AllocGcHandle(NativeGcRefTwo* a, Label t) {
+        IntPtr handle = (IntPtr)GCHandle.Alloc(t);
+        *(IntPtr*)a = handle;
+        return a;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(NativeGcRefTwo* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    internal static unsafe NativeGcRefThree* AllocGcHandle(NativeGcRefThree* a, BridaTixPopUpButton t) {
+        IntPtr handle = (IntPtr)GCHandle.Alloc(t);
+        *(IntPtr*)a = handle;
+        return a;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(NativeGcRefThree* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    internal static unsafe NativeGcRefFour* AllocGcHandle(NativeGcRefFour* a, ScrollBar t) {
+        IntPtr handle = (IntPtr)GCHandle.Alloc(t);
+        *(IntPtr*)a = handle;
+        return a;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(NativeGcRefFour* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    /// <summary>
+    /// The cast throws if the handle's target is not a ScrollBar. The same rule applies to the
+    /// other typed getters below.
+    /// </summary>
+    internal static unsafe ScrollBar GetGcHandleTarget(NativeGcRefFour* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        return (ScrollBar)handle.Target;
+    }
+    
+    internal static unsafe NativeGcRefFive* AllocGcHandle(NativeGcRefFive* a, TextBox t) {
+        IntPtr handle = (IntPtr)GCHandle.Alloc(t);
+        *(IntPtr*)a = handle;
+        return a;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(NativeGcRefFive* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    internal static unsafe NativeGcRefSix* AllocGcHandle(NativeGcRefSix* a, BridaTixSlider t) {
+        IntPtr handle = (IntPtr)GCHandle.Alloc(t);
+        *(IntPtr*)a = handle;
+        return a;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(NativeGcRefSix* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    internal static unsafe int DialogBaseHandleMessage(DialogBase* a, int message, int longParam, double doubleParam) {
+        return 0;
+    }
+    
+    internal static unsafe void DialogBaseSetup(DialogBase* a) {
+    }
+    
+    internal static unsafe void DialogBaseCleanup(DialogBase* a) {
+    }
+    
+    internal static unsafe void ReportError(int err, sbyte* desc) {
+        amm(err, desc);
+    }
+    
+    internal static unsafe void CleanupDialog(ScaleDialog* a) {
+        DialogBaseCleanup((DialogBase*)a);
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsModifierDown(ScaleDialog* a, GFModifierKey key) {
+        return (bdo(a) & (int)key) != 0;
+    }
+    
+    /// <summary>
+    /// Builds the help path under the common application data folder from three resource strings
+    /// and opens it with the shell. Unlike OpenVideo, this method does not create the folder.
+    /// </summary>
+    internal static unsafe void OpenHelpDocument(ScaleDialog* a) {
+        string[] array = new string[3];
+        array[0] = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+        array[1] = new string(aml(1108));
+        array[2] = new string(aml(4142));
+        string text = Path.Combine(array);
+        string[] array2 = new string[2];
+        array2[0] = text;
+        array2[1] = new string(aml(4121));
+        text = Path.Combine(array2);
+        LaunchPath(text);
+    }
+    
+    internal static unsafe void OpenFirstWebPage(ScaleDialog* a) {
+        LaunchUrl(aml(1254));
+    }
+    
+    internal static unsafe void OpenSecondWebPage(ScaleDialog* a) {
+        LaunchUrl(aml(1255));
+    }
+    
+    /// <summary>
+    /// Resource strings beginning with "http:" are opened as links. Anything else is treated as a
+    /// file name inside the common data folder, which is created first so that the path exists.
+    /// </summary>
+    internal static unsafe void OpenVideo(ScaleDialog* a, int videoFileNameString) {
+        string[] array = new string[3];
+        array[0] = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+        array[1] = new string(aml(1108));
+        array[2] = new string(aml(4142));
+        string text = Path.Combine(array);
+        Directory.CreateDirectory(text);
+        string text2 = new string(aml(videoFileNameString));
+        if (text2.StartsWith("http:")) {
+            LaunchPath(text2);
+        }
+        else {
+            string[] array3 = new string[2];
+            array3[0] = text;
+            array3[1] = text2;
+            text = Path.Combine(array3);
+            LaunchPath(text);
+        }
+    }
+    
+    internal static unsafe void PlayVideo1(ScaleDialog* a) {
+        OpenVideo(a, 1268);
+    }
+    
+    internal static unsafe void PlayVideo2(ScaleDialog* a) {
+        OpenVideo(a, 1256);
+    }
+    
+    internal static unsafe void PlayVideo3(ScaleDialog* a) {
+        OpenVideo(a, 4129);
+    }
+    
+    internal static unsafe void PlayVideo4(ScaleDialog* a) {
+        OpenVideo(a, 4130);
+    }
+    
+    internal static unsafe void PlayVideo5(ScaleDialog* a) {
+        OpenVideo(a, 4131);
+    }
+    
+    internal static unsafe void PlayVideo6(ScaleDialog* a) {
+        OpenVideo(a, 4132);
+    }
+    
+    internal static unsafe void PlayVideo7(ScaleDialog* a) {
+        OpenVideo(a, 4133);
+    }
+    
+    internal static unsafe void PlayVideo8(ScaleDialog* a) {
+        OpenVideo(a, 4134);
+    }
+    
+    internal static unsafe void PlayVideo9(ScaleDialog* a) {
+        OpenVideo(a, 4135);
+    }
+    
+    internal static unsafe void PlayVideo10(ScaleDialog* a) {
+        OpenVideo(a, 4136);
+    }
+    
+    internal static unsafe void PlayVideo11(ScaleDialog* a) {
+        OpenVideo(a, 4137);
+    }
+    
+    internal static unsafe void PlayVideo12(ScaleDialog* a) {
+        OpenVideo(a, 4138);
+    }
+    
+    internal static unsafe void PlayVideo13(ScaleDialog* a) {
+        OpenVideo(a, 4139);
+    }
+    
+    internal static unsafe void PlayVideo14(ScaleDialog* a) {
+        OpenVideo(a, 4140);
+    }
+    
+    internal static unsafe void PlayVideo15(ScaleDialog* a) {
+        OpenVideo(a, 4141);
+    }
+    
+    internal static unsafe void OpenThirdWebPage(ScaleDialog* a) {
+        LaunchUrl(aml(1271));
+    }
+    
+    internal static unsafe NativeGcHandleSlot* AllocGcHandle(NativeGcHandleSlot* a, PreviewViewWin t) {
+        IntPtr handle = (IntPtr)GCHandle.Alloc(t);
+        *(IntPtr*)a = handle;
+        return a;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(NativeGcHandleSlot* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    internal static unsafe NativeGcHandleBox* AllocGcHandle(NativeGcHandleBox* a, NavViewWin t) {
+        IntPtr handle = (IntPtr)GCHandle.Alloc(t);
+        *(IntPtr*)a = handle;
+        return a;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(NativeGcHandleBox* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(dk* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(fg* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    /// <summary>
+    /// Replaces the target of an existing handle without allocating a new one. The slot must
+    /// already hold a live handle.
+    /// </summary>
+    [DebuggerStepThrough]
+    internal static unsafe fg* SetGcHandleTarget(fg* a, ScaleDialogWin t) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Target = t;
+        return a;
+    }
+    
+    internal static unsafe ScaleDialogWin GetGcHandleTarget(fg* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        return (ScaleDialogWin)handle.Target;
+    }
+    
+    internal static unsafe int AcceptScaleMessage(ScaleDialogController* a, int message, int longParam, double doubleParam) {
+        return 1;
+    }
+    
+    internal static unsafe int IgnoreScaleMessage(ScaleDialogController* a, int message, int longParam, double doubleParam) {
+        return 0;
+    }
+    
+    internal static unsafe int SkipScaleMessage(ScaleDialogController* a, int message, int longParam, double doubleParam) {
+        return 0;
+    }
+    
+    internal static unsafe int RefreshOnScaleMessage(ScaleDialogController* a, int message, int longParam, double doubleParam) {
+        axr();
+        return 0;
+    }
+    
+    /// <summary>
+    /// Same scheme as CreateValidationParam but draws through a different helper.
+    /// DecodeScaleValidationValue must be paired with this one.
+    /// </summary>
+    internal static unsafe void CreateScaleValidationParam(int* param, int* offset) {
+        srand((uint)_time64((long*)null));
+        int num = bkg(1, 500);
+        *(int*)param = num;
+        *(int*)offset = (gGValueSkew - gCopyBufferSize) * num % (gBValueSkew - gCopyBufferSize) - gCopyBufferSize + gRValueSkew;
+    }
+    
+    internal static int DecodeScaleValidationValue(int value, int offset) {
+        int num = value - offset;
+        return num;
+    }
+    
+    /// <summary>
+    /// Mirrors InterpretValidationResult case for case. Both must change together or the two checks
+    /// will disagree.
+    /// </summary>
+    internal static int InterpretScaleValidationResult(int nalpeironResult, int param) {
+        int num = 0;
+        if (nalpeironResult == 10000) {
+            return 1;
+        }
+        if (nalpeironResult < 0 && nalpeironResult != -4) {
+            if (nalpeironResult == -83 || nalpeironResult == -13) {
+                return 1;
+            }
+        }
+        else {
+            switch (param - 2) {
+                case 0:
+                    return 1;
+                case 1:
+                case 2:
+                case 3:
+                case 4:
+                case 5:
+                case 6:
+                case 11:
+                case 13:
+                case 14:
+                    return 2;
+                case 7:
+                case 8:
+                case 9:
+                case 10:
+                case 12:
+                    return 0;
+            }
+        }
+        return num;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsModifierDown(PreviewView* a, GFModifierKey key) {
+        return (blw(a) & (int)key) != 0;
+    }
+    
+    /// <summary>
+    /// Switches the preview to exact quality above window size and then clears the second preview
+    /// flag. Both calls are made together.
+    /// </summary>
+    internal static unsafe void SetPreviewExactQuality(PreviewView* a) {
+        bne(a, ImageQuality.GFImageQualityExactAboveWindowSize);
+        bmc(a, false);
+    }
+    
+    internal static unsafe float GetPreviewScale(PreviewView* a) {
+        return 1f;
+    }
+    
+    internal static unsafe void NavMouseDown(NavView* a, VPoint* ptMouse) {
+    }
+    
+    internal static unsafe void NavMouseMove(NavView* a, VPoint* ptMouse) {
+    }
+    
+    internal static unsafe void NavMouseUp(NavView* a, VPoint* ptMouse) {
+    }
+    
+    internal static unsafe void SetModelWidthInches(GFModel* a, int value) {
+        bof(a, (double)value, DimUnits.GFDimINCHES);
+    }
+    
+    /// <summary>
+    /// Rounds half up, so 7.5 inches gives 8. Negative values move toward zero: -0.7 gives 0.
+    /// </summary>
+    internal static unsafe int GetModelWidthInches(GFModel* a) {
+        return (int)((float)bof(a, DimUnits.GFDimINCHES) + 0.5);
+    }
+    
+    internal static unsafe void SetModelHeightInches(GFModel* a, int value) {
+        boh(a, (double)value, DimUnits.GFDimINCHES);
+    }
+    
+    internal static unsafe int GetModelHeightInches(GFModel* a) {
+        return (int)((float)boh(a, DimUnits.GFDimINCHES) + 0.5);
+    }
+    
+    internal static unsafe void SetWidthUnits(GFModel* a, DimUnits units) {
+    }
+    
+    internal static unsafe void SetHeightUnits(GFModel* a, DimUnits units) {
+    }
+    
+    internal static unsafe void SetResolutionUnits(GFModel* a, ResUnits units) {
+    }
+    
+    internal static unsafe void CleanupDialog(ScalePrefsDialog* a) {
+        DialogBaseCleanup((DialogBase*)a);
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(fl* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    internal static unsafe void CleanupDialog(ScaleExpressDialog* a) {
+        DialogBaseCleanup((DialogBase*)a);
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(fm* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe fm* SetGcHandleTarget(fm* a, ExpressDialogWin t) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Target = t;
+        return a;
+    }
+    
+    internal static unsafe ExpressDialogWin GetGcHandleTarget(fm* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        return (ExpressDialogWin)handle.Target;
+    }
+    
+    internal static unsafe int AcceptExpressMessage(ScaleExpressDialogController* a, int message, int longParam, double doubleParam) {
+        return 1;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(fp* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(fq* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(fs* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(fr* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    /// <summary>
+    /// A null spec returns a nonzero error code rather than 0. Zeroing the stored stream after
+    /// fclose makes a second call a harmless no-op instead of closing the same stream twice.
+    /// </summary>
+    internal static unsafe int CloseFileSpec(GFFileSpec* fileSpec) {
+        if (fileSpec == null) {
+            return 1346458189;
+        }
+        ulong num = (ulong)(*(long*)fileSpec);
+        if (num != 0uL) {
+            fclose((_iobuf*)num);
+            *(long*)fileSpec = 0L;
+        }
+        return 0;
+    }
+    
+    /// <summary>
+    /// Converts a 16.16 fixed-point value, where the multiplier is 1/65536. 65536 gives 1.0 and
+    /// 98304 gives 1.5.
+    /// </summary>
+    internal static double FixedToDouble(int theFixed) {
+        return (double)theFixed * 1.52587890625E-05;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool NearlyEqual(double d1, double d2, double tolerance) {
+        return tolerance >= Math.Abs(d1 - d2);
+    }
+    
+    /// <summary>
+    /// Steps the magnification to the next tenth in the requested direction and clamps it to the
+    /// allowed range. Any other ZoomDirection value returns 0.
+    /// </summary>
+    internal static float NextZoomLevel(float curMag, float minMag, float maxMag, ZoomDirection zd) {
+        float num = 0f;
+        float num2;
+        if (zd != ZoomDirection.ZoomDirectionIn) {
+            if (zd == ZoomDirection.ZoomDirectionOut) {
+                // Zooming out rounds up to the next tenth and then drops one tenth. For curMag
+                // 0.55: 5.5 + 0.99999 truncates to 6, and (6 - 1) / 10 = 0.5. For curMag exactly
+                // 0.5 it gives 0.4.
+                float num3 = curMag * 10f;
+                num = (float)(((float)(int)(num3 + 0.99999) - 1.0) / 10.0);
+                // Never goes below minMag. If the stepped value is not greater than minMag, minMag
+                // itself is returned.
+                if ((double)num > (double)minMag) {
+                    num2 = num;
+                }
+                else {
+                    num2 = minMag;
+                }
+                num = num2;
+            }
+        }
+        else {
+            // Zooming in counts tenths down from maxMag but subtracts the step from 1.0. With
+            // maxMag 1 and curMag 0.55: 4.5 + 0.99999 truncates to 5, so 1 - 0.4 = 0.6.
+            float num3 = (float)((double)maxMag - (double)curMag) * 10f;
+            num = (float)(1.0 - (float)(((float)(int)(num3 + 0.99999) - 1.0) / 10.0));
+            // Never exceeds maxMag. A value at or above maxMag is replaced by maxMag.
+            if ((double)num < (double)maxMag) {
+                num2 = num;
+            }
+            else {
+                num2 = maxMag;
+            }
+            num = num2;
+        }
+        return num;
+    }
+    
+    /// <summary>
+    /// Process.Start uses shell execution here, so a link opens in the default handler. It throws
+    /// if nothing can open the target.
+    /// </summary>
+    internal static unsafe void LaunchUrl(sbyte* sURL) {
+        Process.Start(new string(sURL));
+    }
+    
+    internal static void LaunchPath(string sFPN) {
+        Process.Start(sFPN);
+    }
+    
+    internal static void Beep() {
+        SystemSounds.Beep.Play();
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsPaletteRunning() {
+        // True if any process with this name is running, in any session.
+        Process[] processesByName = Process.GetProcessesByName("GFPalette");
+        return processesByName.Length > 0;
+    }
+    
+    /// <summary>
+    /// Decodes the string's bytes as strict UTF-8. Malformed bytes throw instead of being replaced.
+    /// </summary>
+    internal static unsafe string NewSystemString(std.p* s) {
+        return new string(StringData(s), 0, (int)StringSize(s), new System.Text.UTF8Encoding(true, true));
+    }
+    
+    internal static string NewSystemString(int n) {
+        return n.ToString();
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsNumber(KeyEventArgs e) {
+        bool result = false;
+        Keys keyCode = e.KeyCode;
+        // Accepts both the top-row digits and the numeric keypad digits. Modifier keys are not
+        // checked.
+        if ((keyCode >= Keys.D0 && keyCode <= Keys.D9) || (keyCode >= Keys.NumPad0 && keyCode <= Keys.NumPad9)) {
+            result = true;
+        }
+        return result;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsDelete(KeyEventArgs e) {
+        bool result = false;
+        Keys keyCode = e.KeyCode;
+        if (keyCode == Keys.Back || keyCode == Keys.Delete) {
+            result = true;
+        }
+        return result;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsSeparator(KeyEventArgs e) {
+        bool result = false;
+        Keys keyCode = e.KeyCode;
+        if (keyCode == Keys.Decimal || keyCode == Keys.OemPeriod) {
+            result = true;
+        }
+        return result;
+    }
+    
+    /// <summary>
+    /// Prepares the settings, shows the modal batch dialog, then runs the second settings step
+    /// before reading the result. Returns 0 only when the dialog closed with OK, otherwise 1.
+    /// </summary>
+    internal static unsafe int DoGFBatch(BatchSettings* settings, [MarshalAs(UnmanagedType.U1)] bool isHavingCurrentSettings) {
+        bve(settings);
+        BatchDialogWin batchDialogWin = new BatchDialogWin(settings, isHavingCurrentSettings);
+        batchDialogWin.ShowDialog();
+        bvd(settings);
+        return (batchDialogWin.DialogResult == DialogResult.OK) ? 0 : 1;
+    }
+    
+    internal static unsafe void FreeContainerProxy(std.gc* a) {
+        delete((void*)(*(long*)a));
+    }
+    
+    internal static unsafe void DeallocateNode(std.ge* a, std.gd._Node* _Ptr, ulong _Count) {
+        delete((void*)_Ptr);
+    }
+    
+    /// <summary>
+    /// Placement-style construct: a null destination is skipped without error.
+    /// </summary>
+    internal static unsafe void ConstructNodePointer(std.gf* a, std.gd._Node** _Ptr, std.gd._Node** _Val) {
+        if (_Ptr != null) {
+            *_Ptr = *_Val;
+        }
+    }
+    
+    /// <summary>
+    /// Clamps a size in place to the range 0 to 30000. Returns true only when the value had to be
+    /// changed: -5 becomes 0 and returns true, 40000 becomes 30000 and returns true, 30000 is kept
+    /// and returns false.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ClampSize(int* size) {
+        if (*(int*)size < 0) {
+            *(int*)size = 0;
+        }
+        else {
+            if (*(int*)size <= 30000) {
+                return false;
+            }
+            *(int*)size = 30000;
+        }
+        return true;
+    }
+    
+    /// <summary>
+    /// CFDictionaryAddValue leaves an existing key untouched, so this sets the value only when the
+    /// key is not already present.
+    /// </summary>
+    internal static unsafe void SetDictionaryBool(__CFDictionary* dictionary, __CFString* key, [MarshalAs(UnmanagedType.U1)] bool value) {
+        void* ptr;
+        if (value) {
+            ptr = *(void**)__imp_kCFBooleanTrue;
+        }
+        else {
+            ptr = *(void**)__imp_kCFBooleanFalse;
+        }
+        CFDictionaryAddValue(dictionary, (void*)key, ptr);
+    }
+    
+    /// <summary>
+    /// Writes the output only when the key exists and holds a CFBoolean. Otherwise the caller's
+    /// value is left as it was, so callers should preset a default.
+    /// </summary>
+    internal static unsafe void GetDictionaryBool(__CFDictionary* dictionary, __CFString* key, bool* value) {
+        void* value2 = CFDictionaryGetValue(dictionary, (void*)key);
+        if (value2 != null && CFGetTypeID(value2) == CFBooleanGetTypeID()) {
+            byte b = (byte)((CFBooleanGetValue((__CFBoolean*)value2) == 0) ? 0 : 1);
+            *(byte*)value = b;
+        }
+    }
+    
+    internal static unsafe void FreeContainerProxy(std.gs* a) {
+        delete((void*)(*(long*)a));
+    }
+    
+    /// <summary>
+    /// Allocates an 8-byte block that holds a single pointer back to the container and stores the
+    /// block in the container. A failed allocation stores null.
+    /// </summary>
+    internal static unsafe std.gs* ConstructContainerProxy(std.gs* a, std.gn* _Al) {
+        void* ptr = @new(8ul);
+        std._Aux_cont* result;
+        std._Aux_cont* p = (std._Aux_cont*)ptr;
+        bool flag = false;
+        try {
+            if (ptr != null) {
+                *(std.gs**)ptr = a;
+                result = (std._Aux_cont*)ptr;
+                flag = true;
+            }
+            else {
+                result = (std._Aux_cont*)null;
+                flag = true;
+            }
+        }
+        finally {
+            if (!flag) {
+                delete((void*)p, ptr);
+            }
+        }
+        *(std._Aux_cont**)a = result;
+        return a;
+    }
+    
+    internal static unsafe void DeallocateNode(std.gu* a, std.gt._Node* _Ptr, ulong _Count) {
+        delete((void*)_Ptr);
+    }
+    
+    internal static unsafe void ConstructNodePointer(std.gv* a, std.gt._Node** _Ptr, std.gt._Node** _Val) {
+        if (_Ptr != null) {
+            *_Ptr = *_Val;
+        }
+    }
+    
+    /// <summary>
+    /// Joins a path and a component with a backslash (92). A separator is added only when the path
+    /// is non-empty and does not already end in one, so an empty path yields just the component.
+    /// </summary>
+    internal static unsafe void AppendPathComponent(std.p* path, std.p* component) {
+        ulong num = StringSize(path);
+        if (num > (ulong)0L) {
+            sbyte* value = StringAt(path, num - 1uL);
+            if (*(sbyte*)value != 92) {
+                StringPushBack(path, 92);
+            }
+        }
+        StringAppend(path, component);
+    }
+    
+    /// <summary>
+    /// Returns a bit set describing the path, or 0 when the attributes cannot be read (the lookup
+    /// returns all ones). 8 means a file, 16 a directory, 4 not hidden and 2 not read-only.
+    /// </summary>
+    internal static unsafe int FileExists(sbyte* path) {
+        int num = 0;
+        uint fileAttributesA = GetFileAttributesA(path);
+        if (fileAttributesA != uint.MaxValue) {
+            int num2;
+            // Bit 16 of the Win32 attributes is the directory flag.
+            if ((fileAttributesA & 16u) == 0u) {
+                num2 = 8;
+            }
+            else {
+                num2 = 16;
+            }
+            num = num2;
+            // Shifting left by one moves the hidden bit (2) to 4 and the read-only bit (1) to 2.
+            // Inverting the result sets each flag when the attribute is absent. A plain file with
+            // attributes 0x20 gives 8|4|2 = 14; a read-only file with 0x21 gives 12.
+            int num3 = ~((int)fileAttributesA << 1) & 4;
+            num |= num3;
+            int num4 = ~((int)fileAttributesA << 1) & 2;
+            num |= num4;
+        }
+        return num;
+    }
+    
+    /// <summary>
+    /// Constructs the string in place when storage is given. The placement delete in the finally
+    /// block runs only if the copy throws.
+    /// </summary>
+    internal static unsafe void ConstructString(std.fx* a, std.p* _Ptr, std.p* _Val) {
+        std.p* ptr = _Ptr;
+        void* place = _Ptr;
+        bool flag = false;
+        try {
+            if (_Ptr != null) {
+                StringConstruct(_Ptr, _Val);
+            }
+            flag = true;
+        }
+        finally {
+            if (!flag) {
+                delete((void*)ptr, place);
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Reasons 1 and 0 are process attach and detach. Initialization is allowed outside those, or
+    /// when no reason has been recorded (all ones), or when a second reason has been recorded.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsDllMainReasonSafe() {
+        if (__native_dllmain_reason == uint.MaxValue) {
+            return true;
+        }
+        if (__native_vcclrit_reason != uint.MaxValue) {
+            return true;
+        }
+        return __native_dllmain_reason != 1u && __native_dllmain_reason != 0u;
+    }
+
+    internal static unsafe int DefaultDomainCallback(void* cookie) {
+        GC.KeepAlive(int.MaxValue);
+        return 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool NeedsNativeInitialization() {
+        return (bwg() && !alo) || (bwh() && !alr && (int)__native_startup_state == 0);
+    }
+
+    internal static void ResetExitCallbackPending() {
+        ExitCallbackPending = 0;
+    }
+
+    internal static void ResetExitCallbackLatch() {
+        ExitCallbackLatch = 0;
+    }
+    
+    internal static void ResetProgressFlag() {
+        ProgressFlag = false;
+    }
+    
+    internal static void ResetProgressStateA() {
+        ProgressStateA = f.Progress.State.Uninitialized;
+    }
+
+    internal static void ResetProgressStateC() {
+        ProgressStateC = f.Progress.State.Uninitialized;
+    }
+
+    internal static void ResetProgressStateD() {
+        ProgressStateD = f.Progress.State.Uninitialized;
+    }
+
+    internal static void ResetProgressStateB() {
+        ProgressStateB = f.Progress.State.Uninitialized;
+    }
+    
+    internal static unsafe void InitializeDefaultDomain(f.LanguageSupport* a) {
+        SetGcHandleTarget((gz*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        bwj();
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void InitializeUninitializer(f.LanguageSupport* a) {
+        SetGcHandleTarget((gz*)a, "The C++ module failed to load during registration for the unload events.\n");
+        RegisterModuleUninitializer(new EventHandler(DomainUnload));
+    }
+
+    internal static void RunAppExitCallback() {
+        _app_exit_callback();
+    }
+
+    /// <summary>
+    /// Runs the exit callbacks, then shuts down the runtime only if this module started it, and
+    /// resets the startup state so that a later load can start it again.
+    /// </summary>
+    internal static unsafe int DefaultDomainExit(void* cookie) {
+        _exit_callback();
+        alo = false;
+        if (alv) {
+            _cexit();
+            __native_startup_state = __enative_startup_state.uninitialized;
+            alv = false;
+        }
+        alr = false;
+        return 0;
+    }
+
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [PrePrepareMethod]
+    internal static void DomainUnload(object source, EventArgs arguments) {
+        // The exchange lets only the first unload run the exit callback. The exit callback also
+        // runs only when one is pending.
+        if (ExitCallbackPending != 0 && Interlocked.Exchange(ref ExitCallbackLatch, 1) == 0) {
+            // The count is read before the callback runs, so that only the last module to leave
+            // runs the final teardown.
+            bool flag = Interlocked.Decrement(ref als) == 0;
+            _app_exit_callback();
+            if (flag) {
+                bxa();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Undoes the reference taken in InitializeModule. Any exception raised during cleanup is
+    /// reported together with the original exception instead of replacing it.
+    /// </summary>
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [DebuggerStepThrough]
+    internal static unsafe void CleanupAfterFailure(f.LanguageSupport* a, Exception innerException) {
+        try {
+            bool flag = Interlocked.Decrement(ref als) == 0;
+            RunAppExitCallback();
+            if (flag) {
+                bxa();
+            }
+        }
+        catch (Exception exception) {
+            ThrowCleanupException(innerException, exception);
+        }
+        catch {
+            ThrowCleanupException(innerException, (Exception)null);
+        }
+    }
+
+    [DebuggerStepThrough]
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    internal static unsafe void InitializeModule(f.LanguageSupport* a) {
+        // This stays false until the reference count is actually incremented, so a failure before
+        // that point does not decrement a count that was never raised.
+        bool doDeDuplication = false;
+        RuntimeHelpers.PrepareConstrainedRegions();
+        try {
+            // The stored message names the stage that failed. It is passed on with any exception
+            // thrown below.
+            SetGcHandleTarget((gz*)a, "The C++ module failed to load.\n");
+            // The increment and the flag are placed in a finally block of a constrained region, so
+            // an asynchronous abort cannot separate them.
+            RuntimeHelpers.PrepareConstrainedRegions();
+            try {
+            }
+            finally {
+                Interlocked.Increment(ref als);
+                doDeDuplication = true;
+            }
+            bwx(a);
+        }
+        catch (Exception ex) {
+            if (doDeDuplication) {
+                CleanupAfterFailure(a, ex);
+            }
+            ThrowModuleLoadException(GetGcHandleTarget((gz*)a), ex);
+        }
+        catch {
+            if (doDeDuplication) {
+                CleanupAfterFailure(a, (Exception)null);
+            }
+            ThrowModuleLoadException(GetGcHandleTarget((gz*)a), (Exception)null);
+        }
+    }
+
+    internal static unsafe f.LanguageSupport* ConstructLanguageSupport(f.LanguageSupport* a) {
+        AllocGcHandle((gz*)a);
+        return a;
+    }
+
+    internal static unsafe void DestroyLanguageSupport(f.LanguageSupport* a) {
+        FreeGcHandle((gz*)a);
+    }
+
+    /// <summary>
+    /// Allocates a handle with a null target. Later stages put their failure message in it through
+    /// SetGcHandleTarget.
+    /// </summary>
+    [DebuggerStepThrough]
+    internal static unsafe gz* AllocGcHandle(gz* a) {
+        IntPtr handle = (IntPtr)GCHandle.Alloc(null);
+        *(IntPtr*)a = handle;
+        return a;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(gz* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe gz* SetGcHandleTarget(gz* a, string t) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Target = t;
+        return a;
+    }
+    
+    internal static unsafe string GetGcHandleTarget(gz* a) {
+        IntPtr pointer = new IntPtr(*(long*)a);
+        GCHandle handle = (GCHandle)pointer;
+        return (string)handle.Target;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe ValueType GetLockHandle() {
+        if (ModuleHandleValue != null) {
+            IntPtr pointer = new IntPtr(ModuleHandleValue);
+            return (ValueType)GCHandle.FromIntPtr(pointer);
+        }
+        return null;
+    }
+    
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool LockExists() {
+        return bxn() != null;
+    }
+    
+    /// <summary>
+    /// The first caller creates the lock object and resets the count. Each call adds one reference,
+    /// which ReleaseLock removes.
+    /// </summary>
+    [DebuggerStepThrough]
+    internal static unsafe void AddLockReference() {
+        if (!LockExists()) {
+            object lockObject = new object();
+            ModuleHandleValue = null;
+            bxm(lockObject);
+            StartupRefCount = 0;
+        }
+        StartupRefCount++;
+    }
+    
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool EnterLock() {
+        // Returns false and takes no lock when none exists, so callers must check the result
+        // before calling ExitLock.
+        bool result = false;
+        if (LockExists()) {
+            Monitor.Enter(bxn());
+            result = true;
+        }
+        return result;
+    }
+    
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ExitLock() {
+        bool result = false;
+        if (LockExists()) {
+            Monitor.Exit(bxn());
+            result = true;
+        }
+        return result;
+    }
+    
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool InitializeLock() {
+        AddLockReference();
+        return LockExists();
+    }
+    
+    /// <summary>
+    /// When the last reference is released, the lock is torn down. Calls must be balanced with
+    /// InitializeLock.
+    /// </summary>
+    [DebuggerStepThrough]
+    internal static void ReleaseLock() {
+        StartupRefCount--;
+        if (StartupRefCount == 0) {
+            bxo();
+        }
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe int _initatexit_m() {
+        int result = 0;
+        if (InitializeLock() == true) {
+            // 256 bytes holds 32 function pointers of 8 bytes each, which matches the list size
+            // set below. Begin and end start equal, meaning the list is empty.
+            IntPtr buffer = Marshal.AllocHGlobal(256);
+            amf = (delegate*<void>*)_encode_pointer((void*)buffer);
+            amg = amf;
+            ame = 32ul;
+            // Returns 0 when the lock could not be set up. The app-domain version below always
+            // returns 1.
+            result = 1;
+        }
+        return result;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe int _initatexit_app_domain() {
+        if (InitializeLock() == true) {
+            IntPtr buffer = Marshal.AllocHGlobal(256);
+            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer((void*)buffer);
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32ul;
+        }
+        return 1;
+    }
+    
+    [DebuggerStepThrough]
+    internal static ModuleHandle GetThisModuleHandle() {
+        return typeof(f.ThisModule).Module.ModuleHandle;
+    }
+    
+    [DebuggerStepThrough]
+    internal static unsafe delegate*<void*> ResolveFunctionPointer(delegate*<void*> methodToken) {
+        // The value is treated as a metadata token of this module and resolved to its native entry
+        // point.
+        return (delegate*<void*>)GetThisModuleHandle().ResolveMethodHandle((int)(nint)methodToken).GetFunctionPointer().ToPointer();
+    }
+}
+#endregion

@@ -1,0 +1,200 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
+using System.Resources;
+using ContentAlignment = System.Drawing.ContentAlignment;
+
+namespace ValvoNix
+{
+    /// <summary>
+    /// Summary description for Label.
+    /// </summary>
+    public class BridaTixLabel : System.Windows.Forms.Label
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.Container components = null;
+
+        private bool _hasShadow;
+        private Size _shadowOffset;
+        private Color _shadowColor;
+
+        /// <summary>
+        /// Takes the place of label in its parent and copies its layout and text; label must
+        /// already have a parent, or the Remove call fails on null.
+        /// </summary>
+        public BridaTixLabel(Label label)
+        {
+            // InitializeCustomComponent turns the shadow on, so it is called first and then
+            // overridden to false here.
+            InitializeCustomComponent();
+            // HasShadow, ShadowOffset and ShadowColor are stored but OnPaint never reads them; the
+            // shadow is always drawn.
+            _hasShadow = false;
+
+            Control parent = label.Parent;
+            parent.Controls.Remove(label);
+            parent.Controls.Add(this);
+
+
+            this.Location = label.Location;
+            this.Size = label.Size;
+            this.Anchor = label.Anchor;
+            AutoSize = label.AutoSize;
+            TextAlign = label.TextAlign;
+            Text = label.Text; 
+            this.Font = label.Font;
+        }
+
+        public BridaTixLabel() : base()
+        {
+            InitializeCustomComponent();
+            _hasShadow = false;
+        }
+
+        public bool HasShadow 
+        {
+            get { return _hasShadow; }
+            set { _hasShadow = value; }
+        }
+
+        public Size ShadowOffset 
+        {
+            get{ return _shadowOffset;}
+            set{ _shadowOffset = value;}
+        }
+
+            public Color ShadowColor 
+        {
+            get{ return _shadowColor;}
+            set{ _shadowColor = value;}
+        }
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) 
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+
+            base.Dispose( disposing );
+        }
+
+        /// <summary>
+        /// Text is drawn twice with one StringFormat built from TextAlign: black shifted one pixel
+        /// right and down, then 175 grey on top.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            StringFormat stringFormat1 = new StringFormat();
+
+            // TextAlign is mapped in two passes, first its row to vertical alignment, then its
+            // column to horizontal alignment; e.g. BottomCenter gives Far and Center.
+            switch (TextAlign)
+            {
+                case ContentAlignment.TopLeft:
+                case ContentAlignment.TopCenter:
+                case ContentAlignment.TopRight:
+                    stringFormat1.LineAlignment = StringAlignment.Near;
+                    break;
+                case ContentAlignment.MiddleLeft:
+                case ContentAlignment.MiddleRight:
+                case ContentAlignment.MiddleCenter:
+                    stringFormat1.LineAlignment = StringAlignment.Center;
+                    break;
+                case ContentAlignment.BottomLeft:
+                case ContentAlignment.BottomCenter:
+                case ContentAlignment.BottomRight:
+                    stringFormat1.LineAlignment = StringAlignment.Far;
+                    break;
+            }
+
+            switch (TextAlign)
+            {
+                case ContentAlignment.TopLeft:
+                case ContentAlignment.MiddleLeft:
+                case ContentAlignment.BottomLeft:
+                    stringFormat1.Alignment = StringAlignment.Near;
+                    break;
+                case ContentAlignment.TopCenter:
+                case ContentAlignment.MiddleCenter:
+                case ContentAlignment.BottomCenter:
+                    stringFormat1.Alignment = StringAlignment.Center;
+                    break;
+                case ContentAlignment.TopRight:
+                case ContentAlignment.MiddleRight:
+                case ContentAlignment.BottomRight:
+                    stringFormat1.Alignment = StringAlignment.Far;
+                    break;
+            }
+
+            {
+                Color c = Color.FromArgb( 0 , 0, 0 );
+                Rectangle r2 = ClientRectangle;
+                // Moving X and Y by one keeps the same width and height, so a right- or
+                // bottom-aligned shadow still falls one pixel off the main text.
+                r2.X = (int)(r2.X + 1);
+                r2.Y = (int)(r2.Y + 1 );
+                RectangleF r2f = (RectangleF)r2;
+                e.Graphics.DrawString( Text, Font, new SolidBrush(c),
+                    r2f, stringFormat1);
+            }
+ 
+            {
+                // The grey is fixed here, so changing ForeColor does not alter the drawn text.
+                Color c = Color.FromArgb( 175, 175, 175 );
+                RectangleF r3f = (RectangleF)this.ClientRectangle;
+                e.Graphics.DrawString( Text, Font, new SolidBrush(c),
+                    r3f, stringFormat1);
+            }
+        }
+
+
+        #region Component Designer generated code
+        /// <summary>
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+        }
+
+
+        public void InitializeCustomComponent()
+        {
+            {
+                // A transparent back color lets the parent's dark fill show around the text.
+                Color c = Color.Transparent;
+                this.BackColor = c;
+            }
+            {
+                Color c = Color.FromArgb( 175, 175, 175 );
+                this.ForeColor = c;
+            }
+
+            HasShadow = true;
+            {
+                Color c = Color.Black;
+                ShadowColor = c;
+            }
+            
+            {
+                Size s = new Size( 2, 2 );
+                ShadowOffset = s;
+            }
+        }
+
+
+
+        #endregion
+    }
+
+}

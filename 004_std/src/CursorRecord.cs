@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+/// <summary>
+/// Opaque 40-byte native layout; must match the C++ side.
+/// </summary>
+[UnsafeValueType]
+[NativeCppClass]
+[MiscellaneousBits(65)]
+[DebugInfoInPDB]
+[StructLayout(LayoutKind.Sequential, Size = 40)]
+internal struct CursorRecord
+{
+	private long data;
+}

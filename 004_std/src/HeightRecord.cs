@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+/// <summary>
+/// Opaque 36-byte native layout; must match the C++ side.
+/// </summary>
+[NativeCppClass]
+[MiscellaneousBits(65)]
+[DebugInfoInPDB]
+[StructLayout(LayoutKind.Sequential, Size = 36)]
+internal struct HeightRecord
+{
+	private int data;
+}

@@ -1,0 +1,291 @@
+using System.Runtime;
+using System.Windows.Forms;
+using System.Security;
+using System.Resources;
+using System.CodeDom.Compiler;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using ValvoNix;
+
+
+internal partial class Module1
+{
+	[DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Ansi)]
+	public static extern unsafe uint GetFileAttributesA(sbyte* fileName);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void @delete(void* pointer);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe sbyte* GetCString(NativeBuffer* text);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe ulong GetLength(NativeBuffer* text);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe sbyte* CharAt(NativeBuffer* text, ulong index);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void AppendChar(NativeBuffer* text, sbyte value);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe NativeBuffer* AppendString(NativeBuffer* text, NativeBuffer* other);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe NativeBuffer* EraseRange(NativeBuffer* text, ulong offset, ulong count);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe ulong FindLast(NativeBuffer* text, sbyte value, ulong offset);
+
+	internal static unsafe void ResetArgList()
+	{
+		// The global is read once and cleared after the destroy, so a second reset finds null and
+		// does nothing.
+		GFArgList* argList = ArgListInstance;
+		if (argList != null)
+		{
+			DestroyArgList(argList, 1u);
+		}
+		ArgListInstance = null;
+	}
+
+	/// <summary>
+	/// Bit 1 of flags frees the memory after destruction; without it only the destructor runs and
+	/// the caller keeps ownership. The same pointer is returned either way and must not be used
+	/// once freed.
+	/// </summary>
+	internal static unsafe void* DestroyArgList(GFArgList* argList, uint flags)
+	{
+		DestructArgList(argList);
+		if ((flags & 1u) != 0u)
+		{
+			@delete((void*)argList);
+		}
+		return (void*)argList;
+	}
+
+	internal static unsafe sbyte* GetArgListString(GFArgList* argList)
+	{
+		return GetCString((NativeBuffer*)argList);
+	}
+
+	internal static unsafe void AppendPathComponent(NativeBuffer* path, NativeBuffer* component)
+	{
+		ulong length = GetLength(path);
+		// A separator is added only when the path is non-empty and lacks one, so an empty path
+		// takes the component as is and "C:\a\" plus "b" gives "C:\a\b" without a doubled
+		// backslash.
+		if (length > 0ul && *CharAt(path, length - 1ul) != '\\')
+		{
+			AppendChar(path, (sbyte)'\\');
+		}
+		AppendString(path, component);
+	}
+
+	internal static unsafe void RemoveLastPathComponent(NativeBuffer* path)
+	{
+		// npos is read from native storage instead of being assumed, so the sentinel matches what
+		// FindLast and EraseRange use; passing it as a count erases to the end.
+		ulong npos = (ulong)(*(long*)StringNpos);
+		ulong length = GetLength(path);
+		// A trailing separator is dropped first, so "C:\a\b\" trims to "C:\a\" rather than staying
+		// unchanged.
+		if (length > 0ul && *CharAt(path, length - 1ul) == '\\')
+		{
+			EraseRange(path, length - 1ul, npos);
+		}
+		ulong separator = FindLast(path, (sbyte)'\\', npos);
+		if (separator == npos)
+		{
+			// With no separator left, separator + 1 wraps to 0 and the whole path is erased, so a
+			// bare name such as "file" becomes empty.
+			separator = ulong.MaxValue;
+		}
+		EraseRange(path, separator + 1ul, npos);
+	}
+
+	internal static unsafe int GetFileAccessFlags(sbyte* filePath)
+	{
+		int flags = 0;
+		uint attributes = GetFileAttributesA(filePath);
+		// uint.MaxValue is the failure result of GetFileAttributesA; a missing or unreadable file
+		// then reports 0, with no bits set.
+		if (attributes != uint.MaxValue)
+		{
+			// Exactly one of 16 (directory) or 8 (file) is set on success, so a non-zero result
+			// always has one of these two bits.
+			flags |= (attributes & 16u) != 0u ? 16 : 8;
+			// 4 is set when the hidden attribute (2) is clear, and 2 when read-only (1) is clear,
+			// so the caller tests visibility and writability, not the raw attributes.
+			flags |= (attributes & 2u) != 0u ? 0 : 4;
+			flags |= (attributes & 1u) != 0u ? 0 : 2;
+		}
+		return flags;
+	}
+
+	internal static unsafe GFLaunchProxy* ReleaseLaunchProxy(GFLaunchProxy* proxy)
+	{
+		ReleaseLaunchProxyResources(proxy);
+		return proxy;
+	}
+
+	internal static unsafe void DisposeLaunchProxy(GFLaunchProxy* proxy)
+	{
+		ReleaseLaunchProxyResources(proxy);
+	}
+
+	internal static unsafe void ReleaseLaunchProxyResources(GFLaunchProxy* proxy)
+	{
+	}
+
+	internal static unsafe string LoadString(int strID)
+	{
+		return new string(GetResourceText(strID));
+	}
+
+	internal static unsafe int GetPaletteModelValue(GFPaletteModel* model)
+	{
+		// The model's value is taken to be the int at the start of its storage; the setter below
+		// writes the same spot.
+		return *(int*)model;
+	}
+
+	internal static unsafe void SetPaletteModelValue(GFPaletteModel* model, int value)
+	{
+		*(int*)model = value;
+	}
+
+	internal static unsafe void ResetPaletteController()
+	{
+		GFPaletteController* controller = PaletteControllerInstance;
+		if (controller != null)
+		{
+			DestroyPaletteController(controller, 1u);
+		}
+		PaletteControllerInstance = null;
+	}
+
+	internal static unsafe void* DestroyPaletteController(GFPaletteController* controller, uint flags)
+	{
+		DestructPaletteController(controller);
+		if ((flags & 1u) != 0u)
+		{
+			@delete((void*)controller);
+		}
+		return (void*)controller;
+	}
+
+	/// <summary>
+	/// Nothing is dispatched while the handler is inactive, and unknown message numbers return 0
+	/// too, so callers cannot tell these apart from a handler returning 0.
+	/// </summary>
+	internal static unsafe long DispatchPaletteMessage(GFPaletteController* controller, int message, long longParam, double doubleParam)
+	{
+		if (!IsMessageHandlerActive((BridaTixMessageHandler*)controller))
+		{
+			return 0;
+		}
+		switch (message)
+		{
+			case 0:
+				// longParam is narrowed to int for every handler, so values beyond the int range
+				// lose their upper bits.
+				return HandleNoMessage(controller, message, (int)longParam, doubleParam);
+			case 1:
+				return HandleNewButtonMessage(controller, message, (int)longParam, doubleParam);
+			case 2:
+				return HandleDuplicateButtonMessage(controller, message, (int)longParam, doubleParam);
+			case 3:
+				return HandleRenameButtonMessage(controller, message, (int)longParam, doubleParam);
+			case 4:
+				return HandleDeleteButtonMessage(controller, message, (int)longParam, doubleParam);
+			case 5:
+				return HandleClearButtonMessage(controller, message, (int)longParam, doubleParam);
+			case 6:
+				return HandleImportButtonMessage(controller, message, (int)longParam, doubleParam);
+			case 7:
+				return HandleExportButtonMessage(controller, message, (int)longParam, doubleParam);
+			case 8:
+				return HandlePaletteInputMessage(controller, message, (int)longParam, doubleParam);
+			case 9:
+				return HandleIdlePaletteMessage(controller, message, (int)longParam, doubleParam);
+			case 10:
+				return HandleColorSchemeMenuMessage(controller, message, (int)longParam, doubleParam);
+			default:
+				return 0;
+		}
+	}
+
+	internal static unsafe int HandleIdlePaletteMessage(GFPaletteController* controller, int message, int longParam, double doubleParam)
+	{
+		OnPaletteIdle(controller);
+		return 0;
+	}
+
+	internal static unsafe void ResetPaletteModel()
+	{
+		GFPaletteModel* model = PaletteModelInstance;
+		if (model != null)
+		{
+			DestroyPaletteModel(model, 1u);
+		}
+		PaletteModelInstance = null;
+	}
+
+	internal static unsafe void* DestroyPaletteModel(GFPaletteModel* model, uint flags)
+	{
+		DestructPaletteModel(model);
+		if ((flags & 1u) != 0u)
+		{
+			@delete((void*)model);
+		}
+		return (void*)model;
+	}
+
+	internal static unsafe long HandleErrorDialogMessage(BridaTixErrorDialogController* controller, int message, long longParam, double doubleParam)
+	{
+		return 0L;
+	}
+
+	internal static unsafe void ReportError(int err, sbyte* desc)
+	{
+	}
+
+	internal static unsafe void ReportFatalMessage(sbyte* msg)
+	{
+		// The report is begun before the message is written.
+		BeginFatalReport();
+		WriteFatalMessage(msg);
+	}
+
+	internal static unsafe sbyte* GetEmptyListViewText(BridaTixAutoSizeHierListViewWrapper* wrapper)
+	{
+		return null;
+	}
+
+	internal static unsafe void SetNativeButtonEnabled(BridaTixNativeButton* button, bool value)
+	{
+	}
+
+	internal static unsafe void SetNativePopUpTag(BridaTixNativePopUpButton* button, int tag)
+	{
+	}
+
+	internal static unsafe void SetNativePopUpItemEnabled(BridaTixNativePopUpButton* button, int index, bool enable)
+	{
+	}
+
+	internal static unsafe bool IsNativePopUpItemEnabled(BridaTixNativePopUpButton* button, int index)
+	{
+		return true;
+	}
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+/// <summary>
+/// Opaque 28-byte native layout; must match the C++ side.
+/// </summary>
+[MiscellaneousBits(65)]
+[NativeCppClass]
+[DebugInfoInPDB]
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct WidthRecord
+{
+	private int data;
+}
