@@ -1,0 +1,10 @@
+using Xunit;
+
+namespace DortaLin.Tests
+{
+    public class ControlsTests
+    {
+        [Fact]
+        public void Placeholder() { }
+    }
+}
