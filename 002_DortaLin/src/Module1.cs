@@ -19,108 +19,48 @@ using ValvoNix;
 internal partial class Module1 {
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.p* StringConstruct(std.p* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.exception* ExceptionConstruct(std.exception* p0, std.exception* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* @new(ulong p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern int __CxxQueryExceptionSize();
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int __CxxDetectRethrow(void* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.p* StringConstruct(std.p* p0, std.p* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void StringDestroy(std.p* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe sbyte* StringData(std.p* p0);
 
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void _invalid_parameter_noinfo();
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int LoadStringA(HINSTANCE__* p0, uint p1, sbyte* p2, int p3);
-    
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe void* NewArray(ulong p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void DeleteArray(void* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void delete(void* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void ExceptionDestroy(std.exception* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.exception* ExceptionConstruct(std.exception* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int fclose(_iobuf* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe _iobuf* fopen(sbyte* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -151,828 +91,334 @@ internal partial class Module1 {
     public static extern unsafe int STGetScaleControlStruct(STScaleControlStruct* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe ulong fread(void* p0, ulong p1, ulong p2, _iobuf* p3);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int fseek(_iobuf* p0, int p1, int p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int* _errno();
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int ferror(_iobuf* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe ulong fwrite(void* p0, ulong p1, ulong p2, _iobuf* p3);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int FindActCtxSectionStringW(uint p0, _GUID* p1, uint p2, char* p3, tagACTCTX_SECTION_KEYED_DATA* p4);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void OutputDebugStringA(sbyte* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void SetLastError(uint p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern uint GetLastError();
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern int DeactivateActCtx(uint p0, ulong p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe uint GetModuleFileNameW(HINSTANCE__* p0, char* p1, uint p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe HINSTANCE__* LoadLibraryW(char* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int ActivateActCtx(void* p0, ulong* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* CreateActCtxW(tagACTCTXW* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int QueryActCtxW(uint p0, void* p1, void* p2, uint p3, void* p4, ulong p5, ulong* p6);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int GetModuleHandleExW(uint p0, char* p1, HINSTANCE__** p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe __CFString* __CFStringMakeConstantString(sbyte* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int FreeLibrary(HINSTANCE__* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe HINSTANCE__* LoadLibraryA(sbyte* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void GetSystemTime(_SYSTEMTIME* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe long _time64(long* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void srand(uint p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int rand();
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int ClientToScreen(HWND__* p0, tagPOINT* p1);
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int GetWindowRect(HWND__* p0, tagRECT* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe HWND__* GetParent(HWND__* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int GetClientRect(HWND__* p0, tagRECT* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int GetWindowLongA(HWND__* p0, int p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int EndDialog(HWND__* p0, long p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe HWND__* GetDesktopWindow();
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int SetWindowPos(HWND__* p0, HWND__* p1, int p2, int p3, int p4, int p5, uint p6);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern int GetSystemMetrics(int p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe uint GetDlgItemTextA(HWND__* p0, int p1, sbyte* p2, int p3);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int SetDlgItemTextA(HWND__* p0, int p1, sbyte* p2);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe uint GetModuleFileNameA(HINSTANCE__* p0, sbyte* p1, uint p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ulong CStringLength(sbyte* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [return:  MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool IntCompare(int* p0, int* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [return:  MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool StreamGood(std.ios_base* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int StreamState(std.ios_base* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe long StreamWidth(std.ios_base* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe long StreamWidth(std.ios_base* p0, long p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void OutputStreamDestroy(std.ej* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void StreamClear(std.cv* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.cu* StreamBuffer(std.cv* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.cw* StreamFlush(std.cw* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.ej* OutputStreamConstruct(std.ej* p0, int p1, int p2);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.p* OutputStreamString(std.ej* p0, std.p* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int BufferPutChar(std.cu* p0, sbyte p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void BufferLock(std.cu* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void BufferUnlock(std.cu* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.cw* StreamTie(std.cv* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void StreamFinish(std.cw* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe long BufferPutChars(std.cu* p0, sbyte* p1, long p2);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe sbyte StreamFill(std.cv* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void StringReserve(std.p* p0, ulong p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe long DefWindowProcA(HWND__* p0, uint p1, ulong p2, long p3);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe HWND__* GetActiveWindow();
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [return:  MarshalAs(UnmanagedType.U1)]
     public static extern bool UncaughtException();
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.p* StringConstruct(std.p* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.p* StringAssign(std.p* p0, std.p* p1);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* CFPropertyListCreateDeepCopy(__CFAllocator* p0, void* p1, ulong p2);
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void CFDictionarySetValue(__CFDictionary* p0, void* p1, void* p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void CFDictionaryRemoveValue(__CFDictionary* p0, void* p1);
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe __CFDictionary* CFDictionaryCreateMutable(__CFAllocator* p0, long p1, CFDictionaryKeyCallBacks* p2, CFDictionaryValueCallBacks* p3);
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void CFStringAppend(__CFString* p0, __CFString* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe __CFString* CFStringCreateMutableCopy(__CFAllocator* p0, long p1, __CFString* p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe byte CFURLWriteDataAndPropertiesToResource(__CFURL* p0, __CFData* p1, __CFDictionary* p2, int* p3);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe __CFData* CFPropertyListCreateXMLData(__CFAllocator* p0, void* p1);
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* CFPropertyListCreateFromXMLData(__CFAllocator* p0, __CFData* p1, ulong p2, __CFString** p3);
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe byte CFBooleanGetValue(__CFBoolean* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* CFDictionaryGetValue(__CFDictionary* p0, void* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe byte CFURLCreateDataAndPropertiesFromResource(__CFAllocator* p0, __CFURL* p1, __CFData** p2, __CFDictionary** p3, __CFArray* p4, int* p5);
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe __CFURL* CFURLCreateCopyAppendingPathComponent(__CFAllocator* p0, __CFURL* p1, __CFString* p2, byte p3);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe __CFURL* CFURLCreateWithFileSystemPath(__CFAllocator* p0, __CFString* p1, long p2, byte p3);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe __CFString* CFStringCreateWithCharacters(__CFAllocator* p0, ushort* p1, long p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe byte CFNumberGetValue(__CFNumber* p0, long p1, void* p2);
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe __CFNumber* CFNumberCreate(__CFAllocator* p0, long p1, void* p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void CFRelease(void* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int RegQueryValueExA(HKEY__* p0, sbyte* p1, uint* p2, uint* p3, byte* p4, uint* p5);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int RegOpenKeyExA(HKEY__* p0, sbyte* p1, uint p2, uint p3, HKEY__** p4);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int RegCloseKey(HKEY__* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.p* StringAppend(std.p* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ulong StringFind(std.p* p0, sbyte p1, ulong p2);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.p* StringAssignRange(std.p* p0, std.p* p1, ulong p2, ulong p3);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [return:  MarshalAs(UnmanagedType.U1)]
-    public static extern bool OnCheckUpdate(int p0, [MarshalAs(UnmanagedType.U1)] bool p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void OnInitToolbox(HINSTANCE__* p0, HWND__* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int atoi(sbyte* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.p* StringAssign(std.p* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void StringPushBack(std.p* p0, sbyte p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ulong StringSize(std.p* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int SHGetSpecialFolderPathW(HWND__* p0, char* p1, int p2, int p3);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int ftell(_iobuf* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void StringClear(std.p* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe __CFString* CFStringCreateCopy(__CFAllocator* p0, __CFString* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe byte CFStringGetCString(__CFString* p0, sbyte* p1, long p2, uint p3);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern ulong CFStringGetTypeID();
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe ulong CFGetTypeID(void* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern float floorf(float p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* CFRetain(void* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void CFStringGetCharacters(__CFString* p0, CFRange p1, ushort* p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe long CFStringGetLength(__CFString* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [return:  MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool StringEmpty(std.p* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.p* StringAddAssign(std.p* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe __CFString* CFStringCreateWithCString(__CFAllocator* p0, sbyte* p1, uint p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void CFDictionaryAddValue(__CFDictionary* p0, void* p1, void* p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe __CFDictionary* CFDictionaryCreateMutableCopy(__CFAllocator* p0, long p1, __CFDictionary* p2);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int GetWindowPlacement(HWND__* p0, tagWINDOWPLACEMENT* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void OnAboutProduct(short p0, int* p1, int* p2, int p3);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int SetWindowPlacement(HWND__* p0, tagWINDOWPLACEMENT* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe sbyte* CFStringGetCStringPtr(__CFString* p0, uint p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe byte CFDictionaryContainsKey(__CFDictionary* p0, void* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe long CFStringCompare(__CFString* p0, __CFString* p1, ulong p2);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* CFArrayGetValueAtIndex(__CFArray* p0, long p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe long CFArrayGetCount(__CFArray* p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe __CFArray* CFArrayCreateMutable(__CFAllocator* p0, long p1, CFArrayCallBacks* p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe __CFArray* CFArrayCreateMutableCopy(__CFAllocator* p0, long p1, __CFArray* p2);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void CFArrayAppendValue(__CFArray* p0, void* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void CFArrayRemoveAllValues(__CFArray* p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe uint doWelcomeDialog(sbyte* p0, uint p1, sbyte* p2);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe __CFString* CFURLCopyFileSystemPath(__CFURL* p0, long p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe HICON__* LoadCursorA(HINSTANCE__* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int @remove(sbyte* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.p* StringErase(std.p* p0, ulong p1, ulong p2);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe HINSTANCE__* ShellExecuteA(HWND__* p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4, int p5);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void GetLocalTime(_SYSTEMTIME* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ulong StringFindLast(std.p* p0, sbyte p1, ulong p2);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern ulong CFArrayGetTypeID();
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe __CFData* CFDataCreateWithBytesNoCopy(__CFAllocator* p0, byte* p1, long p2, __CFAllocator* p3);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern ulong CFDictionaryGetTypeID();
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern ulong CFBooleanGetTypeID();
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern ulong CFNumberGetTypeID();
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void CFDataGetBytes(__CFData* p0, CFRange p1, byte* p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe long CFDataGetLength(__CFData* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.p* StringAppend(std.p* p0, std.p* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [return:  MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool StringEquals(std.p* p0, std.p* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe sbyte* StringAt(std.p* p0, ulong p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int FindNextFileW(void* p0, _WIN32_FIND_DATAW* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe sbyte* strrchr(sbyte* p0, int p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int stricmp(sbyte* p0, sbyte* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int FindClose(void* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe uint GetFileAttributesA(sbyte* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int _wmkdir(char* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* FindFirstFileW(char* p0, _WIN32_FIND_DATAW* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.p* StringConcat(std.p* p0, std.p* p1, sbyte* p2);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int _wfopen_s(_iobuf** p0, char* p1, char* p2);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int GetColorProfileElement(void* p0, uint p1, uint p2, uint* p3, void* p4, int* p5);
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* OpenColorProfileA(tagPROFILE* p0, uint p1, uint p2, uint p3);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int CloseColorProfile(void* p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int GetColorProfileHeader(void* p0, tagPROFILEHEADER* p1);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe void* _getFiberPtrId();
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void _amsg_exit(int p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern void __security_init_cookie();
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void Sleep(uint p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ThrowModuleLoadException(string p0, System.Exception p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ThrowModuleLoadException(string p0);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ThrowModuleLoadFailure();
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ThrowCleanupException(System.Exception p0, System.Exception p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void RegisterModuleUninitializer(System.EventHandler p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void _cexit();
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void terminate();
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* _encode_pointer(void* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* _decode_pointer(void* p0);
-    
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* _encoded_null();
     
     [FixedAddressValueType]
     internal static f.Progress.State ProgressStateA;
@@ -994,15 +440,6 @@ internal partial class Module1 {
     
     [FixedAddressValueType]
     internal static f.Progress.State ProgressStateD;
-    
-    [FixedAddressValueType]
-    internal static ulong __exit_list_size_app_domain;
-    
-    [FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
-    
-    [FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitend_app_domain;
     
     [FixedAddressValueType]
     internal static int StartupRefCount;
@@ -1035,9 +472,6 @@ internal partial class Module1 {
     
     internal static unsafe void DeallocateNode(std.ab* a, std.u._Node* _Ptr, ulong _Count) {
         delete((void*)_Ptr);
-    }
-    
-    internal static unsafe void delete(void* a, void* b) {
     }
     
     /// <summary>
@@ -1102,10 +536,6 @@ internal partial class Module1 {
     
     internal static unsafe HINSTANCE__* IsolationAwarePrivatezlybNQyVOeNelJ(char* s) {
         return LoadLibraryW(s);
-    }
-    
-    internal static unsafe int IsolationAwareFindActCtxSectionStringW(uint dwFlags, _GUID* lpExtensionGuid, uint ulSectionId, char* lpStringToFind, tagACTCTX_SECTION_KEYED_DATA* ReturnedData) {
-        return FindActCtxSectionStringW(dwFlags, lpExtensionGuid, ulSectionId, lpStringToFind, ReturnedData);
     }
     
     /// <summary>
@@ -1960,54 +1390,6 @@ internal partial class Module1 {
         return new string(StringData(s), 0, (int)StringSize(s), new System.Text.UTF8Encoding(true, true));
     }
     
-    internal static string NewSystemString(int n) {
-        return n.ToString();
-    }
-    
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsNumber(KeyEventArgs e) {
-        bool result = false;
-        Keys keyCode = e.KeyCode;
-        // Accepts both the top-row digits and the numeric keypad digits. Modifier keys are not
-        // checked.
-        if ((keyCode >= Keys.D0 && keyCode <= Keys.D9) || (keyCode >= Keys.NumPad0 && keyCode <= Keys.NumPad9)) {
-            result = true;
-        }
-        return result;
-    }
-    
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsDelete(KeyEventArgs e) {
-        bool result = false;
-        Keys keyCode = e.KeyCode;
-        if (keyCode == Keys.Back || keyCode == Keys.Delete) {
-            result = true;
-        }
-        return result;
-    }
-    
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsSeparator(KeyEventArgs e) {
-        bool result = false;
-        Keys keyCode = e.KeyCode;
-        if (keyCode == Keys.Decimal || keyCode == Keys.OemPeriod) {
-            result = true;
-        }
-        return result;
-    }
-    
-    /// <summary>
-    /// Prepares the settings, shows the modal batch dialog, then runs the second settings step
-    /// before reading the result. Returns 0 only when the dialog closed with OK, otherwise 1.
-    /// </summary>
-    internal static unsafe int DoGFBatch(BatchSettings* settings, [MarshalAs(UnmanagedType.U1)] bool isHavingCurrentSettings) {
-        bve(settings);
-        BatchDialogWin batchDialogWin = new BatchDialogWin(settings, isHavingCurrentSettings);
-        batchDialogWin.ShowDialog();
-        bvd(settings);
-        return (batchDialogWin.DialogResult == DialogResult.OK) ? 0 : 1;
-    }
-    
     internal static unsafe void FreeContainerProxy(std.gc* a) {
         delete((void*)(*(long*)a));
     }
@@ -2023,25 +1405,6 @@ internal partial class Module1 {
         if (_Ptr != null) {
             *_Ptr = *_Val;
         }
-    }
-    
-    /// <summary>
-    /// Clamps a size in place to the range 0 to 30000. Returns true only when the value had to be
-    /// changed: -5 becomes 0 and returns true, 40000 becomes 30000 and returns true, 30000 is kept
-    /// and returns false.
-    /// </summary>
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ClampSize(int* size) {
-        if (*(int*)size < 0) {
-            *(int*)size = 0;
-        }
-        else {
-            if (*(int*)size <= 30000) {
-                return false;
-            }
-            *(int*)size = 30000;
-        }
-        return true;
     }
     
     /// <summary>
@@ -2240,10 +1603,6 @@ internal partial class Module1 {
     internal static unsafe void InitializeUninitializer(f.LanguageSupport* a) {
         SetGcHandleTarget((gz*)a, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(DomainUnload));
-    }
-
-    internal static void RunAppExitCallback() {
-        _app_exit_callback();
     }
 
     /// <summary>
@@ -2449,39 +1808,6 @@ internal partial class Module1 {
         if (StartupRefCount == 0) {
             bxo();
         }
-    }
-    
-    [DebuggerStepThrough]
-    internal static unsafe int _initatexit_m() {
-        int result = 0;
-        if (InitializeLock() == true) {
-            // 256 bytes holds 32 function pointers of 8 bytes each, which matches the list size
-            // set below. Begin and end start equal, meaning the list is empty.
-            IntPtr buffer = Marshal.AllocHGlobal(256);
-            amf = (delegate*<void>*)_encode_pointer((void*)buffer);
-            amg = amf;
-            ame = 32ul;
-            // Returns 0 when the lock could not be set up. The app-domain version below always
-            // returns 1.
-            result = 1;
-        }
-        return result;
-    }
-    
-    [DebuggerStepThrough]
-    internal static unsafe int _initatexit_app_domain() {
-        if (InitializeLock() == true) {
-            IntPtr buffer = Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer((void*)buffer);
-            __onexitend_app_domain = __onexitbegin_app_domain;
-            __exit_list_size_app_domain = 32ul;
-        }
-        return 1;
-    }
-    
-    [DebuggerStepThrough]
-    internal static ModuleHandle GetThisModuleHandle() {
-        return typeof(f.ThisModule).Module.ModuleHandle;
     }
     
     [DebuggerStepThrough]

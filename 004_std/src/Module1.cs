@@ -11,13 +11,6 @@ using ValvoNix;
 
 internal partial class Module1
 {
-	[DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Ansi)]
-	public static extern unsafe uint GetFileAttributesA(sbyte* fileName);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void @delete(void* pointer);
-
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* GetCString(NativeBuffer* text);
@@ -254,10 +247,6 @@ internal partial class Module1
 	internal static unsafe long HandleErrorDialogMessage(BridaTixErrorDialogController* controller, int message, long longParam, double doubleParam)
 	{
 		return 0L;
-	}
-
-	internal static unsafe void ReportError(int err, sbyte* desc)
-	{
 	}
 
 	internal static unsafe void ReportFatalMessage(sbyte* msg)

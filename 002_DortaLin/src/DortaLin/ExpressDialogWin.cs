@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace DortaLin
+{
+	public partial class ExpressDialogWin : Form
+	{
+	}
+}

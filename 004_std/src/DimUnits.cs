@@ -1,0 +1,7 @@
+/// <summary>
+/// Units of a document dimension.
+/// </summary>
+internal enum DimUnits
+{
+	GFDimINCHES,
+}

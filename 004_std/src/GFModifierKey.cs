@@ -1,0 +1,6 @@
+/// <summary>
+/// A keyboard modifier the dialogs ask about.
+/// </summary>
+internal enum GFModifierKey
+{
+}

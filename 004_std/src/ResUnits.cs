@@ -1,0 +1,6 @@
+/// <summary>
+/// Units of a document resolution.
+/// </summary>
+internal enum ResUnits
+{
+}

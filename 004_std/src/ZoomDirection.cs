@@ -1,0 +1,8 @@
+/// <summary>
+/// Direction of one zoom step.
+/// </summary>
+internal enum ZoomDirection
+{
+	ZoomDirectionIn,
+	ZoomDirectionOut,
+}
