@@ -1816,5 +1816,265 @@ internal partial class Module1 {
         // point.
         return (delegate*<void*>)GetThisModuleHandle().ResolveMethodHandle((int)(nint)methodToken).GetFunctionPointer().ToPointer();
     }
+
+    internal static int gRValueSkew;
+
+    internal static int gGValueSkew;
+
+    internal static int gBValueSkew;
+
+    internal static int gCopyBufferSize;
+
+    internal static bool alo;
+
+    internal static bool alr;
+
+    internal static bool alv;
+
+    internal static int als;
+
+    /// <summary>
+    /// The numbered UI string of the resize filter; the one loader holds the text.
+    /// </summary>
+    internal static unsafe sbyte* aml(int strID) {
+        return GetResourceText(strID);
+    }
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void anl(std.k.const_iterator* p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void anm(std.k.const_iterator* p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int aqs(GFImageTile* p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int asa(GFBuffer* p0, int p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void asb(GFBuffer* p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void aro(GFImageTile* p0, LTBlitter* p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int ata(int p0, int p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe GFFilter* ati(GFFilter* p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void auj();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void aul();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void aun();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void aup();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void aur();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void aut();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void auv();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void aux();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void auz();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void avb();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void avd();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void avf();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void avh();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void avj();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void avl();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void avn();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void avp();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void avr();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void avt();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void axr();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int bkg(int p0, int p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void amm(int p0, sbyte* p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int bdo(ScaleDialog* p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe int blw(PreviewView* p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void bmc(PreviewView* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void bne(PreviewView* p0, ImageQuality p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void bpk([MarshalAs(UnmanagedType.U1)] bool p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern unsafe bool bwg();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern unsafe bool bwh();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void bwj();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void bwx(f.LanguageSupport* p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void bxa();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void bxm(object p0);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe object bxn();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void bxo();
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void bof(GFModel* p0, double p1, DimUnits p2);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe double bof(GFModel* p0, DimUnits p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe void boh(GFModel* p0, double p1, DimUnits p2);
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern unsafe double boh(GFModel* p0, DimUnits p1);
 }
 #endregion

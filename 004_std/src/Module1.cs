@@ -1,3 +1,4 @@
+using System;
 using System.Runtime;
 using System.Windows.Forms;
 using System.Security;
@@ -277,4 +278,160 @@ internal partial class Module1
 	{
 		return true;
 	}
+
+	internal static unsafe GFArgList* ArgListInstance;
+
+	internal static unsafe GFPaletteController* PaletteControllerInstance;
+
+	internal static unsafe GFPaletteModel* PaletteModelInstance;
+
+	internal static unsafe void* StringNpos;
+
+	private static readonly IntPtr EmptyText = Marshal.StringToHGlobalAnsi(string.Empty);
+
+	/// <summary>
+	/// The one loader of the numbered UI strings. Their table is not part of this source, so every
+	/// number gives the empty string; aml, vi, WGDStr, GetResourceString, GetEncodedString and
+	/// LoadString reach it.
+	/// </summary>
+	internal static unsafe sbyte* GetResourceText(int strID)
+	{
+		return (sbyte*)EmptyText;
+	}
+
+	internal static unsafe sbyte* vi(int strID)
+	{
+		return GetResourceText(strID);
+	}
+
+	internal static unsafe sbyte* WGDStr(int strID)
+	{
+		return GetResourceText(strID);
+	}
+
+	internal static unsafe sbyte* GetEncodedString(int strID)
+	{
+		return GetResourceText(strID);
+	}
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void DestructArgList(GFArgList* argList);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void DestructPaletteController(GFPaletteController* controller);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void DestructPaletteModel(GFPaletteModel* model);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool IsMessageHandlerActive(BridaTixMessageHandler* handler);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void OnPaletteIdle(GFPaletteController* controller);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int HandleNoMessage(GFPaletteController* controller, int message, int longParam, double doubleParam);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int HandleNewButtonMessage(GFPaletteController* controller, int message, int longParam, double doubleParam);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int HandleDuplicateButtonMessage(GFPaletteController* controller, int message, int longParam, double doubleParam);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int HandleRenameButtonMessage(GFPaletteController* controller, int message, int longParam, double doubleParam);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int HandleDeleteButtonMessage(GFPaletteController* controller, int message, int longParam, double doubleParam);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int HandleClearButtonMessage(GFPaletteController* controller, int message, int longParam, double doubleParam);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int HandleImportButtonMessage(GFPaletteController* controller, int message, int longParam, double doubleParam);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int HandleExportButtonMessage(GFPaletteController* controller, int message, int longParam, double doubleParam);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int HandlePaletteInputMessage(GFPaletteController* controller, int message, int longParam, double doubleParam);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int HandleColorSchemeMenuMessage(GFPaletteController* controller, int message, int longParam, double doubleParam);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void BeginFatalReport();
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void WriteFatalMessage(sbyte* msg);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void InitButtonHandle(ButtonHandle* a, ButtonHandle* b);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void FreeButtonHandle(ButtonHandle* a);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void InitCheckBoxHandle(CheckBoxHandle* a, CheckBoxHandle* b);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void FreeCheckBoxHandle(CheckBoxHandle* a);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void InitLabelHandle(LabelHandle* a, LabelHandle* b);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void FreeLabelHandle(LabelHandle* a);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void InitPopUpButtonHandle(PopUpButtonHandle* a, PopUpButtonHandle* b);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void FreePopUpButtonHandle(PopUpButtonHandle* a);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void InitRadioButtonHandle(RadioButtonHandle* a, RadioButtonHandle* b);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void FreeRadioButtonHandle(RadioButtonHandle* a);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void AssignAllocatorBase(std.LockHandle* a, std.LockHandle* b);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void AssignJg(std.RefCountedHandle* a, std.RefCountedHandle* b);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void AssignHashAllocator(std.TimerHandle* a, std.TimerHandle* b);
 }

@@ -1,0 +1,7 @@
+/// <summary>
+/// Quality of the preview's resampling.
+/// </summary>
+internal enum ImageQuality
+{
+	GFImageQualityExactAboveWindowSize,
+}

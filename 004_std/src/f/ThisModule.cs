@@ -1,0 +1,9 @@
+namespace f
+{
+	/// <summary>
+	/// Marks this module, so its handle can be found through the type.
+	/// </summary>
+	internal class ThisModule
+	{
+	}
+}

@@ -1,0 +1,25 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+namespace std
+{
+	/// <summary>
+	/// Opaque native layout; only ever used through a pointer.
+	/// </summary>
+	[MiscellaneousBits(65)]
+	[DebugInfoInPDB]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	[NativeCppClass]
+	internal struct k
+	{
+		private int data;
+
+		[StructLayout(LayoutKind.Sequential, Size = 4)]
+		[NativeCppClass]
+		internal struct const_iterator
+		{
+			private int data;
+		}
+	}
+}
