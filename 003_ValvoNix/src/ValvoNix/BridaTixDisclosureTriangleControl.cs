@@ -128,7 +128,7 @@ namespace ValvoNix
         }
 
         /// <summary>
-        /// Hides the inherited setter so the size shows read-only in the designer.
+        /// Shows read-only in the designer; code sets it through the inherited setter.
         /// </summary>
         [Category("Layout")]
         [ReadOnly(true)]
@@ -137,6 +137,10 @@ namespace ValvoNix
             get
             {
                 return base.Size;
+            }
+            set
+            {
+                base.Size = value;
             }
         }
 

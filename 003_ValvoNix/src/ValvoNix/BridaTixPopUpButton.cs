@@ -240,8 +240,9 @@ namespace ValvoNix
 				ContextMenu.MenuItems.Add( item, eventHandler );
 			}
 
-			// preselect the first index
-			SelectedIndex = 0;
+			// preselect the first index; an empty combo box leaves the items to be added later
+			if( count > 0 )
+				SelectedIndex = 0;
 
 			// remove the ComboBox and add in our current one
 			parent.Controls.Remove( comboBox );
