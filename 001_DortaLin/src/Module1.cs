@@ -1644,12 +1644,22 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Opens the file or folder through the shell with its associated program. Process.Start throws
-    /// if the path does not exist or has no association.
+    /// Opens the file, folder or link through the shell's opener (xdg-open) with its associated
+    /// program. When the opener cannot be started, the failure goes to the plug-in's error path.
     /// </summary>
-    internal static void OpenWithShell(string sFPN)
+    internal static unsafe void OpenWithShell(string sFPN)
     {
-        Process.Start(sFPN);
+        Trace.WriteLine("xdg-open \"" + sFPN + "\"");
+        try
+        {
+            Process.Start("xdg-open", "\"" + sFPN + "\"");
+        }
+        catch (System.ComponentModel.Win32Exception e)
+        {
+            IntPtr desc = Marshal.StringToHGlobalAnsi(e.Message);
+            ReportError(e.NativeErrorCode, (sbyte*)desc.ToPointer());
+            Marshal.FreeHGlobal(desc);
+        }
     }
 
     /// <summary>

@@ -1361,15 +1361,14 @@ internal partial class Module1 {
     }
     
     /// <summary>
-    /// Process.Start uses shell execution here, so a link opens in the default handler. It throws
-    /// if nothing can open the target.
+    /// The shell opens a link in the default handler; a missing opener is reported, not thrown.
     /// </summary>
     internal static unsafe void LaunchUrl(sbyte* sURL) {
-        Process.Start(new string(sURL));
+        OpenWithShell(new string(sURL));
     }
     
     internal static void LaunchPath(string sFPN) {
-        Process.Start(sFPN);
+        OpenWithShell(sFPN);
     }
     
     internal static void Beep() {

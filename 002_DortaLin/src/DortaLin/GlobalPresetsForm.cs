@@ -2,10 +2,6 @@ namespace DortaLin {
 	using System.Windows.Forms;
 	using System.Drawing;
 #pragma warning disable 0169
-    using DortaLin.HostSoftware;
-    using VisualComponents;
-    using BridaTixFileStructure;
-    using Fonts;
 	
 	
 	public class GlobalPresetsForm : System.Windows.Forms.Form {
