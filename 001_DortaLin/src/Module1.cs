@@ -2,6 +2,7 @@ using f;
 using DortaLin;
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
@@ -156,10 +157,15 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern void SetLastError(uint p0);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern uint GetLastError();
+    /// <summary>
+    /// The error code of the last file call that failed, as Win32 reports it.
+    /// </summary>
+    public static uint GetLastError()
+    {
+        return LastError;
+    }
+
+    internal static uint LastError;
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -539,10 +545,19 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ParseInt(sbyte* p0);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetFileAttributesA(sbyte* p0);
+    /// <summary>
+    /// The path's Win32 attribute bits, or uint.MaxValue (INVALID_FILE_ATTRIBUTES) when it is missing.
+    /// </summary>
+    public static unsafe uint GetFileAttributesA(sbyte* p0)
+    {
+        string path = new string(p0);
+        if (!File.Exists(path) && !Directory.Exists(path))
+        {
+            return uint.MaxValue;
+        }
+
+        return (uint)File.GetAttributes(path);
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -579,10 +594,28 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int RemoveDirectoryA(sbyte* p0);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int CreateDirectoryA(sbyte* p0, _SECURITY_ATTRIBUTES* p1);
+    /// <summary>
+    /// Creates one folder level; 0 on failure with LastError 183 (already exists) or 3 (a parent
+    /// is missing).
+    /// </summary>
+    public static unsafe int CreateDirectoryA(sbyte* p0, _SECURITY_ATTRIBUTES* p1)
+    {
+        string path = new string(p0);
+        if (File.Exists(path) || Directory.Exists(path))
+        {
+            LastError = 183;
+            return 0;
+        }
+
+        if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(path))))
+        {
+            LastError = 3;
+            return 0;
+        }
+
+        Directory.CreateDirectory(path);
+        return 1;
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

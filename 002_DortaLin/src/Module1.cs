@@ -1344,10 +1344,10 @@ internal partial class Module1 {
             }
         }
         else {
-            // Zooming in counts tenths down from maxMag but subtracts the step from 1.0. With
-            // maxMag 1 and curMag 0.55: 4.5 + 0.99999 truncates to 5, so 1 - 0.4 = 0.6.
+            // Zooming in counts tenths down from maxMag. With maxMag 1 and curMag 0.55: 4.5 +
+            // 0.99999 truncates to 5, so 1 - 0.4 = 0.6.
             float num3 = (float)((double)maxMag - (double)curMag) * 10f;
-            num = (float)(1.0 - (float)(((float)(int)(num3 + 0.99999) - 1.0) / 10.0));
+            num = (float)((double)maxMag - (float)(((float)(int)(num3 + 0.99999) - 1.0) / 10.0));
             // Never exceeds maxMag. A value at or above maxMag is replaced by maxMag.
             if ((double)num < (double)maxMag) {
                 num2 = num;
