@@ -626,13 +626,45 @@ internal partial class Module1 {
         return (Plugin*)result;
     }
     
+    /// <summary>
+    /// Makes the dialog's handle slot and opens the model on the document the host handed in.
+    /// </summary>
     internal static unsafe void FilterPrepare(GFFilter* a) {
+        AllocGcHandle((gz*)&a->dialog);
+        OpenModel(&a->model, a->documentWidth, a->documentHeight, a->documentResolution);
     }
     
+    /// <summary>
+    /// Without a licence the start reports the refusal and leaves the document as it was.
+    /// </summary>
     internal static unsafe void FilterStart(GFFilter* a) {
+        if (!IsLicensed()) {
+            ReportError(1, null);
+            return;
+        }
+        RunScaleDialog(a);
     }
     
+    /// <summary>
+    /// Shows the resize dialog on the document, held by the filter's slot. OK hands the chosen
+    /// size in pixels and the resolution back to the document; Cancel leaves it as it was.
+    /// </summary>
+    internal static unsafe void RunScaleDialog(GFFilter* a) {
+        System.Drawing.Bitmap image = new System.Drawing.Bitmap(a->documentWidth, a->documentHeight, a->documentWidth * 4, System.Drawing.Imaging.PixelFormat.Format32bppRgb, (IntPtr)a->pixels);
+        SetGcHandleTarget(&a->dialog, new ScaleDialogWin(&a->model, image));
+        if (GetGcHandleTarget(&a->dialog).ShowDialog() == DialogResult.OK) {
+            a->documentWidth = (int)Math.Round(bof(&a->model, DimUnits.GFDimPIXELS));
+            a->documentHeight = (int)Math.Round(boh(&a->model, DimUnits.GFDimPIXELS));
+            a->documentResolution = a->model.resolution;
+        }
+    }
+    
+    /// <summary>
+    /// Closes the dialog, if the start made one, and frees its slot.
+    /// </summary>
     internal static unsafe void FilterFinish(GFFilter* a) {
+        GetGcHandleTarget(&a->dialog)?.Dispose();
+        FreeGcHandle(&a->dialog);
     }
     
     /// <summary>
@@ -1207,12 +1239,77 @@ internal partial class Module1 {
     }
     
     internal static unsafe void SetWidthUnits(GFModel* a, DimUnits units) {
+        a->widthUnits = units;
     }
     
     internal static unsafe void SetHeightUnits(GFModel* a, DimUnits units) {
+        a->heightUnits = units;
     }
     
     internal static unsafe void SetResolutionUnits(GFModel* a, ResUnits units) {
+        a->resolutionUnits = units;
+    }
+    
+    /// <summary>
+    /// Inches in one unit. Percent is of the side the document opened with; pixels are at the
+    /// model's resolution.
+    /// </summary>
+    internal static unsafe double InchesPerUnit(GFModel* a, DimUnits units, double original) {
+        switch (units) {
+            case DimUnits.GFDimPIXELS:
+                return 1.0 / a->resolution;
+            case DimUnits.GFDimPERCENT:
+                return original / 100.0;
+            case DimUnits.GFDimMM:
+                return 1.0 / 25.4;
+            case DimUnits.GFDimCM:
+                return 1.0 / 2.54;
+            case DimUnits.GFDimPOINTS:
+                return 1.0 / 72.0;
+            case DimUnits.GFDimPICAS:
+                return 1.0 / 6.0;
+        }
+        return 1.0;
+    }
+    
+    /// <summary>
+    /// Sets one side in inches. With proportions constrained the other side keeps its ratio to it.
+    /// </summary>
+    internal static unsafe void SetModelSide(GFModel* a, double* side, double* other, double inches) {
+        if (a->constrainProportions) {
+            *other *= inches / *side;
+        }
+        *side = inches;
+    }
+    
+    internal static unsafe double GetModelResolution(GFModel* a, ResUnits units) {
+        return units == ResUnits.GFResPIXELSPERCM ? a->resolution / 2.54 : a->resolution;
+    }
+    
+    /// <summary>
+    /// The document size in inches stays, so the size in pixels follows the resolution.
+    /// </summary>
+    internal static unsafe void SetModelResolution(GFModel* a, double value, ResUnits units) {
+        a->resolution = units == ResUnits.GFResPIXELSPERCM ? value * 2.54 : value;
+    }
+    
+    internal static unsafe void ResetModel(GFModel* a) {
+        a->width = a->originalWidth;
+        a->height = a->originalHeight;
+        a->resolution = a->originalResolution;
+    }
+    
+    /// <summary>
+    /// Opens the model on a document: its size and resolution become both the original and the
+    /// current values, shown in inches.
+    /// </summary>
+    internal static unsafe void OpenModel(GFModel* a, int widthPixels, int heightPixels, double resolution) {
+        a->originalWidth = widthPixels / resolution;
+        a->originalHeight = heightPixels / resolution;
+        a->originalResolution = resolution;
+        ResetModel(a);
+        SetWidthUnits(a, DimUnits.GFDimINCHES);
+        SetHeightUnits(a, DimUnits.GFDimINCHES);
     }
     
     internal static unsafe void CleanupDialog(ScalePrefsDialog* a) {
@@ -2057,24 +2154,20 @@ internal partial class Module1 {
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bxo();
 
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void bof(GFModel* p0, double p1, DimUnits p2);
+    public static unsafe void bof(GFModel* p0, double p1, DimUnits p2) {
+        SetModelSide(p0, &p0->width, &p0->height, p1 * InchesPerUnit(p0, p2, p0->originalWidth));
+    }
 
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe double bof(GFModel* p0, DimUnits p1);
+    public static unsafe double bof(GFModel* p0, DimUnits p1) {
+        return p0->width / InchesPerUnit(p0, p1, p0->originalWidth);
+    }
 
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void boh(GFModel* p0, double p1, DimUnits p2);
+    public static unsafe void boh(GFModel* p0, double p1, DimUnits p2) {
+        SetModelSide(p0, &p0->height, &p0->width, p1 * InchesPerUnit(p0, p2, p0->originalHeight));
+    }
 
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe double boh(GFModel* p0, DimUnits p1);
+    public static unsafe double boh(GFModel* p0, DimUnits p1) {
+        return p0->height / InchesPerUnit(p0, p1, p0->originalHeight);
+    }
 }
 #endregion

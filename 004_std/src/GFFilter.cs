@@ -3,13 +3,20 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 /// <summary>
-/// Opaque native layout; only ever used through a pointer.
+/// The resize filter the host drives: the document it hands in (size in pixels, resolution in
+/// pixels per inch, 32-bit RGB pixels row by row) and gets back, the slot holding the dialog, and
+/// the model the dialog edits.
 /// </summary>
 [MiscellaneousBits(65)]
 [DebugInfoInPDB]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential)]
 [NativeCppClass]
-internal struct GFFilter
+internal unsafe struct GFFilter
 {
-	private int data;
+	internal int documentWidth;
+	internal int documentHeight;
+	internal double documentResolution;
+	internal int* pixels;
+	internal fg dialog;
+	internal GFModel model;
 }

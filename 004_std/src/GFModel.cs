@@ -3,13 +3,24 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 /// <summary>
-/// Opaque native layout; only ever used through a pointer.
+/// The resize filter's values: the document size in inches and its resolution in pixels per inch,
+/// the size and resolution it opened with (for Reset and percent), the units shown for each, and
+/// whether width and height change together.
 /// </summary>
 [MiscellaneousBits(65)]
 [DebugInfoInPDB]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential)]
 [NativeCppClass]
 internal struct GFModel
 {
-	private int data;
+	internal double width;
+	internal double height;
+	internal double resolution;
+	internal double originalWidth;
+	internal double originalHeight;
+	internal double originalResolution;
+	internal DimUnits widthUnits;
+	internal DimUnits heightUnits;
+	internal ResUnits resolutionUnits;
+	internal bool constrainProportions;
 }

@@ -11,6 +11,8 @@ internal static class Program
 		string command = args.Length > 0 ? args[0] : string.Empty;
 		switch (command)
 		{
+			case "filter": return FilterCommand.Run(args, false);
+			case "try-filter": return FilterCommand.Run(args, true);
 			default:
 				Console.Error.WriteLine("usage: Host.exe COMMAND [ARGS]");
 				return 2;

@@ -1,8 +1,212 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
+using ValvoNix;
 
 namespace DortaLin
 {
-	public partial class ScaleDialogWin : Form
+	/// <summary>
+	/// The resize dialog: the preview of the document, the navigator, and the panes in a
+	/// collapsible panes view, all showing and editing one GFModel. OK and Cancel close it; the
+	/// caller reads the model.
+	/// </summary>
+	public unsafe partial class ScaleDialogWin : Form
 	{
+		private PreviewViewWin PreviewView;
+		private Panel NavPanel;
+		private NavViewWin NavView;
+		private BridaTixCollapsiblePanesView PanesView;
+		private Button ScaleOKButton;
+		private Button ScaleCancelButton;
+		private DocumentSizeForm mDocumentSizeForm;
+		private PixelDimensionsForm mPixelDimensionsForm;
+		private GFModel* mModel;
+		private Image mImage;
+		private float mZoom;
+		private float mFitZoom;
+		// Set while the model is being shown, so the fields' change events do not write it back.
+		private bool mUpdating;
+		// KeyDown decides and KeyPress, which follows it for the same key, suppresses the character.
+		private bool mKeyValid;
+
+		internal ScaleDialogWin(GFModel* model, Image image)
+		{
+			mModel = model;
+			mImage = image;
+			InitializeComponent();
+			InitializeCustomComponent();
+			ShowModel(null);
+		}
+
+		public DocumentSizeForm documentSizeForm
+		{
+			get { return mDocumentSizeForm; }
+		}
+
+		public PixelDimensionsForm pixelDimensionsForm
+		{
+			get { return mPixelDimensionsForm; }
+		}
+
+		private void InitializeComponent()
+		{
+			this.PreviewView = new PreviewViewWin();
+			this.NavPanel = new System.Windows.Forms.Panel();
+			this.PanesView = new ValvoNix.BridaTixCollapsiblePanesView();
+			this.ScaleOKButton = new System.Windows.Forms.Button();
+			this.ScaleCancelButton = new System.Windows.Forms.Button();
+			this.SuspendLayout();
+			this.PreviewView.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
+			this.PreviewView.Location = new System.Drawing.Point(10, 10);
+			this.PreviewView.Size = new System.Drawing.Size(490, 510);
+			this.NavPanel.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
+			this.NavPanel.Location = new System.Drawing.Point(510, 10);
+			this.NavPanel.Size = new System.Drawing.Size(240, 160);
+			this.PanesView.Location = new System.Drawing.Point(510, 180);
+			this.PanesView.Width = 240;
+			this.ScaleOKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.ScaleOKButton.Location = new System.Drawing.Point(594, 527);
+			this.ScaleOKButton.Size = new System.Drawing.Size(75, 23);
+			this.ScaleCancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.ScaleCancelButton.Location = new System.Drawing.Point(675, 527);
+			this.ScaleCancelButton.Size = new System.Drawing.Size(75, 23);
+			this.AcceptButton = this.ScaleOKButton;
+			this.CancelButton = this.ScaleCancelButton;
+			this.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+			this.ClientSize = new System.Drawing.Size(760, 560);
+			this.Controls.Add(this.PreviewView);
+			this.Controls.Add(this.NavPanel);
+			this.Controls.Add(this.PanesView);
+			this.Controls.Add(this.ScaleOKButton);
+			this.Controls.Add(this.ScaleCancelButton);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.ResumeLayout(false);
+		}
+
+		private void InitializeCustomComponent()
+		{
+			NavView = new NavViewWin(NavPanel);
+			ScaleOKButton.Text = new string(Module1.aml(1100));
+			ScaleCancelButton.Text = new string(Module1.aml(1107));
+
+			// The zoom starts where the whole document fits the preview and never goes below it.
+			mFitZoom = Math.Min(1f, Math.Min((float)PreviewView.Width / mImage.Width, (float)PreviewView.Height / mImage.Height));
+			mZoom = mFitZoom;
+			PreviewView.Paint += new PaintEventHandler(PreviewView_Paint);
+			PreviewView.MouseClick += new MouseEventHandler(PreviewView_MouseClick);
+			NavView.Paint += new PaintEventHandler(NavView_Paint);
+
+			mDocumentSizeForm = new DocumentSizeForm();
+			PanesView.appendCollapsibleViewFromForm(mDocumentSizeForm);
+			mPixelDimensionsForm = new PixelDimensionsForm();
+			PanesView.appendCollapsibleViewFromForm(mPixelDimensionsForm);
+
+			DocumentSizeForm doc = mDocumentSizeForm;
+			PixelDimensionsForm pix = mPixelDimensionsForm;
+			doc.imageWidthTextBox.TextChanged += (s, e) => FieldChanged(s, v => Module1.bof(mModel, v, mModel->widthUnits));
+			doc.imageHeightTextBox.TextChanged += (s, e) => FieldChanged(s, v => Module1.boh(mModel, v, mModel->heightUnits));
+			doc.imageResTextBox.TextChanged += (s, e) => FieldChanged(s, v => Module1.SetModelResolution(mModel, v, mModel->resolutionUnits));
+			pix.pixelWidthTextBox.TextChanged += (s, e) => FieldChanged(s, v => Module1.bof(mModel, v, (DimUnits)pix.pixelWidthUnitsPopUp.SelectedIndex));
+			pix.pixelHeightTextBox.TextChanged += (s, e) => FieldChanged(s, v => Module1.boh(mModel, v, (DimUnits)pix.pixelHeightUnitsPopUp.SelectedIndex));
+			foreach (TextBox field in new TextBox[] { doc.imageWidthTextBox, doc.imageHeightTextBox, doc.imageResTextBox, pix.pixelWidthTextBox, pix.pixelHeightTextBox })
+			{
+				field.KeyDown += (s, e) => mKeyValid = !e.Shift && (Module1.IsNumber(e) || Module1.IsDelete(e) || Module1.IsSeparator(e));
+				field.KeyPress += (s, e) => e.Handled = !mKeyValid;
+			}
+
+			// The units pop-ups list their units in the order of DimUnits and ResUnits.
+			doc.docWidthUnitsPopUp.Click += (s, e) => { Module1.SetWidthUnits(mModel, (DimUnits)doc.docWidthUnitsPopUp.SelectedIndex); ShowModel(null); };
+			doc.docHeightUnitsPopUp.Click += (s, e) => { Module1.SetHeightUnits(mModel, (DimUnits)doc.docHeightUnitsPopUp.SelectedIndex); ShowModel(null); };
+			doc.docResUnitsPopUp.Click += (s, e) => { Module1.SetResolutionUnits(mModel, (ResUnits)doc.docResUnitsPopUp.SelectedIndex); ShowModel(null); };
+			pix.pixelWidthUnitsPopUp.Click += (s, e) => ShowModel(null);
+			pix.pixelHeightUnitsPopUp.Click += (s, e) => ShowModel(null);
+			doc.constrainProportionsCheckBox.CheckedChanged += (s, e) => mModel->constrainProportions = doc.constrainProportionsCheckBox.Checked;
+			doc.resetButton.Click += (s, e) => { Module1.ResetModel(mModel); ShowModel(null); };
+			pix.resetButton.Click += (s, e) => { Module1.ResetModel(mModel); ShowModel(null); };
+		}
+
+		/// <summary>
+		/// A field's value goes into the model only when it reads as a number; an empty or other
+		/// field is refused and the model keeps its value. The other fields then follow the model.
+		/// </summary>
+		private void FieldChanged(object sender, Action<double> setValue)
+		{
+			double value;
+			if (mUpdating || !double.TryParse(((TextBox)sender).Text, out value))
+				return;
+			setValue(value);
+			ShowModel(sender);
+		}
+
+		/// <summary>
+		/// Shows the model in every field but the one being typed in, and the file size of the
+		/// pixel dimensions at three bytes a pixel.
+		/// </summary>
+		private void ShowModel(object typedIn)
+		{
+			DocumentSizeForm doc = mDocumentSizeForm;
+			PixelDimensionsForm pix = mPixelDimensionsForm;
+			mUpdating = true;
+			doc.docWidthUnitsPopUp.SelectedIndex = (int)mModel->widthUnits;
+			doc.docHeightUnitsPopUp.SelectedIndex = (int)mModel->heightUnits;
+			doc.docResUnitsPopUp.SelectedIndex = (int)mModel->resolutionUnits;
+			doc.constrainProportionsCheckBox.Checked = mModel->constrainProportions;
+			ShowValue(doc.imageWidthTextBox, Module1.bof(mModel, mModel->widthUnits), typedIn);
+			ShowValue(doc.imageHeightTextBox, Module1.boh(mModel, mModel->heightUnits), typedIn);
+			ShowValue(doc.imageResTextBox, Module1.GetModelResolution(mModel, mModel->resolutionUnits), typedIn);
+			ShowValue(pix.pixelWidthTextBox, Module1.bof(mModel, (DimUnits)pix.pixelWidthUnitsPopUp.SelectedIndex), typedIn);
+			ShowValue(pix.pixelHeightTextBox, Module1.boh(mModel, (DimUnits)pix.pixelHeightUnitsPopUp.SelectedIndex), typedIn);
+			double bytes = Math.Round(Module1.bof(mModel, DimUnits.GFDimPIXELS)) * Math.Round(Module1.boh(mModel, DimUnits.GFDimPIXELS)) * 3;
+			pix.imageSizeTextBox.Text = (bytes / 1048576).ToString("0.0") + "M";
+			mUpdating = false;
+		}
+
+		private void ShowValue(TextBox field, double value, object typedIn)
+		{
+			if (field != typedIn)
+				field.Text = value.ToString("0.###");
+		}
+
+		/// <summary>
+		/// The part of the document the preview shows at its zoom, kept in the middle.
+		/// </summary>
+		private RectangleF VisibleRect()
+		{
+			SizeF seen = new SizeF(Math.Min(mImage.Width, PreviewView.Width / mZoom), Math.Min(mImage.Height, PreviewView.Height / mZoom));
+			return new RectangleF((mImage.Width - seen.Width) / 2, (mImage.Height - seen.Height) / 2, seen.Width, seen.Height);
+		}
+
+		private void PreviewView_Paint(object sender, PaintEventArgs e)
+		{
+			RectangleF seen = VisibleRect();
+			SizeF size = new SizeF(seen.Width * mZoom, seen.Height * mZoom);
+			e.Graphics.DrawImage(mImage, new RectangleF((PreviewView.Width - size.Width) / 2, (PreviewView.Height - size.Height) / 2, size.Width, size.Height), seen, GraphicsUnit.Pixel);
+		}
+
+		/// <summary>
+		/// A click zooms the preview in one step, with Alt out, between the fitting zoom and 1.
+		/// </summary>
+		private void PreviewView_MouseClick(object sender, MouseEventArgs e)
+		{
+			mZoom = Module1.NextZoomLevel(mZoom, mFitZoom, 1f, (ModifierKeys & Keys.Alt) != 0 ? ZoomDirection.ZoomDirectionOut : ZoomDirection.ZoomDirectionIn);
+			PreviewView.Invalidate();
+			NavView.Invalidate();
+		}
+
+		/// <summary>
+		/// The thumbnail of the document fitted to the navigator, framing the part the preview shows.
+		/// </summary>
+		private void NavView_Paint(object sender, PaintEventArgs e)
+		{
+			float scale = Math.Min((float)NavView.Width / mImage.Width, (float)NavView.Height / mImage.Height);
+			RectangleF seen = VisibleRect();
+			e.Graphics.TranslateTransform((NavView.Width - mImage.Width * scale) / 2, (NavView.Height - mImage.Height * scale) / 2);
+			e.Graphics.ScaleTransform(scale, scale);
+			e.Graphics.DrawImage(mImage, 0, 0, mImage.Width, mImage.Height);
+			e.Graphics.DrawRectangle(new Pen(Color.Red, 2 / scale), seen.X, seen.Y, seen.Width, seen.Height);
+		}
 	}
 }
