@@ -2154,18 +2154,22 @@ internal partial class Module1 {
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bxo();
 
+    [SuppressUnmanagedCodeSecurity]
     public static unsafe void bof(GFModel* p0, double p1, DimUnits p2) {
         SetModelSide(p0, &p0->width, &p0->height, p1 * InchesPerUnit(p0, p2, p0->originalWidth));
     }
 
+    [SuppressUnmanagedCodeSecurity]
     public static unsafe double bof(GFModel* p0, DimUnits p1) {
         return p0->width / InchesPerUnit(p0, p1, p0->originalWidth);
     }
 
+    [SuppressUnmanagedCodeSecurity]
     public static unsafe void boh(GFModel* p0, double p1, DimUnits p2) {
         SetModelSide(p0, &p0->height, &p0->width, p1 * InchesPerUnit(p0, p2, p0->originalHeight));
     }
 
+    [SuppressUnmanagedCodeSecurity]
     public static unsafe double boh(GFModel* p0, DimUnits p1) {
         return p0->height / InchesPerUnit(p0, p1, p0->originalHeight);
     }
