@@ -56,15 +56,18 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeBuffer2* ConcatNative(NativeBuffer2* p0, NativeBuffer2* p1);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DisposeNative(NativeBuffer2* p0);
+    public static unsafe void DisposeNative(NativeBuffer2* p0)
+    {
+        Marshal.FreeHGlobal((IntPtr)((NativeBuffer*)p0)->data);
+        *(NativeBuffer*)p0 = default(NativeBuffer);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* NativeChars(NativeBuffer2* p0);
+    public static unsafe sbyte* NativeChars(NativeBuffer2* p0)
+    {
+        return GetCString((NativeBuffer*)p0);
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -504,10 +507,11 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe ulong NativeCapacity(NativeBuffer2* p0);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void AppendChar(NativeBuffer2* p0, sbyte p1);
+    public static unsafe void AppendChar(NativeBuffer2* p0, sbyte p1)
+    {
+        AppendChar((NativeBuffer*)p0, p1);
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -529,10 +533,11 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeBuffer2* SubstrNative(NativeBuffer2* p0, ulong p1, ulong p2);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ulong NativeSize(NativeBuffer2* p0);
+    public static unsafe ulong NativeSize(NativeBuffer2* p0)
+    {
+        return GetLength((NativeBuffer*)p0);
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -544,15 +549,17 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint GetFileAttributesA(sbyte* p0);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe NativeBuffer2* AppendNative(NativeBuffer2* p0, NativeBuffer2* p1);
+    public static unsafe NativeBuffer2* AppendNative(NativeBuffer2* p0, NativeBuffer2* p1)
+    {
+        return (NativeBuffer2*)AppendString((NativeBuffer*)p0, (NativeBuffer*)p1);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* NativeCharAt(NativeBuffer2* p0, ulong p1);
+    public static unsafe sbyte* NativeCharAt(NativeBuffer2* p0, ulong p1)
+    {
+        return CharAt((NativeBuffer*)p0, p1);
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -725,10 +732,19 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeFacet* ImbueLocale(NativeFacet* p0, char* p1);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe NativeBuffer2* AssignCString(NativeBuffer2* p0, sbyte* p1);
+    public static unsafe NativeBuffer2* AssignCString(NativeBuffer2* p0, sbyte* p1)
+    {
+        // The string is emptied, then takes the chars of p1 up to its NUL.
+        ulong length = 0ul;
+        while (p1[length] != 0)
+        {
+            length++;
+        }
+        ((NativeBuffer*)p0)->size = 0ul;
+        AppendChars((NativeBuffer*)p0, p1, length);
+        return p0;
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -800,10 +816,11 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* strrchr(sbyte* p0, int p1);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ulong FindNativeChar(NativeBuffer2* p0, sbyte p1, ulong p2);
+    public static unsafe ulong FindNativeChar(NativeBuffer2* p0, sbyte p1, ulong p2)
+    {
+        return FindLast((NativeBuffer*)p0, p1, p2);
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1734,19 +1751,32 @@ internal partial class Module1
 
     internal static unsafe int ProgressInit(BatchProgress* e)
     {
+        *(IntPtr*)e = (IntPtr)GCHandle.Alloc(new BatchProgressDialogWin());
         return 0;
     }
 
+    /// <summary>
+    /// state is the current file's percent done; the window shows itself on the first call.
+    /// </summary>
     internal static unsafe void SetProgressState(BatchProgress* e, int state)
     {
+        ProgressWindow(e).SetSubProgress(state);
     }
 
     internal static unsafe void ProgressComplete(BatchProgress* e)
     {
+        ProgressWindow(e).Dispose();
+        FreeGcHandle((GcHandleOwner*)e);
     }
 
     internal static unsafe void ProgressCancel(BatchProgress* e)
     {
+        ProgressComplete(e);
+    }
+
+    internal static unsafe BatchProgressDialogWin ProgressWindow(BatchProgress* e)
+    {
+        return (BatchProgressDialogWin)GCHandle.FromIntPtr(*(IntPtr*)e).Target;
     }
 
     /// <summary>
@@ -1825,6 +1855,26 @@ internal partial class Module1
         BatchNamingConflictDialogWin batchNamingConflictDialogWin = new BatchNamingConflictDialogWin(path);
         batchNamingConflictDialogWin.ShowDialog();
         return batchNamingConflictDialogWin.GetResult();
+    }
+
+    internal static unsafe int BatchLog_checkCount(BatchLog* log)
+    {
+        return log->checkCount;
+    }
+
+    internal static unsafe int BatchLog_errorCount(BatchLog* log)
+    {
+        return log->errorCount;
+    }
+
+    internal static unsafe int BatchLog_warningCount(BatchLog* log)
+    {
+        return log->warningCount;
+    }
+
+    internal static unsafe void BatchLog_showWarningsAndErrors(BatchLog* log)
+    {
+        MessageBox.Show(new string(GetCString(&log->entries)));
     }
 
     /// <summary>

@@ -19,9 +19,10 @@ using ValvoNix;
 internal partial class Module1 {
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringConstruct(std.p* p0, sbyte* p1);
+    public static unsafe std.p* StringConstruct(std.p* p0, sbyte* p1) {
+        *(NativeBuffer*)p0 = default(NativeBuffer);
+        return (std.p*)AssignCString((std.NativeBuffer2*)p0, p1);
+    }
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -34,14 +35,14 @@ internal partial class Module1 {
     public static extern unsafe std.p* StringConstruct(std.p* p0, std.p* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void StringDestroy(std.p* p0);
+    public static unsafe void StringDestroy(std.p* p0) {
+        DisposeNative((std.NativeBuffer2*)p0);
+    }
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe sbyte* StringData(std.p* p0);
+    public static unsafe sbyte* StringData(std.p* p0) {
+        return GetCString((NativeBuffer*)p0);
+    }
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -284,14 +285,14 @@ internal partial class Module1 {
     public static extern unsafe std.p* StringAssign(std.p* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void StringPushBack(std.p* p0, sbyte p1);
+    public static unsafe void StringPushBack(std.p* p0, sbyte p1) {
+        AppendChar((NativeBuffer*)p0, p1);
+    }
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe ulong StringSize(std.p* p0);
+    public static unsafe ulong StringSize(std.p* p0) {
+        return GetLength((NativeBuffer*)p0);
+    }
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -365,19 +366,19 @@ internal partial class Module1 {
     public static extern unsafe HICON__* LoadCursorA(HINSTANCE__* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringErase(std.p* p0, ulong p1, ulong p2);
+    public static unsafe std.p* StringErase(std.p* p0, ulong p1, ulong p2) {
+        return (std.p*)EraseRange((NativeBuffer*)p0, p1, p2);
+    }
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe ulong StringFindLast(std.p* p0, sbyte p1, ulong p2);
+    public static unsafe ulong StringFindLast(std.p* p0, sbyte p1, ulong p2) {
+        return FindLast((NativeBuffer*)p0, p1, p2);
+    }
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringAppend(std.p* p0, std.p* p1);
+    public static unsafe std.p* StringAppend(std.p* p0, std.p* p1) {
+        return (std.p*)AppendString((NativeBuffer*)p0, (NativeBuffer*)p1);
+    }
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -386,9 +387,9 @@ internal partial class Module1 {
     public static extern unsafe bool StringEquals(std.p* p0, std.p* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe sbyte* StringAt(std.p* p0, ulong p1);
+    public static unsafe sbyte* StringAt(std.p* p0, ulong p1) {
+        return CharAt((NativeBuffer*)p0, p1);
+    }
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -1986,9 +1987,14 @@ internal partial class Module1 {
     public static extern unsafe int bkg(int p0, int p1);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void amm(int p0, sbyte* p1);
+    public static unsafe void amm(int p0, sbyte* p1) {
+        // The plug-in's error box, titled by the error dialog's numbered title string.
+        BridaTixErrorDialogWin dialog = new BridaTixErrorDialogWin();
+        dialog.SetWindowTitle(GetResourceText(1101));
+        dialog.SetErrorCode(p0);
+        dialog.SetErrorDesc(p1);
+        dialog.ShowDialog();
+    }
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]

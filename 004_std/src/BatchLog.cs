@@ -3,13 +3,20 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 /// <summary>
-/// Opaque native layout; only ever used through a pointer.
+/// The batch run's log: how many files were checked, how many gave an error and how many a
+/// warning, and the error and warning entries as text, one a line.
 /// </summary>
 [MiscellaneousBits(65)]
 [DebugInfoInPDB]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 48)]
 [NativeCppClass]
 public struct BatchLog
 {
-	private int data;
+	internal int checkCount;
+
+	internal int errorCount;
+
+	internal int warningCount;
+
+	internal NativeBuffer entries;
 }

@@ -3,13 +3,14 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 /// <summary>
-/// Opaque native layout; only ever used through a pointer.
+/// The batch run's progress: a native slot holding one GC handle (8 bytes, one long) to the
+/// progress window.
 /// </summary>
 [MiscellaneousBits(65)]
 [DebugInfoInPDB]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
 internal struct BatchProgress
 {
-	private int data;
+	private long handle;
 }

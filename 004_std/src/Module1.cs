@@ -12,33 +12,90 @@ using ValvoNix;
 
 internal partial class Module1
 {
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe sbyte* GetCString(NativeBuffer* text);
+	public static unsafe sbyte* GetCString(NativeBuffer* text)
+	{
+		// A string never assigned has no block yet and reads as the empty string.
+		return text->data != null ? text->data : (sbyte*)EmptyText;
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe ulong GetLength(NativeBuffer* text);
+	public static unsafe ulong GetLength(NativeBuffer* text)
+	{
+		return text->size;
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe sbyte* CharAt(NativeBuffer* text, ulong index);
+	public static unsafe sbyte* CharAt(NativeBuffer* text, ulong index)
+	{
+		return text->data + index;
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void AppendChar(NativeBuffer* text, sbyte value);
+	public static unsafe void AppendChar(NativeBuffer* text, sbyte value)
+	{
+		AppendChars(text, &value, 1ul);
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe NativeBuffer* AppendString(NativeBuffer* text, NativeBuffer* other);
+	public static unsafe NativeBuffer* AppendString(NativeBuffer* text, NativeBuffer* other)
+	{
+		AppendChars(text, other->data, other->size);
+		return text;
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe NativeBuffer* EraseRange(NativeBuffer* text, ulong offset, ulong count);
+	public static unsafe NativeBuffer* EraseRange(NativeBuffer* text, ulong offset, ulong count)
+	{
+		// A count past the end (npos) erases to the end; the tail moves down over the gap.
+		count = Math.Min(count, text->size - offset);
+		if (count != 0ul)
+		{
+			ulong tail = text->size - offset - count + 1ul;
+			Buffer.MemoryCopy(text->data + offset + count, text->data + offset, (long)tail, (long)tail);
+			text->size -= count;
+		}
+		return text;
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe ulong FindLast(NativeBuffer* text, sbyte value, ulong offset);
+	public static unsafe ulong FindLast(NativeBuffer* text, sbyte value, ulong offset)
+	{
+		// Searches backwards from offset (or the last char, when offset is past it); ulong.MaxValue
+		// (npos) when value is not found.
+		for (ulong index = offset < text->size ? offset + 1ul : text->size; index-- > 0ul;)
+		{
+			if (text->data[index] == value)
+			{
+				return index;
+			}
+		}
+		return ulong.MaxValue;
+	}
+
+	/// <summary>
+	/// Appends count chars to the string's heap block (capacity bytes, the NUL included), moving
+	/// it to a block twice the new length when it is full, and keeps it NUL-terminated. chars may
+	/// point into the string itself.
+	/// </summary>
+	internal static unsafe void AppendChars(NativeBuffer* text, sbyte* chars, ulong count)
+	{
+		sbyte* data = text->data;
+		if (text->size + count >= text->capacity)
+		{
+			text->capacity = (text->size + count) * 2ul + 1ul;
+			data = (sbyte*)Marshal.AllocHGlobal((IntPtr)(long)text->capacity);
+			Buffer.MemoryCopy(text->data, data, (long)text->capacity, (long)text->size);
+		}
+		Buffer.MemoryCopy(chars, data + text->size, (long)count, (long)count);
+		if (data != text->data)
+		{
+			Marshal.FreeHGlobal((IntPtr)text->data);
+			text->data = data;
+		}
+		text->size += count;
+		data[text->size] = 0;
+	}
 
 	internal static unsafe void ResetArgList()
 	{
@@ -291,8 +348,8 @@ internal partial class Module1
 
 	/// <summary>
 	/// The one loader of the numbered UI strings. Their table is not part of this source, so every
-	/// number gives the empty string; aml, vi, WGDStr, GetResourceString, GetEncodedString and
-	/// LoadString reach it.
+	/// number gives the empty string; aml, vi, WGDStr, GetResourceString, GetEncodedString,
+	/// GfExports.GetString and LoadString reach it.
 	/// </summary>
 	internal static unsafe sbyte* GetResourceText(int strID)
 	{
