@@ -11,6 +11,14 @@ internal static class Program
 		string command = args.Length > 0 ? args[0] : string.Empty;
 		switch (command)
 		{
+			case "naming-conflict": return BatchScreensCommand.NamingConflict(args);
+			case "progress": return BatchScreensCommand.Progress(args);
+			case "summary": return BatchScreensCommand.Summary(args);
+			case "flatten": return BatchScreensCommand.Flatten(args);
+			case "message": return DialogsCommand.Message(args);
+			case "error": return DialogsCommand.Error(args);
+			case "report-error": return DialogsCommand.ReportError(args);
+			case "about": return DialogsCommand.About(args);
 			default:
 				Console.Error.WriteLine("usage: Host.exe COMMAND [ARGS]");
 				return 2;
