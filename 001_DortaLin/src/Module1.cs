@@ -1771,6 +1771,7 @@ internal partial class Module1
 
     internal static unsafe void ProgressCancel(BatchProgress* e)
     {
+        // A cancelled run closes the window as a completed one does.
         ProgressComplete(e);
     }
 

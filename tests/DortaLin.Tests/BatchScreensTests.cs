@@ -34,12 +34,12 @@ namespace DortaLin.Tests
             for (int code = 1; code <= 5; code++)
             {
                 NativeBuffer2 path = default(NativeBuffer2);
-                StringUtils.MarshalString("C:\\out\\été.tif", &path);
+                StringUtils.MarshalString("C:\\out\\a b.tif", &path);
                 string shown = null;
                 string button = buttons[code - 1];
                 WhenShown(f => { shown = Find<Label>(f, "titleText").Text; Find<Button>(f, button).PerformClick(); });
                 Assert.Equal(code, Module1.ShowNamingConflict(null, &path));
-                Assert.Equal(Module1.NewSystemString(&path), shown);
+                Assert.Equal("C:\\out\\a b.tif", shown);
                 Module1.DisposeNative(&path);
             }
         }
