@@ -13,6 +13,14 @@ internal static class Program
 		{
 			case "filter": return FilterCommand.Run(args, false);
 			case "try-filter": return FilterCommand.Run(args, true);
+			case "naming-conflict": return BatchScreensCommand.NamingConflict(args);
+			case "progress": return BatchScreensCommand.Progress(args);
+			case "summary": return BatchScreensCommand.Summary(args);
+			case "flatten": return BatchScreensCommand.Flatten(args);
+			case "message": return DialogsCommand.Message(args);
+			case "error": return DialogsCommand.Error(args);
+			case "report-error": return DialogsCommand.ReportError(args);
+			case "about": return DialogsCommand.About(args);
 			default:
 				Console.Error.WriteLine("usage: Host.exe COMMAND [ARGS]");
 				return 2;
