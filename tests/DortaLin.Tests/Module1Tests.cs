@@ -49,6 +49,30 @@ namespace DortaLin.Tests
             Assert.False(Directory.Exists(Path.Combine(dir, "x")));
         }
 
+        private static string Join(string path, string component, bool viaComponent)
+        {
+            std.NativeBuffer2 a = default, b = default;
+            StringUtils.MarshalString(path, &a);
+            StringUtils.MarshalString(component, &b);
+            if (viaComponent) Module1.AppendPathComponent(&a, &b);
+            else Module1.AppendPathPart(&a, &b);
+            string joined = Module1.NewSystemString(&a);
+            Module1.DisposeNative(&a);
+            Module1.DisposeNative(&b);
+            return joined;
+        }
+
+        [Fact]
+        public void PathJoinAddsOneSeparatorOnlyWhenNeeded()
+        {
+            foreach (bool viaComponent in new[] { false, true })
+            {
+                Assert.Equal("C:\\out\\a", Join("C:\\out", "a", viaComponent));
+                Assert.Equal("C:\\out\\a", Join("C:\\out\\", "a", viaComponent));
+                Assert.Equal("a", Join("", "a", viaComponent));
+            }
+        }
+
         [Fact]
         public void KeyFiltersAcceptDigitsDeleteAndSeparatorsOnly()
         {
