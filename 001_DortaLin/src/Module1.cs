@@ -86,10 +86,10 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void delete(void* p0);
+    public static unsafe void delete(void* p0)
+    {
+        Marshal.FreeHGlobal((IntPtr)p0);
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -282,10 +282,10 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe exception* ChainException(exception* p0, sbyte** p1);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* @new(ulong p0);
+    public static unsafe void* @new(ulong p0)
+    {
+        return (void*)Marshal.AllocHGlobal((IntPtr)(long)p0);
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1182,7 +1182,13 @@ internal partial class Module1
 
     internal static unsafe int OnPlugInAction(AutomationPlugin* e, PSActionsPlugInMessage* h)
     {
-        return 0;
+        if (!IsLicensed())
+        {
+            ReportError(1, null);
+            return 1;
+        }
+
+        return DoGFBatch(h->mSettings, true);
     }
 
     internal static unsafe int OnInterfaceMessageA(AutomationPlugin* e, SPInterfaceMessage* h)
@@ -1765,6 +1771,38 @@ internal partial class Module1
         return i.ToString();
     }
 
+    internal static string NewSystemString(double n)
+    {
+        return n.ToString();
+    }
+
+    /// <summary>
+    /// Stores the parsed number and returns true; text that is no number leaves the value as it was.
+    /// </summary>
+    internal static unsafe bool SystemStringToInt(string s, int* n)
+    {
+        int value;
+        bool result = int.TryParse(s, out value);
+        if (result)
+        {
+            *n = value;
+        }
+
+        return result;
+    }
+
+    internal static unsafe bool SystemStringToDouble(string s, double* n)
+    {
+        double value;
+        bool result = double.TryParse(s, out value);
+        if (result)
+        {
+            *n = value;
+        }
+
+        return result;
+    }
+
     /// <summary>
     /// Accepts the top-row digit keys 0-9 (Keys 48-57) and the numeric keypad keys (Keys 96-105).
     /// </summary>
@@ -1825,6 +1863,64 @@ internal partial class Module1
         BatchNamingConflictDialogWin batchNamingConflictDialogWin = new BatchNamingConflictDialogWin(path);
         batchNamingConflictDialogWin.ShowDialog();
         return batchNamingConflictDialogWin.GetResult();
+    }
+
+    /// <summary>
+    /// Puts a new rule, zeroed, at index of a naming list kept as three slots and an order of the
+    /// slots in use; the rules already there keep their slots, so pointers to them stay valid.
+    /// </summary>
+    internal static unsafe BatchSettings.BatchNaming* InsertBatchNaming(BatchSettings.BatchNaming* slots, int* order, int* count, int index)
+    {
+        int used = 0;
+        for (int i = 0; i < *count; ++i)
+        {
+            used |= 1 << order[i];
+        }
+
+        int slot = 0;
+        while ((used & (1 << slot)) != 0)
+        {
+            ++slot;
+        }
+
+        for (int i = *count; i > index; --i)
+        {
+            order[i] = order[i - 1];
+        }
+
+        order[index] = slot;
+        ++*count;
+        slots[slot] = default(BatchSettings.BatchNaming);
+        return slots + slot;
+    }
+
+    internal static unsafe void RemoveBatchNaming(int* order, int* count, int index)
+    {
+        --*count;
+        for (int i = index; i < *count; ++i)
+        {
+            order[i] = order[i + 1];
+        }
+    }
+
+    internal static unsafe BatchSettings.BatchNaming* InsertPrmBatchNaming(BatchSettings* settings, int index)
+    {
+        return InsertBatchNaming(&settings->mPrmNaming0, settings->mPrmNamingOrder, &settings->mPrmNamingCount, index);
+    }
+
+    internal static unsafe void RemovePrmBatchNaming(BatchSettings* settings, int index)
+    {
+        RemoveBatchNaming(settings->mPrmNamingOrder, &settings->mPrmNamingCount, index);
+    }
+
+    internal static unsafe BatchSettings.BatchNaming* InsertSecBatchNaming(BatchSettings* settings, int index)
+    {
+        return InsertBatchNaming(&settings->mSecNaming0, settings->mSecNamingOrder, &settings->mSecNamingCount, index);
+    }
+
+    internal static unsafe void RemoveSecBatchNaming(BatchSettings* settings, int index)
+    {
+        RemoveBatchNaming(settings->mSecNamingOrder, &settings->mSecNamingCount, index);
     }
 
     /// <summary>
@@ -2678,10 +2774,10 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void PIUSuitesRelease();
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe GFAction* aid(GFAction* p0, SPPlugin* p1);
+    public static unsafe GFAction* aid(GFAction* p0, SPPlugin* p1)
+    {
+        return p0;
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2853,15 +2949,25 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void amf(BatchResult* p0, BatchResult* p1);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void awu(BatchSettings* p0);
+    public static unsafe void awu(BatchSettings* p0)
+    {
+        // The dialog shows one naming view per rule and can only add a rule next to a view, so each
+        // list starts with at least one rule.
+        if (p0->mPrmNamingCount == 0)
+        {
+            InsertPrmBatchNaming(p0, 0);
+        }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void awt(BatchSettings* p0);
+        if (p0->mSecNamingCount == 0)
+        {
+            InsertSecBatchNaming(p0, 0);
+        }
+    }
+
+    public static unsafe void awt(BatchSettings* p0)
+    {
+        // The dialog wrote straight into the settings; the managed layout holds nothing to release.
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

@@ -3,13 +3,13 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 /// <summary>
-/// Opaque native layout; only ever used through a pointer.
+/// The host's action message to the batch plug-in; it hands in the batch settings the dialog edits.
 /// </summary>
 [MiscellaneousBits(65)]
 [DebugInfoInPDB]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential)]
 [NativeCppClass]
-internal struct PSActionsPlugInMessage
+internal unsafe struct PSActionsPlugInMessage
 {
-	private int data;
+	public BatchSettings* mSettings;
 }

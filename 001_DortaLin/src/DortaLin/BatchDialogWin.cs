@@ -1584,9 +1584,578 @@ namespace DortaLin
             SetWatermarkTabEnabled();
         }
 
+        //--------------------------------------------------------------------------
+        private unsafe void InitializeDialog()
+        {
+            // The dialog's own controls first; each view below brings its own tooltips.
+            AddToolTipsFromConotrol(this, toolTip);
+
+            InitializeNamingViews();
+
+            // The resize and file option views edit the settings' fields in place.
+            mPrmFileResizeView = new BatchResizeViewWin(&mSettings->mPrmResize);
+            mPrmFileJpegOptionsView = new BatchJpegOptionsViewWin(&mSettings->mPrmJpegQuality);
+            mPrmFileTiffOptionsView = new BatchTiffOptionsViewWin(&mSettings->mPrmTiffCompression);
+            mPrmFileStnOptionsView = new BatchSTNOptionsViewWin(&mSettings->mPrmStnCompression);
+            mSecFileResizeView = new BatchResizeViewWin(&mSettings->mSecResize);
+            mSecFileJpegOptionsView = new BatchJpegOptionsViewWin(&mSettings->mSecJpegQuality);
+            mSecFileTiffOptionsView = new BatchTiffOptionsViewWin(&mSettings->mSecTiffCompression);
+            mSecFileStnOptionsView = new BatchSTNOptionsViewWin(&mSettings->mSecStnCompression);
+
+            prmFileResizePane.Controls.Add(mPrmFileResizeView);
+            prmFileOptionsPane.Controls.AddRange(new Control[] { mPrmFileJpegOptionsView, mPrmFileTiffOptionsView, mPrmFileStnOptionsView });
+            secFileResizePane.Controls.Add(mSecFileResizeView);
+            secFileOptionsPane.Controls.AddRange(new Control[] { mSecFileJpegOptionsView, mSecFileTiffOptionsView, mSecFileStnOptionsView });
+
+            AddToolTipsFromConotrol(mPrmFileResizeView, mPrmFileResizeView.GetToolTip());
+            AddToolTipsFromConotrol(mPrmFileJpegOptionsView, mPrmFileJpegOptionsView.GetToolTip());
+            AddToolTipsFromConotrol(mPrmFileTiffOptionsView, mPrmFileTiffOptionsView.GetToolTip());
+            AddToolTipsFromConotrol(mPrmFileStnOptionsView, mPrmFileStnOptionsView.GetToolTip());
+            AddToolTipsFromConotrol(mSecFileResizeView, mSecFileResizeView.GetToolTip());
+            AddToolTipsFromConotrol(mSecFileJpegOptionsView, mSecFileJpegOptionsView.GetToolTip());
+            AddToolTipsFromConotrol(mSecFileTiffOptionsView, mSecFileTiffOptionsView.GetToolTip());
+            AddToolTipsFromConotrol(mSecFileStnOptionsView, mSecFileStnOptionsView.GetToolTip());
+        }
+
+        /// <summary>
+        /// One naming view per rule of each list, in the lists' order.
+        /// </summary>
+        private unsafe void InitializeNamingViews()
+        {
+            int i;
+
+            mPrmNamingViews = new BatchNamingViewWin[3];
+            mSecNamingViews = new BatchNamingViewWin[3];
+
+            BatchNamingViewWin view = null;
+            for (i = 0; i < mSettings->mPrmNamingCount; ++i)
+            {
+                view = AddPrmBatchNamingViewAfter(view, &mSettings->mPrmNaming0 + mSettings->mPrmNamingOrder[i]);
+            }
+
+            view = null;
+            for (i = 0; i < mSettings->mSecNamingCount; ++i)
+            {
+                view = AddSecBatchNamingViewAfter(view, &mSettings->mSecNaming0 + mSettings->mSecNamingOrder[i]);
+            }
+        }
+
+        private unsafe void InitializeControls()
+        {
+            presetPopup.SelectedIndex = mSettings->mPresetIndex;
+
+            srcTypePopup.SelectedIndex = mSettings->mSrcType;
+            srcPathText.Text = new string(mSettings->mSrcPath);
+            srcFoldersCheckbox.Checked = mSettings->mSrcSubfolders;
+
+            prmDstTypePopup.SelectedIndex = mSettings->mPrmDstType;
+            prmDstPathText.Text = new string(mSettings->mPrmDstPath);
+            prmDstFoldersCheckbox.Checked = mSettings->mPrmDstSubfolders;
+            prmFileTypePopup.SelectedIndex = mSettings->mPrmFileType;
+            prmFileFlattenCheckbox.Checked = mSettings->mPrmFlatten;
+
+            secEnableCheckbox.Checked = mSettings->mSecEnabled;
+            secDstTypePopup.SelectedIndex = mSettings->mSecDstType;
+            secDstPathText.Text = new string(mSettings->mSecDstPath);
+            secDstFoldersCheckbox.Checked = mSettings->mSecDstSubfolders;
+            secFileTypePopup.SelectedIndex = mSettings->mSecFileType;
+            secFileFlattenCheckbox.Checked = mSettings->mSecFlatten;
+
+            optionsSharpeningEnableCheckbox.Checked = mSettings->mSharpening;
+            optionsSharpeningMethodPopup.SelectedIndex = mSettings->mSharpeningMethod;
+            optionsFilmGrainsEnableCheckbox.Checked = mSettings->mFilmGrain;
+            SetOptionsText();
+
+            prmWatermarkEnableCheckbox.Checked = mSettings->mPrmWatermark;
+            secWatermarkEnableCheckbox.Checked = mSettings->mSecWatermark;
+            watermarkPositionPopup.SelectedIndex = mSettings->mWatermarkPosition;
+            watermarkPathText.Text = new string(mSettings->mWatermarkPath);
+
+            mPrmFileResizeView.InitializeControls();
+            mPrmFileJpegOptionsView.InitializeControls();
+            mPrmFileTiffOptionsView.InitializeControls();
+            mPrmFileStnOptionsView.InitializeControls();
+            mSecFileResizeView.InitializeControls();
+            mSecFileJpegOptionsView.InitializeControls();
+            mSecFileTiffOptionsView.InitializeControls();
+            mSecFileStnOptionsView.InitializeControls();
+
+            SetSrcTabEnabled();
+            SetPrmDstTabEnabled();
+            SetPrmNamingTabEnabled();
+            SetPrmFileTypeTabEnabled();
+            SetSecDstTabEnabled();
+            SetSecNamingTabEnabled();
+            SetSecFileTypeTabEnabled();
+            SetWatermarkTabEnabled();
+        }
+
+        /// <summary>
+        /// Writes each option's stored value into its edit field; the field's TextChanged then moves
+        /// the slider to it.
+        /// </summary>
+        private unsafe void SetOptionsText()
+        {
+            optionsFilmGrainsAmountEdit.Text = Module1.NewSystemString(mSettings->mFilmGrainAmount);
+            optionsSharpeningAmountEdit.Text = Module1.NewSystemString(mSettings->mSharpeningAmount);
+            optionsSharpeningRadiusEdit.Text = Module1.NewSystemString(mSettings->mSharpeningRadius);
+            optionsSharpeningThresholdEdit.Text = Module1.NewSystemString(mSettings->mSharpeningThreshold);
+            optionsSharpeningShadowEdit.Text = Module1.NewSystemString(mSettings->mSharpeningShadow);
+            optionsTextureAmountEdit.Text = Module1.NewSystemString(mSettings->mTextureAmount);
+            optionsTextureThresholdEdit.Text = Module1.NewSystemString(mSettings->mTextureThreshold);
+            optionsTextureSmoothnessEdit.Text = Module1.NewSystemString(mSettings->mTextureSmoothness);
+        }
+
+        //--------------------------------------------------------------------------
+        /// <summary>
+        /// A destination's path controls are used only for destination type 0; keeping the
+        /// subfolders also needs a source folder (source type 0).
+        /// </summary>
+        private unsafe void SetDstControlsEnabled(bool enable, int dstType, Button chooseButton, Label pathTitle, Label pathText, CheckBox foldersCheckbox)
+        {
+            bool bEnabled = enable && dstType == 0;
+
+            chooseButton.Enabled = bEnabled;
+            pathTitle.Enabled = bEnabled;
+            pathText.Enabled = bEnabled;
+            foldersCheckbox.Enabled = bEnabled && mSettings->mSrcType == 0;
+        }
+
+        /// <summary>
+        /// Shows the option view of the chosen file type: 0 JPEG, 1 TIFF, 2 STN; the other types
+        /// have no options.
+        /// </summary>
+        private void SetFileControlsEnabled(bool enable, int fileType, ComboBox typePopup, CheckBox flattenCheckbox, BatchResizeViewWin resizeView, BatchJpegOptionsViewWin jpegView, BatchTiffOptionsViewWin tiffView, BatchSTNOptionsViewWin stnView)
+        {
+            typePopup.Enabled = enable;
+            flattenCheckbox.Enabled = enable;
+            resizeView.SetEnabled(enable);
+
+            jpegView.Visible = fileType == 0;
+            jpegView.SetEnabled(enable);
+            tiffView.Visible = fileType == 1;
+            tiffView.SetEnabled(enable);
+            stnView.Visible = fileType == 2;
+            stnView.SetEnabled(enable);
+        }
+
+        private static void SetNamingViewsEnabled(BatchNamingViewWin[] views, bool enable)
+        {
+            foreach (BatchNamingViewWin view in views)
+            {
+                if (view != null)
+                {
+                    view.SetEnabled(enable);
+                }
+            }
+        }
+
+        private unsafe void SetPrmDstTabEnabled()
+        {
+            SetDstControlsEnabled(true, mSettings->mPrmDstType, prmDstChooseButton, prmDstPathTitle, prmDstPathText, prmDstFoldersCheckbox);
+        }
+
+        private void SetPrmNamingTabEnabled()
+        {
+            SetNamingViewsEnabled(mPrmNamingViews, true);
+        }
+
+        private unsafe void SetPrmFilePaneEnabled()
+        {
+            SetFileControlsEnabled(true, mSettings->mPrmFileType, prmFileTypePopup, prmFileFlattenCheckbox, mPrmFileResizeView, mPrmFileJpegOptionsView, mPrmFileTiffOptionsView, mPrmFileStnOptionsView);
+        }
+
+        /// <summary>
+        /// The whole secondary output follows its enable checkbox.
+        /// </summary>
+        private unsafe void SetSecDstTabEnabled()
+        {
+            secDstTypePopup.Enabled = mSettings->mSecEnabled;
+            SetDstControlsEnabled(mSettings->mSecEnabled, mSettings->mSecDstType, secDstChooseButton, secDstPathTitle, secDstPathText, secDstFoldersCheckbox);
+        }
+
+        private unsafe void SetSecNamingTabEnabled()
+        {
+            SetNamingViewsEnabled(mSecNamingViews, mSettings->mSecEnabled);
+        }
+
+        private unsafe void SetSecFilePaneEnabled()
+        {
+            SetFileControlsEnabled(mSettings->mSecEnabled, mSettings->mSecFileType, secFileTypePopup, secFileFlattenCheckbox, mSecFileResizeView, mSecFileJpegOptionsView, mSecFileTiffOptionsView, mSecFileStnOptionsView);
+        }
+
+        /// <summary>
+        /// The secondary watermark needs the secondary output; position and file are used while
+        /// either output takes a watermark.
+        /// </summary>
+        private unsafe void SetWatermarkTabEnabled()
+        {
+            secWatermarkEnableCheckbox.Enabled = mSettings->mSecEnabled;
+
+            bool bEnabled = mSettings->mPrmWatermark || (mSettings->mSecEnabled && mSettings->mSecWatermark);
+            watermarkPositionTitle.Enabled = bEnabled;
+            watermarkPositionPopup.Enabled = bEnabled;
+            watermarkChooseTitle.Enabled = bEnabled;
+            watermarkChooseButton.Enabled = bEnabled;
+            watermarkPathTitle.Enabled = bEnabled;
+            watermarkPathText.Enabled = bEnabled;
+        }
+
+        //--------------------------------------------------------------------------
+        /// <summary>
+        /// The sample shows each rule's number in order; a rule of type 0 has none.
+        /// </summary>
+        private static unsafe string NamingSampleText(BatchSettings.BatchNaming* slots, int* order, int count)
+        {
+            StringBuilder text = new StringBuilder();
+            for (int i = 0; i < count; ++i)
+            {
+                BatchSettings.BatchNaming* naming = slots + order[i];
+                if (naming->mSequenceType != 0)
+                {
+                    text.Append(Module1.NewSystemString(naming->mSequenceStart));
+                }
+            }
+
+            return text.ToString();
+        }
+
+        public unsafe void UpdatePrmNamingSampleText()
+        {
+            prmNamingSampleText.Text = NamingSampleText(&mSettings->mPrmNaming0, mSettings->mPrmNamingOrder, mSettings->mPrmNamingCount);
+        }
+
+        public unsafe void UpdateSecNamingSampleText()
+        {
+            secNamingSampleText.Text = NamingSampleText(&mSettings->mSecNaming0, mSettings->mSecNamingOrder, mSettings->mSecNamingCount);
+        }
+
+        //--------------------------------------------------------------------------
+        /// <summary>
+        /// Copies text into a settings path buffer of 260 characters, cut to fit with its NUL.
+        /// </summary>
+        private static unsafe void SetPath(char* path, string text)
+        {
+            int length = Math.Min(text.Length, 259);
+            for (int i = 0; i < length; ++i)
+            {
+                path[i] = text[i];
+            }
+
+            path[length] = '\0';
+        }
+
+        private unsafe void ChooseFolder(char* path, Label pathText)
+        {
+            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            dialog.SelectedPath = new string(path);
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                SetPath(path, dialog.SelectedPath);
+                pathText.Text = dialog.SelectedPath;
+            }
+        }
+
+        private unsafe void srcChooseButton_Click(object sender, EventArgs e)
+        {
+            ChooseFolder(mSettings->mSrcPath, srcPathText);
+        }
+
+        private unsafe void prmDstChooseButton_Click(object sender, EventArgs e)
+        {
+            ChooseFolder(mSettings->mPrmDstPath, prmDstPathText);
+        }
+
+        private unsafe void secDstChooseButton_Click(object sender, EventArgs e)
+        {
+            ChooseFolder(mSettings->mSecDstPath, secDstPathText);
+        }
+
+        private unsafe void watermarkChooseButton_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                SetPath(mSettings->mWatermarkPath, dialog.FileName);
+                watermarkPathText.Text = dialog.FileName;
+            }
+        }
+
+        private unsafe void presetPopup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            mPresetPopupIndex = presetPopup.SelectedIndex;
+            mSettings->mPresetIndex = mPresetPopupIndex;
+        }
+
+        private unsafe void srcFoldersCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            mSettings->mSrcSubfolders = srcFoldersCheckbox.Checked;
+        }
+
+        private unsafe void prmDstTypePopup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            mSettings->mPrmDstType = prmDstTypePopup.SelectedIndex;
+            SetPrmDstTabEnabled();
+        }
+
+        private unsafe void prmDstFoldersCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            mSettings->mPrmDstSubfolders = prmDstFoldersCheckbox.Checked;
+        }
+
+        private unsafe void prmFileTypePopup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            mSettings->mPrmFileType = prmFileTypePopup.SelectedIndex;
+            SetPrmFileTypeTabEnabled();
+        }
+
+        private unsafe void prmFileFlattenCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            mSettings->mPrmFlatten = prmFileFlattenCheckbox.Checked;
+        }
+
+        private unsafe void secEnableCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            mSettings->mSecEnabled = secEnableCheckbox.Checked;
+
+            SetSecDstTabEnabled();
+            SetSecNamingTabEnabled();
+            SetSecFileTypeTabEnabled();
+
+            SetWatermarkTabEnabled();
+        }
+
+        private unsafe void secDstTypePopup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            mSettings->mSecDstType = secDstTypePopup.SelectedIndex;
+            SetSecDstTabEnabled();
+        }
+
+        private unsafe void secDstFoldersCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            mSettings->mSecDstSubfolders = secDstFoldersCheckbox.Checked;
+        }
+
+        private unsafe void secFileTypePopup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            mSettings->mSecFileType = secFileTypePopup.SelectedIndex;
+            SetSecFileTypeTabEnabled();
+        }
+
+        private unsafe void secFileFlattenCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            mSettings->mSecFlatten = secFileFlattenCheckbox.Checked;
+        }
+
+        //--------------------------------------------------------------------------
+        /// <summary>
+        /// Stores the typed value clamped to the slider's range, because TrackBar.Value throws
+        /// outside Minimum..Maximum; text that is no number keeps the stored value.
+        /// </summary>
+        private unsafe void OptionsEditChanged(TextBox edit, TrackBar slider, int* value)
+        {
+            Module1.SystemStringToInt(edit.Text, value);
+            *value = Math.Min(Math.Max(*value, slider.Minimum), slider.Maximum);
+            slider.Value = *value;
+        }
+
+        private unsafe void OptionsSliderScrolled(TrackBar slider, TextBox edit, int* value)
+        {
+            *value = slider.Value;
+            edit.Text = Module1.NewSystemString(*value);
+        }
+
+        /// <summary>
+        /// On leaving, an option field shows the stored value again, so out-of-range input is
+        /// replaced by what was kept.
+        /// </summary>
+        private void numericEdit_Leave(object sender, EventArgs e)
+        {
+            SetOptionsText();
+        }
+
+        private unsafe void optionsFilmGrainsEnableCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            mSettings->mFilmGrain = optionsFilmGrainsEnableCheckbox.Checked;
+        }
+
+        private unsafe void optionsFilmGrainsAmountEdit_TextChanged(object sender, EventArgs e)
+        {
+            OptionsEditChanged(optionsFilmGrainsAmountEdit, optionsFilmGrainsAmountSlider, &mSettings->mFilmGrainAmount);
+        }
+
+        private unsafe void optionsFilmGrainsAmountSlider_Scroll(object sender, EventArgs e)
+        {
+            OptionsSliderScrolled(optionsFilmGrainsAmountSlider, optionsFilmGrainsAmountEdit, &mSettings->mFilmGrainAmount);
+        }
+
+        /// <summary>
+        /// The defaults are the sliders' starting values in InitializeComponent.
+        /// </summary>
+        private unsafe void optionsFilmGrainsDefault_Click(object sender, EventArgs e)
+        {
+            mSettings->mFilmGrainAmount = 40;
+            SetOptionsText();
+        }
+
+        private unsafe void optionsSharpeningEnableCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            mSettings->mSharpening = optionsSharpeningEnableCheckbox.Checked;
+        }
+
+        private unsafe void optionsSharpeningMethodPopup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            mSettings->mSharpeningMethod = optionsSharpeningMethodPopup.SelectedIndex;
+        }
+
+        private unsafe void optionsSharpeningAmountEdit_TextChanged(object sender, EventArgs e)
+        {
+            OptionsEditChanged(optionsSharpeningAmountEdit, optionsSharpeningAmountSlider, &mSettings->mSharpeningAmount);
+        }
+
+        private unsafe void optionsSharpeningAmountSlider_Scroll(object sender, EventArgs e)
+        {
+            OptionsSliderScrolled(optionsSharpeningAmountSlider, optionsSharpeningAmountEdit, &mSettings->mSharpeningAmount);
+        }
+
+        private unsafe void optionsSharpeningRadiusEdit_TextChanged(object sender, EventArgs e)
+        {
+            OptionsEditChanged(optionsSharpeningRadiusEdit, optionsSharpeningRadiusSlider, &mSettings->mSharpeningRadius);
+        }
+
+        private unsafe void optionsSharpeningRadiusSlider_Scroll(object sender, EventArgs e)
+        {
+            OptionsSliderScrolled(optionsSharpeningRadiusSlider, optionsSharpeningRadiusEdit, &mSettings->mSharpeningRadius);
+        }
+
+        private unsafe void optionsSharpeningThresholdEdit_TextChanged(object sender, EventArgs e)
+        {
+            OptionsEditChanged(optionsSharpeningThresholdEdit, optionsSharpeningThresholdSlider, &mSettings->mSharpeningThreshold);
+        }
+
+        private unsafe void optionsSharpeningThresholdSlider_Scroll(object sender, EventArgs e)
+        {
+            OptionsSliderScrolled(optionsSharpeningThresholdSlider, optionsSharpeningThresholdEdit, &mSettings->mSharpeningThreshold);
+        }
+
+        private unsafe void optionsSharpeningShadowEdit_TextChanged(object sender, EventArgs e)
+        {
+            OptionsEditChanged(optionsSharpeningShadowEdit, optionsSharpeningShadowSlider, &mSettings->mSharpeningShadow);
+        }
+
+        private unsafe void optionsSharpeningShadowSlider_Scroll(object sender, EventArgs e)
+        {
+            OptionsSliderScrolled(optionsSharpeningShadowSlider, optionsSharpeningShadowEdit, &mSettings->mSharpeningShadow);
+        }
+
+        private unsafe void optionsSharpeningDefault_Click(object sender, EventArgs e)
+        {
+            mSettings->mSharpeningMethod = 0;
+            mSettings->mSharpeningAmount = 100;
+            mSettings->mSharpeningRadius = 2;
+            mSettings->mSharpeningThreshold = 30;
+            mSettings->mSharpeningShadow = 0;
+            optionsSharpeningMethodPopup.SelectedIndex = 0;
+            SetOptionsText();
+        }
+
+        private unsafe void optionsTextureAmountEdit_TextChanged(object sender, EventArgs e)
+        {
+            OptionsEditChanged(optionsTextureAmountEdit, optionsTextureAmountSlider, &mSettings->mTextureAmount);
+        }
+
+        private unsafe void optionsTextureAmountSlider_Scroll(object sender, EventArgs e)
+        {
+            OptionsSliderScrolled(optionsTextureAmountSlider, optionsTextureAmountEdit, &mSettings->mTextureAmount);
+        }
+
+        private unsafe void optionsTextureThresholdEdit_TextChanged(object sender, EventArgs e)
+        {
+            OptionsEditChanged(optionsTextureThresholdEdit, optionsTextureThresholdSlider, &mSettings->mTextureThreshold);
+        }
+
+        private unsafe void optionsTextureThresholdSlider_Scroll(object sender, EventArgs e)
+        {
+            OptionsSliderScrolled(optionsTextureThresholdSlider, optionsTextureThresholdEdit, &mSettings->mTextureThreshold);
+        }
+
+        private unsafe void optionsTextureSmoothnessEdit_TextChanged(object sender, EventArgs e)
+        {
+            OptionsEditChanged(optionsTextureSmoothnessEdit, optionsTextureSmoothnessSlider, &mSettings->mTextureSmoothness);
+        }
+
+        private unsafe void optionsTextureSmoothnessSlider_Scroll(object sender, EventArgs e)
+        {
+            OptionsSliderScrolled(optionsTextureSmoothnessSlider, optionsTextureSmoothnessEdit, &mSettings->mTextureSmoothness);
+        }
+
+        private unsafe void optionsTextureDefault_Click(object sender, EventArgs e)
+        {
+            mSettings->mTextureAmount = 3;
+            mSettings->mTextureThreshold = 25;
+            mSettings->mTextureSmoothness = 0;
+            SetOptionsText();
+        }
+
+        private unsafe void watermarkEnableCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            mSettings->mPrmWatermark = prmWatermarkEnableCheckbox.Checked;
+            SetWatermarkTabEnabled();
+        }
+
+        private unsafe void secWatermarkEnableCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            mSettings->mSecWatermark = secWatermarkEnableCheckbox.Checked;
+            SetWatermarkTabEnabled();
+        }
+
+        private unsafe void watermarkPositionPopup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            mSettings->mWatermarkPosition = watermarkPositionPopup.SelectedIndex;
+        }
+
+        //--------------------------------------------------------------------------
+        private void applyButton_Click(object sender, EventArgs e)
+        {
+            // The settings were written as the controls changed; OK ends the modal dialog.
+            DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// Saves the settings as they stand to a file, byte for byte.
+        /// </summary>
+        private unsafe void saveButton_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                byte[] bytes = new byte[sizeof(BatchSettings)];
+                System.Runtime.InteropServices.Marshal.Copy((IntPtr)mSettings, bytes, 0, bytes.Length);
+                File.WriteAllBytes(dialog.FileName, bytes);
+            }
+        }
+
+        /// <summary>
+        /// Reads settings saved by saveButton_Click and shows them, naming views included.
+        /// </summary>
+        private unsafe void loadButton_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                byte[] bytes = File.ReadAllBytes(dialog.FileName);
+                System.Runtime.InteropServices.Marshal.Copy(bytes, 0, (IntPtr)mSettings, Math.Min(bytes.Length, sizeof(BatchSettings)));
+
+                prmNamingViewPane.Controls.Clear();
+                secNamingViewPane.Controls.Clear();
+                InitializeNamingViews();
+                InitializeControls();
+            }
+        }
+
         private void cancelButton_Click(object sender, EventArgs e)
         {
-
+            DialogResult = DialogResult.Cancel;
         }
 
         private unsafe void helpButton_Click(object sender, EventArgs e)

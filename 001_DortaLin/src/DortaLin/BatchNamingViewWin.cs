@@ -22,6 +22,28 @@ namespace DortaLin
 		private System.Windows.Forms.ToolTip toolTip;
 		private System.ComponentModel.IContainer components;
 
+		unsafe public BatchNamingViewWin(BatchDialogWin dialog, BatchSettings.BatchNaming *settings, bool isPrimary)
+        {
+			bool success = false;
+			try
+            {
+				mDialog = dialog;
+				mSettings = settings;
+				mIsPrimary = isPrimary;
+				mIsNonNumeric = false;
+				InitializeComponent();
+				// Raises nameType_SelectedIndexChanged, which sets up the text field.
+				nameType.SelectedIndex = mSettings->mSequenceType;
+				success = true;
+            }
+			finally
+            {
+				// Disposes the partly built control if initialisation throws.
+				if (!success)
+					base.Dispose(true);
+            }
+        }
+
 		/// <summary>
 		/// Add stays enabled only while fewer than 3 views exist and Delete only while more than
 		/// one does, so the list always holds 1 to 3 entries.
@@ -114,6 +136,37 @@ namespace DortaLin
         private void nameType_SelectedIndexChanged(object sender, EventArgs e)
         {
 			SetupEditField(nameType.SelectedIndex);
+        }
+
+		/// <summary>
+		/// Stores the sequence type; the text field shows the rule's number only for a non-zero
+		/// type, the same rule as SetEnabled.
+		/// </summary>
+		unsafe private void SetupEditField(int type)
+        {
+			mSettings->mSequenceType = type;
+			nameEdit.Enabled = nameType.Enabled && type != 0;
+			nameEdit.Text = type != 0 ? Module1.NewSystemString(mSettings->mSequenceStart) : string.Empty;
+			UpdateSampleText();
+        }
+
+		private void UpdateSampleText()
+        {
+			if (mIsPrimary)
+				mDialog.UpdatePrmNamingSampleText();
+			else
+				mDialog.UpdateSecNamingSampleText();
+        }
+
+        unsafe private void nameEdit_TextChanged(object sender, EventArgs e)
+        {
+			Module1.SystemStringToInt(nameEdit.Text, &mSettings->mSequenceStart);
+			UpdateSampleText();
+        }
+
+        private void namdEdit_KeyPress(object sender, KeyPressEventArgs e)
+        {
+			e.Handled = mIsNonNumeric;
         }
 
         unsafe private void addButton_Click(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
 
 namespace DortaLin
@@ -75,6 +76,58 @@ namespace DortaLin
         public ToolTip GetToolTip()
         {
     		return toolTip;
+        }
+
+		/// <summary>
+		/// Lists the profiles of the machine's colour profile folder by file name; the list stays
+		/// empty where there is no such folder.
+		/// </summary>
+		private void PopulateICCProfiles()
+        {
+			string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "spool", "drivers", "color");
+			if (Directory.Exists(folder))
+            {
+				foreach (string file in Directory.GetFiles(folder))
+                {
+					string extension = Path.GetExtension(file).ToLowerInvariant();
+					if (extension == ".icc" || extension == ".icm")
+						profileNamePopup.Items.Add(Path.GetFileNameWithoutExtension(file));
+                }
+            }
+        }
+
+		unsafe public void InitializeControls()
+        {
+			resizeCheckbox.Checked = mOptions->mResize;
+			constrainProportionsCheckBox.Checked = mOptions->mConstrainProportions;
+			resizeModePopup.SelectedIndex = mOptions->mResizeMode;
+			widthType.SelectedIndex = mOptions->mWidthType;
+			widthEdit.Text = Module1.NewSystemString(mOptions->mWidth);
+			heightType.SelectedIndex = mOptions->mHeightType;
+			heightEdit.Text = Module1.NewSystemString(mOptions->mHeight);
+			resolutionType.SelectedIndex = mOptions->mResolutionType;
+			resolutionEdit.Text = Module1.NewSystemString(mOptions->mResolution);
+			convertProfileCheckbox.Checked = mOptions->mConvertProfile;
+			if (mOptions->mProfileIndex < profileNamePopup.Items.Count)
+				profileNamePopup.SelectedIndex = mOptions->mProfileIndex;
+			embedProfileCheckbox.Checked = mOptions->mEmbedProfile;
+			SetResizeEnabled();
+			SetProfileEnabled();
+        }
+
+		/// <summary>
+		/// The size controls take part only while resizing is on.
+		/// </summary>
+		unsafe private void SetResizeEnabled()
+        {
+			Control[] controls = { constrainProportionsCheckBox, resizeModePopup, widthTitle, widthEdit, widthType, heightTitle, heightEdit, heightType, resolutionTitle, resolutionEdit, resolutionType, megapixelsTitle };
+			foreach (Control control in controls)
+				control.Enabled = mOptions->mResize;
+        }
+
+		unsafe private void SetProfileEnabled()
+        {
+			profileNamePopup.Enabled = mOptions->mConvertProfile;
         }
 
 		private void InitializeComponent()
@@ -294,6 +347,67 @@ namespace DortaLin
 			// value.
 			mOptions->mResize = resizeCheckbox.Checked;
 			SetResizeEnabled();
+        }
+
+        unsafe private void constrainProportionsCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+			mOptions->mConstrainProportions = constrainProportionsCheckBox.Checked;
+        }
+
+        unsafe private void resizeModePopup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+			mOptions->mResizeMode = resizeModePopup.SelectedIndex;
+        }
+
+        unsafe private void widthEdit_TextChanged(object sender, EventArgs e)
+        {
+			Module1.SystemStringToDouble(widthEdit.Text, &mOptions->mWidth);
+        }
+
+		/// <summary>
+		/// The first unit (pixels) takes whole numbers only; the others take a decimal separator.
+		/// </summary>
+        unsafe private void widthType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+			mOptions->mWidthType = widthType.SelectedIndex;
+			mOptions->mIsWidthInt = widthType.SelectedIndex == 0;
+        }
+
+        unsafe private void heightEdit_TextChanged(object sender, EventArgs e)
+        {
+			Module1.SystemStringToDouble(heightEdit.Text, &mOptions->mHeight);
+        }
+
+        unsafe private void heightType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+			mOptions->mHeightType = heightType.SelectedIndex;
+			mOptions->mIsHeightInt = heightType.SelectedIndex == 0;
+        }
+
+        unsafe private void resolutionEdit_TextChanged(object sender, EventArgs e)
+        {
+			Module1.SystemStringToDouble(resolutionEdit.Text, &mOptions->mResolution);
+        }
+
+        unsafe private void resolutionType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+			mOptions->mResolutionType = resolutionType.SelectedIndex;
+        }
+
+        unsafe private void convertProfileCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+			mOptions->mConvertProfile = convertProfileCheckbox.Checked;
+			SetProfileEnabled();
+        }
+
+        unsafe private void profileNamePopup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+			mOptions->mProfileIndex = profileNamePopup.SelectedIndex;
+        }
+
+        unsafe private void embedProfileCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+			mOptions->mEmbedProfile = embedProfileCheckbox.Checked;
         }
 
 		/// <summary>
