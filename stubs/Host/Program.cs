@@ -11,6 +11,8 @@ internal static class Program
 		string command = args.Length > 0 ? args[0] : string.Empty;
 		switch (command)
 		{
+			case "batch": return BatchCommand.Run();
+			case "batch-try": return BatchCommand.Try();
 			default:
 				Console.Error.WriteLine("usage: Host.exe COMMAND [ARGS]");
 				return 2;
