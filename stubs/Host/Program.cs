@@ -21,6 +21,8 @@ internal static class Program
 			case "error": return DialogsCommand.Error(args);
 			case "report-error": return DialogsCommand.ReportError(args);
 			case "about": return DialogsCommand.About(args);
+			case "batch": return BatchCommand.Run();
+			case "batch-try": return BatchCommand.Try();
 			default:
 				Console.Error.WriteLine("usage: Host.exe COMMAND [ARGS]");
 				return 2;
