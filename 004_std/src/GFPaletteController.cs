@@ -3,13 +3,18 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 /// <summary>
-/// Opaque 296-byte native layout; must match the C++ side.
+/// 296-byte native layout: its message handler, the document handed to the editor and a
+/// GCHandle of the palette window.
 /// </summary>
 [NativeCppClass]
 [MiscellaneousBits(64)]
 [DebugInfoInPDB]
 [StructLayout(LayoutKind.Sequential, Size = 296)]
-internal struct GFPaletteController
+internal unsafe struct GFPaletteController
 {
-	private long data;
+	internal BridaTixMessageHandler handler;
+
+	internal sbyte* documentPath;
+
+	internal System.IntPtr palette;
 }

@@ -3,7 +3,8 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 /// <summary>
-/// Opaque 64-byte native layout; must match the C++ side.
+/// 64-byte native layout: the palette's options. The chosen editor's id comes first, as the
+/// model's value (GetPaletteModelValue); the others hold the pop-up index or 0/1.
 /// </summary>
 [MiscellaneousBits(64)]
 [UnsafeValueType]
@@ -12,5 +13,15 @@ using Microsoft.VisualC;
 [NativeCppClass]
 internal struct GFPaletteModel
 {
-	private long data;
+	internal int photoshopID;
+
+	internal int editCopy;
+
+	internal int fileFormat;
+
+	internal int colorSpace;
+
+	internal int bitDepth;
+
+	internal int stackWithOriginal;
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Runtime;
 using System.Windows.Forms;
 using System.Security;
@@ -158,6 +160,21 @@ internal partial class Module1
 		*(int*)model = value;
 	}
 
+	/// <summary>
+	/// The controller of the palette program: its messages reach HandleMainPaletteMessage, which
+	/// hands documentPath to the editor on Open and closes the palette on Open and Cancel.
+	/// </summary>
+	internal static unsafe BridaTixMessageHandler* CreatePaletteController(Form palette, string documentPath)
+	{
+		GFPaletteController* controller = (GFPaletteController*)Marshal.AllocHGlobal(sizeof(GFPaletteController));
+		*controller = default;
+		controller->handler.dispatch = (delegate*<GFPaletteController*, int, long, double, long>)&HandleMainPaletteMessage;
+		controller->documentPath = (sbyte*)Marshal.StringToHGlobalAnsi(documentPath);
+		controller->palette = GCHandle.ToIntPtr(GCHandle.Alloc(palette));
+		PaletteControllerInstance = controller;
+		return &controller->handler;
+	}
+
 	internal static unsafe void ResetPaletteController()
 	{
 		GFPaletteController* controller = PaletteControllerInstance;
@@ -219,10 +236,69 @@ internal partial class Module1
 		}
 	}
 
+	/// <summary>
+	/// The palette program's messages, numbered as MainPalette sends them: the options are kept in
+	/// the model (3, the editor, is the model's value); Open (4) starts the chosen editor on the
+	/// document with the options as arguments and closes the palette, Cancel (5) only closes it.
+	/// </summary>
+	internal static unsafe long HandleMainPaletteMessage(GFPaletteController* controller, int message, long longParam, double doubleParam)
+	{
+		if (!IsMessageHandlerActive((BridaTixMessageHandler*)controller))
+		{
+			return 0;
+		}
+		GFPaletteModel* model = PaletteModelInstance;
+		switch (message)
+		{
+			case 0:
+				model->colorSpace = (int)longParam;
+				break;
+			case 1:
+				model->fileFormat = (int)longParam;
+				break;
+			case 2:
+				model->bitDepth = (int)longParam;
+				break;
+			case 3:
+				SetPaletteModelValue(model, (int)longParam);
+				break;
+			case 4:
+				Process.Start(PaletteEditorPath(), $"\"{new string(controller->documentPath)}\" {model->photoshopID} {model->editCopy} {model->fileFormat} {model->colorSpace} {model->bitDepth} {model->stackWithOriginal}");
+				goto case 5;
+			case 5:
+				((Form)GCHandle.FromIntPtr(controller->palette).Target).Close();
+				break;
+			case 6:
+				model->stackWithOriginal = (int)longParam;
+				break;
+			case 7:
+			case 8:
+				model->editCopy = message - 7;
+				break;
+		}
+		return 0;
+	}
+
+	/// <summary>
+	/// The editor the palette hands documents to: a program installed beside the palette.
+	/// </summary>
+	internal static string PaletteEditorPath()
+	{
+		return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Editor.exe");
+	}
+
 	internal static unsafe int HandleIdlePaletteMessage(GFPaletteController* controller, int message, int longParam, double doubleParam)
 	{
 		OnPaletteIdle(controller);
 		return 0;
+	}
+
+	internal static unsafe GFPaletteModel* CreatePaletteModel()
+	{
+		GFPaletteModel* model = (GFPaletteModel*)Marshal.AllocHGlobal(sizeof(GFPaletteModel));
+		*model = default;
+		PaletteModelInstance = model;
+		return model;
 	}
 
 	internal static unsafe void ResetPaletteModel()
@@ -326,10 +402,10 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void DestructPaletteModel(GFPaletteModel* model);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool IsMessageHandlerActive(BridaTixMessageHandler* handler);
+	public static unsafe bool IsMessageHandlerActive(BridaTixMessageHandler* handler)
+	{
+		return handler->active;
+	}
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]

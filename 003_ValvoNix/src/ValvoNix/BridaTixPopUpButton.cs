@@ -71,6 +71,12 @@ namespace ValvoNix
 		}
 
 
+		public void SetItemTag( int index, int tag )
+		{
+			ContextMenu.MenuItems[index].Tag = tag;
+		}
+
+
 		public void RemoveAt( int index )
 		{
 			ContextMenu.MenuItems.RemoveAt( index );

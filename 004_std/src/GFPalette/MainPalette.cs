@@ -26,6 +26,7 @@ namespace GFPalette
 		private const int kBridaTixMessageColorSpace = 0;
 		private const int kBridaTixMessageFileFormat = 1;
 		private const int kBridaTixMessageBitDepth = 2;
+		private const int kBridaTixMessageEditWith = 3;
 		private const int kBridaTixMessageOpenButton = 4;
 		private const int kBridaTixMessageCancelButton = 5;
 		private const int kBridaTixMessageStackWithOriginal = 6;
@@ -354,7 +355,7 @@ namespace GFPalette
 		/// <summary>
 		/// Selects the editor the model reports by matching display text, not by tag. The string
 		/// must equal the one inserted for that id. If the id is none of the four, pPS stays null,
-		/// IndexOf returns -1 and the selection is cleared. The return value is always 0.
+		/// no item matches and the selection stays. The return value is always 0.
 		/// </summary>
 		public int RefreshFromModel()
 		{
@@ -377,9 +378,10 @@ namespace GFPalette
 				break;
 			}
 
-			// An editor that the model reports but that was not listed at construction also gives
-			// -1.
-			EditWithComboBoxNative.SelectedIndex = EditWithComboBoxNative.Items.IndexOf( pPS );
+			// An editor that the model reports but that was not listed at construction also matches
+			// no item.
+			foreach ( MenuItem item in EditWithComboBox.ContextMenu.MenuItems )
+				if ( item.Text == pPS ) { EditWithComboBox.SelectedIndex = item.Index; break; }
 
 			return 0;
 		}
@@ -614,6 +616,15 @@ namespace GFPalette
 			m_pHandler->HandleMessage(kBridaTixMessageBitDepth, BitDepthComboBox.SelectedIndex, 0.0);
 		}
 
+		private void EditWithComboBox_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+		{
+			if ( m_pHandler == null )
+				return;
+
+			// The item's tag is the model's id of the chosen editor.
+			m_pHandler->HandleMessage(kBridaTixMessageEditWith, (int)((MenuItem)EditWithComboBox.SelectedItem).Tag, 0.0);
+		}
+
 		private void OpenButton_Click(System.Object sender, System.EventArgs e)
 		{
 			if ( m_pHandler == null )
@@ -727,7 +738,7 @@ namespace GFPalette
 			this.OptionsPane.BottomSubview = this.OptionsBottomView;
 			this.OptionsPane.Controls.Add(this.OptionsBottomView);
 			this.OptionsPane.Controls.Add(this.OptionsHeaderView);
-			this.OptionsPane.ExpandAnimationSpeed = ValvoNix.AnimationSpeed.AnimationSpeedNormal;
+			this.OptionsPane.ExpandAnimationSpeed = ValvoNix.AnimationSpeed.Medium;
 			this.OptionsPane.Expanded = true;
 			this.OptionsPane.Header = this.OptionsHeaderView;
 			this.OptionsPane.IsCollapsible = true;
@@ -934,7 +945,7 @@ namespace GFPalette
 			this.OptionsDisclosureTriangle.Location = new System.Drawing.Point(10, 8);
 			this.OptionsDisclosureTriangle.Name = "OptionsDisclosureTriangle";
 			this.OptionsDisclosureTriangle.Size = new System.Drawing.Size(9, 9);
-			this.OptionsDisclosureTriangle.State = ValvoNix.BridaTixDisclosureTriangleControl.States.STATE_COLLAPSED;
+			this.OptionsDisclosureTriangle.State = ValvoNix.BridaTixDisclosureTriangleControl.States.Collapsed;
 			this.OptionsDisclosureTriangle.TabIndex = 0;
 			// 
 			// CancelButton
