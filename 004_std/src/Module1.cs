@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Runtime;
 using System.Windows.Forms;
 using System.Security;
@@ -12,33 +14,90 @@ using ValvoNix;
 
 internal partial class Module1
 {
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe sbyte* GetCString(NativeBuffer* text);
+	public static unsafe sbyte* GetCString(NativeBuffer* text)
+	{
+		// A string never assigned has no block yet and reads as the empty string.
+		return text->data != null ? text->data : (sbyte*)EmptyText;
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe ulong GetLength(NativeBuffer* text);
+	public static unsafe ulong GetLength(NativeBuffer* text)
+	{
+		return text->size;
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe sbyte* CharAt(NativeBuffer* text, ulong index);
+	public static unsafe sbyte* CharAt(NativeBuffer* text, ulong index)
+	{
+		return text->data + index;
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void AppendChar(NativeBuffer* text, sbyte value);
+	public static unsafe void AppendChar(NativeBuffer* text, sbyte value)
+	{
+		AppendChars(text, &value, 1ul);
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe NativeBuffer* AppendString(NativeBuffer* text, NativeBuffer* other);
+	public static unsafe NativeBuffer* AppendString(NativeBuffer* text, NativeBuffer* other)
+	{
+		AppendChars(text, other->data, other->size);
+		return text;
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe NativeBuffer* EraseRange(NativeBuffer* text, ulong offset, ulong count);
+	public static unsafe NativeBuffer* EraseRange(NativeBuffer* text, ulong offset, ulong count)
+	{
+		// A count past the end (npos) erases to the end; the tail moves down over the gap.
+		count = Math.Min(count, text->size - offset);
+		if (count != 0ul)
+		{
+			ulong tail = text->size - offset - count + 1ul;
+			Buffer.MemoryCopy(text->data + offset + count, text->data + offset, (long)tail, (long)tail);
+			text->size -= count;
+		}
+		return text;
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe ulong FindLast(NativeBuffer* text, sbyte value, ulong offset);
+	public static unsafe ulong FindLast(NativeBuffer* text, sbyte value, ulong offset)
+	{
+		// Searches backwards from offset (or the last char, when offset is past it); ulong.MaxValue
+		// (npos) when value is not found.
+		for (ulong index = offset < text->size ? offset + 1ul : text->size; index-- > 0ul;)
+		{
+			if (text->data[index] == value)
+			{
+				return index;
+			}
+		}
+		return ulong.MaxValue;
+	}
+
+	/// <summary>
+	/// Appends count chars to the string's heap block (capacity bytes, the NUL included), moving
+	/// it to a block twice the new length when it is full, and keeps it NUL-terminated. chars may
+	/// point into the string itself.
+	/// </summary>
+	internal static unsafe void AppendChars(NativeBuffer* text, sbyte* chars, ulong count)
+	{
+		sbyte* data = text->data;
+		if (text->size + count >= text->capacity)
+		{
+			text->capacity = (text->size + count) * 2ul + 1ul;
+			data = (sbyte*)Marshal.AllocHGlobal((IntPtr)(long)text->capacity);
+			Buffer.MemoryCopy(text->data, data, (long)text->capacity, (long)text->size);
+		}
+		Buffer.MemoryCopy(chars, data + text->size, (long)count, (long)count);
+		if (data != text->data)
+		{
+			Marshal.FreeHGlobal((IntPtr)text->data);
+			text->data = data;
+		}
+		text->size += count;
+		data[text->size] = 0;
+	}
 
 	internal static unsafe void ResetArgList()
 	{
@@ -158,6 +217,21 @@ internal partial class Module1
 		*(int*)model = value;
 	}
 
+	/// <summary>
+	/// The controller of the palette program: its messages reach HandleMainPaletteMessage, which
+	/// hands documentPath to the editor on Open and closes the palette on Open and Cancel.
+	/// </summary>
+	internal static unsafe BridaTixMessageHandler* CreatePaletteController(Form palette, string documentPath)
+	{
+		GFPaletteController* controller = (GFPaletteController*)Marshal.AllocHGlobal(sizeof(GFPaletteController));
+		*controller = default;
+		controller->handler.dispatch = (delegate*<GFPaletteController*, int, long, double, long>)&HandleMainPaletteMessage;
+		controller->documentPath = (sbyte*)Marshal.StringToHGlobalAnsi(documentPath);
+		controller->palette = GCHandle.ToIntPtr(GCHandle.Alloc(palette));
+		PaletteControllerInstance = controller;
+		return &controller->handler;
+	}
+
 	internal static unsafe void ResetPaletteController()
 	{
 		GFPaletteController* controller = PaletteControllerInstance;
@@ -219,10 +293,69 @@ internal partial class Module1
 		}
 	}
 
+	/// <summary>
+	/// The palette program's messages, numbered as MainPalette sends them: the options are kept in
+	/// the model (3, the editor, is the model's value); Open (4) starts the chosen editor on the
+	/// document with the options as arguments and closes the palette, Cancel (5) only closes it.
+	/// </summary>
+	internal static unsafe long HandleMainPaletteMessage(GFPaletteController* controller, int message, long longParam, double doubleParam)
+	{
+		if (!IsMessageHandlerActive((BridaTixMessageHandler*)controller))
+		{
+			return 0;
+		}
+		GFPaletteModel* model = PaletteModelInstance;
+		switch (message)
+		{
+			case 0:
+				model->colorSpace = (int)longParam;
+				break;
+			case 1:
+				model->fileFormat = (int)longParam;
+				break;
+			case 2:
+				model->bitDepth = (int)longParam;
+				break;
+			case 3:
+				SetPaletteModelValue(model, (int)longParam);
+				break;
+			case 4:
+				Process.Start(PaletteEditorPath(), $"\"{new string(controller->documentPath)}\" {model->photoshopID} {model->editCopy} {model->fileFormat} {model->colorSpace} {model->bitDepth} {model->stackWithOriginal}");
+				goto case 5;
+			case 5:
+				((Form)GCHandle.FromIntPtr(controller->palette).Target).Close();
+				break;
+			case 6:
+				model->stackWithOriginal = (int)longParam;
+				break;
+			case 7:
+			case 8:
+				model->editCopy = message - 7;
+				break;
+		}
+		return 0;
+	}
+
+	/// <summary>
+	/// The editor the palette hands documents to: a program installed beside the palette.
+	/// </summary>
+	internal static string PaletteEditorPath()
+	{
+		return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Editor.exe");
+	}
+
 	internal static unsafe int HandleIdlePaletteMessage(GFPaletteController* controller, int message, int longParam, double doubleParam)
 	{
 		OnPaletteIdle(controller);
 		return 0;
+	}
+
+	internal static unsafe GFPaletteModel* CreatePaletteModel()
+	{
+		GFPaletteModel* model = (GFPaletteModel*)Marshal.AllocHGlobal(sizeof(GFPaletteModel));
+		*model = default;
+		PaletteModelInstance = model;
+		return model;
 	}
 
 	internal static unsafe void ResetPaletteModel()
@@ -291,8 +424,8 @@ internal partial class Module1
 
 	/// <summary>
 	/// The one loader of the numbered UI strings. Their table is not part of this source, so every
-	/// number gives the empty string; aml, vi, WGDStr, GetResourceString, GetEncodedString and
-	/// LoadString reach it.
+	/// number gives the empty string; aml, vi, WGDStr, GetResourceString, GetEncodedString,
+	/// GfExports.GetString and LoadString reach it.
 	/// </summary>
 	internal static unsafe sbyte* GetResourceText(int strID)
 	{
@@ -326,10 +459,10 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void DestructPaletteModel(GFPaletteModel* model);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool IsMessageHandlerActive(BridaTixMessageHandler* handler);
+	public static unsafe bool IsMessageHandlerActive(BridaTixMessageHandler* handler)
+	{
+		return handler->active;
+	}
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]

@@ -11,6 +11,18 @@ internal static class Program
 		string command = args.Length > 0 ? args[0] : string.Empty;
 		switch (command)
 		{
+			case "filter": return FilterCommand.Run(args, false);
+			case "try-filter": return FilterCommand.Run(args, true);
+			case "naming-conflict": return BatchScreensCommand.NamingConflict(args);
+			case "progress": return BatchScreensCommand.Progress(args);
+			case "summary": return BatchScreensCommand.Summary(args);
+			case "flatten": return BatchScreensCommand.Flatten(args);
+			case "message": return DialogsCommand.Message(args);
+			case "error": return DialogsCommand.Error(args);
+			case "report-error": return DialogsCommand.ReportError(args);
+			case "about": return DialogsCommand.About(args);
+			case "batch": return BatchCommand.Run();
+			case "batch-try": return BatchCommand.Try();
 			case "filter-help": return FilterHelpCommand.Run(args);
 			default:
 				Console.Error.WriteLine("usage: Host.exe COMMAND [ARGS]");
