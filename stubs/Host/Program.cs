@@ -11,6 +11,9 @@ internal static class Program
 		string command = args.Length > 0 ? args[0] : string.Empty;
 		switch (command)
 		{
+			case "prefs": return PrefsCommand.Prefs();
+			case "batch-read-prefs": return PrefsCommand.BatchReadPrefs(args);
+			case "write": return PrefsCommand.Write();
 			default:
 				Console.Error.WriteLine("usage: Host.exe COMMAND [ARGS]");
 				return 2;
