@@ -18,10 +18,47 @@ public class BridaTixGLNativeWindow : NativeWindow, IDisposable
     private const uint SWP_NOOWNERZORDER = 0x0200;
     private const uint SWP_NOSENDCHANGING = 0x0400;
 
+    private const int WS_CHILD = 0x40000000;
+    private const int WS_CLIPSIBLINGS = 0x04000000;
+    private const int WS_CLIPCHILDREN = 0x02000000;
+
     private unsafe HDC__* m_hDC;
     private unsafe HGLRC__* m_hglrc;
     private Panel m_parent;
     private GLMessageDelegate m_delegate;
+
+    // A child window over the whole parent, with its own device context, pixel format and GL
+    // context; the context is left current. It is not made visible: Mono cannot map a window
+    // that is not a control's.
+    public unsafe BridaTixGLNativeWindow(Panel parent, GLMessageDelegate messageDelegate)
+    {
+        m_parent = parent;
+        m_delegate = messageDelegate;
+        CreateParams cp = new CreateParams();
+        cp.Caption = string.Empty;
+        cp.Parent = parent.Handle;
+        cp.Style = WS_CHILD | WS_CLIPSIBLINGS | WS_CLIPCHILDREN;
+        cp.Width = parent.Width;
+        cp.Height = parent.Height;
+        CreateHandle(cp);
+        m_hDC = Module1.GetDC((HWND__*)Handle.ToPointer());
+        tagPIXELFORMATDESCRIPTOR pfd = new tagPIXELFORMATDESCRIPTOR();
+        Module1.SetPixelFormat(m_hDC, Module1.ChoosePixelFormat(m_hDC, &pfd), &pfd);
+        m_hglrc = Module1.wglCreateContext(m_hDC);
+        MakeCurrent();
+    }
+
+    public unsafe void MakeCurrent()
+    {
+        Module1.wglMakeCurrent(m_hDC, m_hglrc);
+    }
+
+    // Mono's window layer destroys only the windows of controls, so this one is let go here and
+    // goes with its parent's window.
+    public override void DestroyHandle()
+    {
+        ReleaseHandle();
+    }
 
     private void ReleaseWindow()
     {

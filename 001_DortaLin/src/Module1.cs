@@ -206,10 +206,27 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe HWND__* GetDesktopWindow();
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetWindowPos(HWND__* p0, HWND__* p1, int p2, int p3, int p4, int p5, uint p6);
+    /// <summary>
+    /// Mono's window layer places only the windows of controls, so the size goes straight to the X
+    /// window the handle names (Mono's frame window around it is left alone: its changes go back
+    /// through that layer). Only the size is passed on; the one caller asks for a size change only.
+    /// </summary>
+    public static unsafe int SetWindowPos(HWND__* p0, HWND__* p1, int p2, int p3, int p4, int p5, uint p6)
+    {
+        IntPtr display = XOpenDisplay(IntPtr.Zero);
+        XResizeWindow(display, (IntPtr)p0, p4, p5);
+        XCloseDisplay(display);
+        return 1;
+    }
+
+    [DllImport("libX11.so.6")]
+    private static extern IntPtr XOpenDisplay(IntPtr name);
+
+    [DllImport("libX11.so.6")]
+    private static extern int XResizeWindow(IntPtr display, IntPtr window, int width, int height);
+
+    [DllImport("libX11.so.6")]
+    private static extern int XCloseDisplay(IntPtr display);
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1032,55 +1049,81 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int _wfopen_s(_iobuf** p0, char* p1, char* p2);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void glGetIntegerv(uint p0, int* p1);
+    public static unsafe void glGetIntegerv(uint p0, int* p1)
+    {
+        GLRenderer.GetIntegerv(p0, p1);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe byte* glGetString(uint p0);
+    public static unsafe byte* glGetString(uint p0)
+    {
+        return GLRenderer.GetString(p0);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SwapBuffers(HDC__* p0);
+    public static unsafe int SwapBuffers(HDC__* p0)
+    {
+        return GLRenderer.SwapBuffers(p0);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int DeleteDC(HDC__* p0);
+    public static unsafe int DeleteDC(HDC__* p0)
+    {
+        return GLRenderer.DeleteDC(p0);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int wglDeleteContext(HGLRC__* p0);
+    public static unsafe int wglDeleteContext(HGLRC__* p0)
+    {
+        return GLRenderer.DeleteContext(p0);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int wglMakeCurrent(HDC__* p0, HGLRC__* p1);
+    public static unsafe int wglMakeCurrent(HDC__* p0, HGLRC__* p1)
+    {
+        return GLRenderer.MakeCurrent(p0, p1);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe HGLRC__* wglCreateContext(HDC__* p0);
+    public static unsafe HGLRC__* wglCreateContext(HDC__* p0)
+    {
+        return GLRenderer.CreateContext(p0);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetPixelFormat(HDC__* p0, int p1, tagPIXELFORMATDESCRIPTOR* p2);
+    public static unsafe int SetPixelFormat(HDC__* p0, int p1, tagPIXELFORMATDESCRIPTOR* p2)
+    {
+        return GLRenderer.SetPixelFormat(p0, p1, p2);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int ChoosePixelFormat(HDC__* p0, tagPIXELFORMATDESCRIPTOR* p1);
+    public static unsafe int ChoosePixelFormat(HDC__* p0, tagPIXELFORMATDESCRIPTOR* p1)
+    {
+        return GLRenderer.ChoosePixelFormat(p0, p1);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe HDC__* GetDC(HWND__* p0);
+    public static unsafe HDC__* GetDC(HWND__* p0)
+    {
+        return GLRenderer.GetDC(p0);
+    }
+
+    /// <summary>
+    /// The driver's version string begins "major.minor"; 1.5 or later passes.
+    /// </summary>
+    internal static unsafe bool SupportsOpenGL15()
+    {
+        string[] version = new string((sbyte*)glGetString(0x1F02)).Split('.', ' '); // GL_VERSION
+        int major = int.Parse(version[0]);
+        return major > 1 || (major == 1 && int.Parse(version[1]) >= 5);
+    }
+
+    /// <summary>
+    /// Framebuffer objects come with the driver's EXT_framebuffer_object extension.
+    /// </summary>
+    internal static unsafe bool SupportsFramebufferObjects()
+    {
+        string[] extensions = new string((sbyte*)glGetString(0x1F03)).Split(' '); // GL_EXTENSIONS
+        return Array.IndexOf(extensions, "GL_EXT_framebuffer_object") >= 0;
+    }
+
+    internal static unsafe int GetTextureUnitCount()
+    {
+        int units = 0;
+        glGetIntegerv(0x84E2, &units); // GL_MAX_TEXTURE_UNITS
+        return units;
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

@@ -11,6 +11,7 @@ internal static class Program
 		string command = args.Length > 0 ? args[0] : string.Empty;
 		switch (command)
 		{
+			case "gl": return GLCommand.Run();
 			default:
 				Console.Error.WriteLine("usage: Host.exe COMMAND [ARGS]");
 				return 2;

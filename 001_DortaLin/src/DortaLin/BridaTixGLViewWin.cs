@@ -31,6 +31,7 @@ namespace DortaLin
 			try
 			{
 				Reset();
+				m_postRefreshDelegate = new VoidVoidDelegate(Refresh);
 			}
 			catch
 			{
@@ -137,6 +138,44 @@ namespace DortaLin
 			cRect.Height = Height;
 			// The clip rectangle always spans the whole client area from the origin.
 			return new PaintEventArgs(CreateGraphics(), cRect);
+		}
+
+		protected const int WM_PAINT = 0x000F;
+		protected const int WM_MOUSEMOVE = 0x0200;
+		protected const int WM_LBUTTONDOWN = 0x0201;
+		protected const int WM_LBUTTONUP = 0x0202;
+		protected const int WM_RBUTTONDOWN = 0x0204;
+		protected const int WM_RBUTTONUP = 0x0205;
+
+		// The native GL window covers the panel, so its paint and mouse messages are handed on
+		// to the panel's own handlers. Mouse moves go on only while the mouse is down or when
+		// mouse-moved events are enabled.
+		protected void HandleGLMessage(ref Message msg)
+		{
+			switch (msg.Msg)
+			{
+				case WM_PAINT:
+					OnPaint(MakePaintEventArgs(ref msg));
+					break;
+				case WM_LBUTTONDOWN:
+				case WM_RBUTTONDOWN:
+					OnMouseDown(MakeMouseEventArgs(ref msg));
+					break;
+				case WM_LBUTTONUP:
+				case WM_RBUTTONUP:
+					OnMouseUp(MakeMouseEventArgs(ref msg));
+					break;
+				case WM_MOUSEMOVE:
+					if (m_bMouseDown || m_bEnableMouseMovedEvents)
+						OnMouseMove(MakeMouseEventArgs(ref msg));
+					break;
+			}
+		}
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			m_glWindow = new BridaTixGLNativeWindow(this, new GLMessageDelegate(HandleGLMessage));
 		}
 
 		protected override void OnPaintBackground(PaintEventArgs e)
