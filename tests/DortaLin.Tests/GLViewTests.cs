@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
@@ -6,6 +7,13 @@ namespace DortaLin.Tests
 {
     public class GLViewTests
     {
+        class CountingView : BridaTixGLViewWin
+        {
+            internal int Moves;
+            protected override void OnMouseMove(MouseEventArgs e) { Moves++; }
+            internal void Move() { var m = Message.Create(IntPtr.Zero, 0x0200, IntPtr.Zero, IntPtr.Zero); HandleGLMessage(ref m); }
+        }
+
         [Fact]
         public void TheCapabilityFormAnswersFromTheDriverDescription()
         {
@@ -33,6 +41,21 @@ namespace DortaLin.Tests
                 Assert.Equal(new[] { current + 1, swaps + 1 }, new[] { GLRenderer.MadeCurrent, GLRenderer.Swaps });
             }
             Assert.Equal(contexts, GLRenderer.Contexts);
+        }
+
+        [Fact]
+        public void MouseMovesGoOnOnlyWhileTheMouseIsDownOrMovedEventsAreEnabled()
+        {
+            using (var view = new CountingView())
+            {
+                view.Move();
+                view.EnableMouseMovedEvents(true);
+                view.Move();
+                view.EnableMouseMovedEvents(false);
+                view.SetMouseDown(true);
+                view.Move();
+                Assert.Equal(2, view.Moves);
+            }
         }
     }
 }

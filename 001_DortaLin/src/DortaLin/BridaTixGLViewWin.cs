@@ -140,12 +140,12 @@ namespace DortaLin
 			return new PaintEventArgs(CreateGraphics(), cRect);
 		}
 
-		protected const int WM_PAINT = 0x000F;
-		protected const int WM_MOUSEMOVE = 0x0200;
-		protected const int WM_LBUTTONDOWN = 0x0201;
-		protected const int WM_LBUTTONUP = 0x0202;
-		protected const int WM_RBUTTONDOWN = 0x0204;
-		protected const int WM_RBUTTONUP = 0x0205;
+		private const int WM_PAINT = 0x000F;
+		private const int WM_MOUSEMOVE = 0x0200;
+		private const int WM_LBUTTONDOWN = 0x0201;
+		private const int WM_LBUTTONUP = 0x0202;
+		private const int WM_RBUTTONDOWN = 0x0204;
+		private const int WM_RBUTTONUP = 0x0205;
 
 		// The native GL window covers the panel, so its paint and mouse messages are handed on
 		// to the panel's own handlers. Mouse moves go on only while the mouse is down or when
