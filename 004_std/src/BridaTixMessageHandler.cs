@@ -3,10 +3,8 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 /// <summary>
-/// 16-byte native layout; must match the C++ side. Its first slot points to the HandleMessage of
-/// the class built on it (the C++ virtual call), a static method taking the handler, the message
-/// and its two values; the rest is opaque. (Mono cannot load a field of function pointer type,
-/// hence void*.)
+/// 16-byte native layout: its owner's message function (the C++ virtual HandleMessage) and
+/// whether messages pass.
 /// </summary>
 [MiscellaneousBits(64)]
 [NativeCppClass]
@@ -14,11 +12,15 @@ using Microsoft.VisualC;
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 public unsafe struct BridaTixMessageHandler
 {
-	internal void* handleMessage;
+	internal void* dispatch;
+
+	internal bool active;
 
 	public long HandleMessage(int message, long longParam, double doubleParam)
 	{
 		fixed (BridaTixMessageHandler* self = &this)
-			return ((delegate*<BridaTixMessageHandler*, int, long, double, long>)handleMessage)(self, message, longParam, doubleParam);
+		{
+			return ((delegate*<BridaTixMessageHandler*, int, long, double, long>)dispatch)(self, message, longParam, doubleParam);
+		}
 	}
 }
