@@ -1355,6 +1355,35 @@ internal partial class Module1 {
         return 1;
     }
     
+    /// <summary>
+    /// The express dialog's start, which the native ScaleExpressDialog calls: without a licence it
+    /// reports the refusal and returns 1, as for Cancel.
+    /// </summary>
+    internal static unsafe int DoExpressDialog(ScaleExpressDialog* a) {
+        if (!IsLicensed()) {
+            ReportError(1, null);
+            return 1;
+        }
+        return RunExpressDialog(a);
+    }
+    
+    /// <summary>
+    /// Returns 0 when the user confirms with OK, the new size left in the model, and 1 for any
+    /// other close, the model reset to the size it opened with. The slot holds the dialog while
+    /// it is open.
+    /// </summary>
+    internal static unsafe int RunExpressDialog(ScaleExpressDialog* a) {
+        AllocGcHandle((gz*)&a->dialog);
+        SetGcHandleTarget(&a->dialog, new ExpressDialogWin(&a->model));
+        int result = (GetGcHandleTarget(&a->dialog).ShowDialog() != DialogResult.OK) ? 1 : 0;
+        if (result != 0) {
+            ResetModel(&a->model);
+        }
+        GetGcHandleTarget(&a->dialog).Dispose();
+        FreeGcHandle(&a->dialog);
+        return result;
+    }
+    
     [DebuggerStepThrough]
     internal static unsafe void FreeGcHandle(fp* a) {
         IntPtr pointer = new IntPtr(*(long*)a);

@@ -3,13 +3,14 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 /// <summary>
-/// Opaque native layout; only ever used through a pointer.
+/// The express resize dialog's native side: the slot holding the dialog and the model it edits.
 /// </summary>
 [MiscellaneousBits(65)]
 [DebugInfoInPDB]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential)]
 [NativeCppClass]
 internal struct ScaleExpressDialog
 {
-	private int data;
+	internal fm dialog;
+	internal GFModel model;
 }

@@ -27,6 +27,8 @@ internal static class Program
 			case "prefs": return PrefsCommand.Prefs();
 			case "batch-read-prefs": return PrefsCommand.BatchReadPrefs(args);
 			case "write": return PrefsCommand.Write();
+			case "express": return ExpressCommand.Run(args, false);
+			case "try-express": return ExpressCommand.Run(args, true);
 			default:
 				Console.Error.WriteLine("usage: Host.exe COMMAND [ARGS]");
 				return 2;

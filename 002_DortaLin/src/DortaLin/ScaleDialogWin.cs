@@ -24,10 +24,6 @@ namespace DortaLin
 		private Image mImage;
 		private float mZoom;
 		private float mFitZoom;
-		// Set while the model is being shown, so the fields' change events do not write it back.
-		private bool mUpdating;
-		// KeyDown decides and KeyPress, which follows it for the same key, suppresses the character.
-		private bool mKeyValid;
 
 		internal ScaleDialogWin(GFModel* model, Image image)
 		{
@@ -35,7 +31,6 @@ namespace DortaLin
 			mImage = image;
 			InitializeComponent();
 			InitializeCustomComponent();
-			ShowModel(null);
 		}
 
 		public DocumentSizeForm documentSizeForm
@@ -106,68 +101,9 @@ namespace DortaLin
 
 			DocumentSizeForm doc = mDocumentSizeForm;
 			PixelDimensionsForm pix = mPixelDimensionsForm;
-			doc.imageWidthTextBox.TextChanged += (s, e) => FieldChanged(s, v => Module1.bof(mModel, v, mModel->widthUnits));
-			doc.imageHeightTextBox.TextChanged += (s, e) => FieldChanged(s, v => Module1.boh(mModel, v, mModel->heightUnits));
-			doc.imageResTextBox.TextChanged += (s, e) => FieldChanged(s, v => Module1.SetModelResolution(mModel, v, mModel->resolutionUnits));
-			pix.pixelWidthTextBox.TextChanged += (s, e) => FieldChanged(s, v => Module1.bof(mModel, v, (DimUnits)pix.pixelWidthUnitsPopUp.SelectedIndex));
-			pix.pixelHeightTextBox.TextChanged += (s, e) => FieldChanged(s, v => Module1.boh(mModel, v, (DimUnits)pix.pixelHeightUnitsPopUp.SelectedIndex));
-			foreach (TextBox field in new TextBox[] { doc.imageWidthTextBox, doc.imageHeightTextBox, doc.imageResTextBox, pix.pixelWidthTextBox, pix.pixelHeightTextBox })
-			{
-				field.KeyDown += (s, e) => mKeyValid = !e.Shift && (Module1.IsNumber(e) || Module1.IsDelete(e) || Module1.IsSeparator(e));
-				field.KeyPress += (s, e) => e.Handled = !mKeyValid;
-			}
-
-			// The units pop-ups list their units in the order of DimUnits and ResUnits.
-			doc.docWidthUnitsPopUp.Click += (s, e) => { Module1.SetWidthUnits(mModel, (DimUnits)doc.docWidthUnitsPopUp.SelectedIndex); ShowModel(null); };
-			doc.docHeightUnitsPopUp.Click += (s, e) => { Module1.SetHeightUnits(mModel, (DimUnits)doc.docHeightUnitsPopUp.SelectedIndex); ShowModel(null); };
-			doc.docResUnitsPopUp.Click += (s, e) => { Module1.SetResolutionUnits(mModel, (ResUnits)doc.docResUnitsPopUp.SelectedIndex); ShowModel(null); };
-			pix.pixelWidthUnitsPopUp.Click += (s, e) => ShowModel(null);
-			pix.pixelHeightUnitsPopUp.Click += (s, e) => ShowModel(null);
-			doc.constrainProportionsCheckBox.CheckedChanged += (s, e) => mModel->constrainProportions = doc.constrainProportionsCheckBox.Checked;
-			doc.resetButton.Click += (s, e) => { Module1.ResetModel(mModel); ShowModel(null); };
-			pix.resetButton.Click += (s, e) => { Module1.ResetModel(mModel); ShowModel(null); };
-		}
-
-		/// <summary>
-		/// A field's value goes into the model only when it reads as a number; an empty or other
-		/// field is refused and the model keeps its value. The other fields then follow the model.
-		/// </summary>
-		private void FieldChanged(object sender, Action<double> setValue)
-		{
-			double value;
-			if (mUpdating || !double.TryParse(((TextBox)sender).Text, out value))
-				return;
-			setValue(value);
-			ShowModel(sender);
-		}
-
-		/// <summary>
-		/// Shows the model in every field but the one being typed in, and the file size of the
-		/// pixel dimensions at three bytes a pixel.
-		/// </summary>
-		private void ShowModel(object typedIn)
-		{
-			DocumentSizeForm doc = mDocumentSizeForm;
-			PixelDimensionsForm pix = mPixelDimensionsForm;
-			mUpdating = true;
-			doc.docWidthUnitsPopUp.SelectedIndex = (int)mModel->widthUnits;
-			doc.docHeightUnitsPopUp.SelectedIndex = (int)mModel->heightUnits;
-			doc.docResUnitsPopUp.SelectedIndex = (int)mModel->resolutionUnits;
-			doc.constrainProportionsCheckBox.Checked = mModel->constrainProportions;
-			ShowValue(doc.imageWidthTextBox, Module1.bof(mModel, mModel->widthUnits), typedIn);
-			ShowValue(doc.imageHeightTextBox, Module1.boh(mModel, mModel->heightUnits), typedIn);
-			ShowValue(doc.imageResTextBox, Module1.GetModelResolution(mModel, mModel->resolutionUnits), typedIn);
-			ShowValue(pix.pixelWidthTextBox, Module1.bof(mModel, (DimUnits)pix.pixelWidthUnitsPopUp.SelectedIndex), typedIn);
-			ShowValue(pix.pixelHeightTextBox, Module1.boh(mModel, (DimUnits)pix.pixelHeightUnitsPopUp.SelectedIndex), typedIn);
-			double bytes = Math.Round(Module1.bof(mModel, DimUnits.GFDimPIXELS)) * Math.Round(Module1.boh(mModel, DimUnits.GFDimPIXELS)) * 3;
-			pix.imageSizeTextBox.Text = (bytes / 1048576).ToString("0.0") + "M";
-			mUpdating = false;
-		}
-
-		private void ShowValue(TextBox field, double value, object typedIn)
-		{
-			if (field != typedIn)
-				field.Text = value.ToString("0.###");
+			new ModelFields(mModel, doc.imageWidthTextBox, doc.imageHeightTextBox, doc.imageResTextBox, doc.docWidthUnitsPopUp, doc.docHeightUnitsPopUp,
+				doc.docResUnitsPopUp, doc.constrainProportionsCheckBox, doc.resetButton, pix.pixelWidthTextBox, pix.pixelHeightTextBox,
+				pix.pixelWidthUnitsPopUp, pix.pixelHeightUnitsPopUp, pix.imageSizeTextBox, pix.resetButton);
 		}
 
 		/// <summary>
