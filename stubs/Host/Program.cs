@@ -23,6 +23,12 @@ internal static class Program
 			case "about": return DialogsCommand.About(args);
 			case "batch": return BatchCommand.Run();
 			case "batch-try": return BatchCommand.Try();
+			case "gl": return GLCommand.Run();
+			case "prefs": return PrefsCommand.Prefs();
+			case "batch-read-prefs": return PrefsCommand.BatchReadPrefs(args);
+			case "write": return PrefsCommand.Write();
+			case "express": return ExpressCommand.Run(args, false);
+			case "try-express": return ExpressCommand.Run(args, true);
 			case "filter-help": return FilterHelpCommand.Run(args);
 			default:
 				Console.Error.WriteLine("usage: Host.exe COMMAND [ARGS]");
