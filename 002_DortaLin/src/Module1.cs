@@ -648,15 +648,21 @@ internal partial class Module1 {
     
     /// <summary>
     /// Shows the resize dialog on the document, held by the filter's slot. OK hands the chosen
-    /// size in pixels and the resolution back to the document; Cancel leaves it as it was.
+    /// size in pixels and the resolution back to the document, and the model keeps the panes' values;
+    /// Cancel leaves both as they were.
     /// </summary>
     internal static unsafe void RunScaleDialog(GFFilter* a) {
         System.Drawing.Bitmap image = new System.Drawing.Bitmap(a->documentWidth, a->documentHeight, a->documentWidth * 4, System.Drawing.Imaging.PixelFormat.Format32bppRgb, (IntPtr)a->pixels);
+        GFModel opened = a->model;
         SetGcHandleTarget(&a->dialog, new ScaleDialogWin(&a->model, image));
         if (GetGcHandleTarget(&a->dialog).ShowDialog() == DialogResult.OK) {
             a->documentWidth = (int)Math.Round(bof(&a->model, DimUnits.GFDimPIXELS));
             a->documentHeight = (int)Math.Round(boh(&a->model, DimUnits.GFDimPIXELS));
             a->documentResolution = a->model.resolution;
+        }
+        else {
+            // Cancel hands back the values the dialog opened with.
+            a->model = opened;
         }
     }
     
@@ -1311,6 +1317,68 @@ internal partial class Module1 {
         ResetModel(a);
         SetWidthUnits(a, DimUnits.GFDimINCHES);
         SetHeightUnits(a, DimUnits.GFDimINCHES);
+        ResetSharpening(a);
+        ResetFilmGrain(a);
+        ResetTexture(a);
+        ResetGalleryWrap(a);
+        ResetTiling(a);
+    }
+    
+    /// <summary>
+    /// The effect panes' defaults: each effect off, its sliders where the pane's sliders start, in
+    /// the middle of 0-10.
+    /// </summary>
+    internal static unsafe void ResetSharpening(GFModel* a) {
+        a->sharpeningEnabled = false;
+        a->sharpeningAmount = a->sharpeningRadius = a->sharpeningThreshold = 5;
+    }
+    
+    internal static unsafe void ResetFilmGrain(GFModel* a) {
+        a->filmGrainEnabled = false;
+        a->filmGrainStrength = 5;
+    }
+    
+    internal static unsafe void ResetTexture(GFModel* a) {
+        a->textureType = 0;
+        a->textureBias = a->textureThreshold = 5;
+    }
+    
+    internal static unsafe void ResetGalleryWrap(GFModel* a) {
+        a->galleryWrapEnabled = false;
+        a->galleryWrapThickness = 0;
+        a->galleryWrapUnits = DimUnits.GFDimPIXELS;
+        a->galleryWrapMethod = 0;
+    }
+    
+    /// <summary>
+    /// Tiling off; one tile is the whole document, with no overlap.
+    /// </summary>
+    internal static unsafe void ResetTiling(GFModel* a) {
+        a->tilingEnabled = false;
+        a->tileWidth = a->tileHeight = 100;
+        a->tileWidthUnits = a->tileHeightUnits = DimUnits.GFDimPERCENT;
+        a->tileOverlap = 0;
+        a->tileOverlapUnits = DimUnits.GFDimPIXELS;
+        SetTileCount(a);
+    }
+    
+    /// <summary>
+    /// The tiles the document takes at its new size: across and down, the first tile covers a tile
+    /// and each next one a tile less the overlap, in whole pixels; percent is of the side tiled.
+    /// A tile no larger than its overlap never gets across, so there are none.
+    /// </summary>
+    internal static unsafe void SetTileCount(GFModel* a) {
+        double across = TilesAlong(Math.Round(bof(a, DimUnits.GFDimPIXELS)), TilePixels(a, a->tileWidth, a->tileWidthUnits, a->width), TilePixels(a, a->tileOverlap, a->tileOverlapUnits, a->width));
+        double down = TilesAlong(Math.Round(boh(a, DimUnits.GFDimPIXELS)), TilePixels(a, a->tileHeight, a->tileHeightUnits, a->height), TilePixels(a, a->tileOverlap, a->tileOverlapUnits, a->height));
+        a->tileCount = (int)(across * down);
+    }
+    
+    internal static unsafe double TilePixels(GFModel* a, double value, DimUnits units, double side) {
+        return Math.Round(value * InchesPerUnit(a, units, side) * a->resolution);
+    }
+    
+    internal static double TilesAlong(double side, double tile, double overlap) {
+        return tile <= overlap ? 0 : Math.Max(1, Math.Ceiling((side - overlap) / (tile - overlap)));
     }
     
     internal static unsafe void CleanupDialog(ScalePrefsDialog* a) {

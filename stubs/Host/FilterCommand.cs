@@ -24,6 +24,11 @@ internal static unsafe class FilterCommand
 			Module1.FilterStart(filter);
 		Module1.FilterFinish(filter);
 		Print("returned", filter);
+		GFModel* m = &filter->model;
+		Console.WriteLine("sharpening {0} amount {1} radius {2} threshold {3}; film grain {4} strength {5}; texture type {6} bias {7} threshold {8}",
+			m->sharpeningEnabled, m->sharpeningAmount, m->sharpeningRadius, m->sharpeningThreshold, m->filmGrainEnabled, m->filmGrainStrength, m->textureType, m->textureBias, m->textureThreshold);
+		Console.WriteLine("gallery wrap {0} {1} {2} method {3}; tiling {4} {5} {6} x {7} {8} overlap {9} {10}: {11} tiles",
+			m->galleryWrapEnabled, m->galleryWrapThickness, m->galleryWrapUnits, m->galleryWrapMethod, m->tilingEnabled, m->tileWidth, m->tileWidthUnits, m->tileHeight, m->tileHeightUnits, m->tileOverlap, m->tileOverlapUnits, m->tileCount);
 		Marshal.FreeHGlobal((IntPtr)filter->pixels);
 		Marshal.FreeHGlobal((IntPtr)filter);
 		return 0;

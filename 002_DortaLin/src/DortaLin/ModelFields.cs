@@ -97,7 +97,7 @@ namespace DortaLin
 			mUpdating = false;
 		}
 
-		private void ShowValue(TextBox field, double value, object typedIn)
+		internal static void ShowValue(TextBox field, double value, object typedIn)
 		{
 			if (field != typedIn)
 				field.Text = value.ToString("0.###");

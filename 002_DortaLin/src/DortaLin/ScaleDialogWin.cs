@@ -16,10 +16,23 @@ namespace DortaLin
 		private Panel NavPanel;
 		private NavViewWin NavView;
 		private BridaTixCollapsiblePanesView PanesView;
+		// The panes are taller than the dialog together, so they scroll.
+		private BridaTixScrollView PanesScrollView;
 		private Button ScaleOKButton;
 		private Button ScaleCancelButton;
 		private DocumentSizeForm mDocumentSizeForm;
 		private PixelDimensionsForm mPixelDimensionsForm;
+		private SharpeningForm mSharpeningForm;
+		private FilmGrainForm mFilmGrainForm;
+		private AlgorithmVariablesForm mAlgorithmVariablesForm;
+		private GalleryWrap mGalleryWrap;
+		private TileForm mTileForm;
+		private GlobalPresetsForm mGlobalPresetsForm;
+		// The gallery wrap and tile units pop-ups list these units.
+		private static readonly DimUnits[] PaneUnits = { DimUnits.GFDimPIXELS, DimUnits.GFDimPERCENT, DimUnits.GFDimINCHES, DimUnits.GFDimCM };
+		private string mTileCountTitle;
+		// Set while the effect panes show the model, so their change events do not write it back.
+		private bool mUpdating;
 		private GFModel* mModel;
 		private Image mImage;
 		private float mZoom;
@@ -43,11 +56,22 @@ namespace DortaLin
 			get { return mPixelDimensionsForm; }
 		}
 
+		public SharpeningForm sharpeningForm
+		{
+			get { return mSharpeningForm; }
+		}
+
+		public TileForm tileForm
+		{
+			get { return mTileForm; }
+		}
+
 		private void InitializeComponent()
 		{
 			this.PreviewView = new PreviewViewWin();
 			this.NavPanel = new System.Windows.Forms.Panel();
 			this.PanesView = new ValvoNix.BridaTixCollapsiblePanesView();
+			this.PanesScrollView = new ValvoNix.BridaTixScrollView();
 			this.ScaleOKButton = new System.Windows.Forms.Button();
 			this.ScaleCancelButton = new System.Windows.Forms.Button();
 			this.SuspendLayout();
@@ -57,8 +81,10 @@ namespace DortaLin
 			this.NavPanel.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
 			this.NavPanel.Location = new System.Drawing.Point(510, 10);
 			this.NavPanel.Size = new System.Drawing.Size(240, 160);
-			this.PanesView.Location = new System.Drawing.Point(510, 180);
 			this.PanesView.Width = 240;
+			this.PanesScrollView.Location = new System.Drawing.Point(510, 180);
+			this.PanesScrollView.Size = new System.Drawing.Size(258, 337);
+			this.PanesScrollView.contentView = this.PanesView;
 			this.ScaleOKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.ScaleOKButton.Location = new System.Drawing.Point(594, 527);
 			this.ScaleOKButton.Size = new System.Drawing.Size(75, 23);
@@ -68,10 +94,10 @@ namespace DortaLin
 			this.AcceptButton = this.ScaleOKButton;
 			this.CancelButton = this.ScaleCancelButton;
 			this.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
-			this.ClientSize = new System.Drawing.Size(760, 560);
+			this.ClientSize = new System.Drawing.Size(778, 560);
 			this.Controls.Add(this.PreviewView);
 			this.Controls.Add(this.NavPanel);
-			this.Controls.Add(this.PanesView);
+			this.Controls.Add(this.PanesScrollView);
 			this.Controls.Add(this.ScaleOKButton);
 			this.Controls.Add(this.ScaleCancelButton);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -98,12 +124,124 @@ namespace DortaLin
 			PanesView.appendCollapsibleViewFromForm(mDocumentSizeForm);
 			mPixelDimensionsForm = new PixelDimensionsForm();
 			PanesView.appendCollapsibleViewFromForm(mPixelDimensionsForm);
+			mSharpeningForm = new SharpeningForm();
+			PanesView.appendCollapsibleViewFromForm(mSharpeningForm);
+			mFilmGrainForm = new FilmGrainForm();
+			PanesView.appendCollapsibleViewFromForm(mFilmGrainForm);
+			mAlgorithmVariablesForm = new AlgorithmVariablesForm();
+			PanesView.appendCollapsibleViewFromForm(mAlgorithmVariablesForm);
+			mGalleryWrap = new GalleryWrap();
+			PanesView.appendCollapsibleViewFromForm(mGalleryWrap);
+			mTileForm = new TileForm();
+			PanesView.appendCollapsibleViewFromForm(mTileForm);
+			mGlobalPresetsForm = new GlobalPresetsForm();
+			PanesView.appendCollapsibleViewFromForm(mGlobalPresetsForm);
 
 			DocumentSizeForm doc = mDocumentSizeForm;
 			PixelDimensionsForm pix = mPixelDimensionsForm;
 			new ModelFields(mModel, doc.imageWidthTextBox, doc.imageHeightTextBox, doc.imageResTextBox, doc.docWidthUnitsPopUp, doc.docHeightUnitsPopUp,
 				doc.docResUnitsPopUp, doc.constrainProportionsCheckBox, doc.resetButton, pix.pixelWidthTextBox, pix.pixelHeightTextBox,
 				pix.pixelWidthUnitsPopUp, pix.pixelHeightUnitsPopUp, pix.imageSizeTextBox, pix.resetButton);
+
+			SharpeningForm sharp = mSharpeningForm;
+			FilmGrainForm grain = mFilmGrainForm;
+			AlgorithmVariablesForm texture = mAlgorithmVariablesForm;
+			GalleryWrap wrap = mGalleryWrap;
+			TileForm tile = mTileForm;
+			BindSlider(sharp.sharpeningAmountSlider, sharp.sharpeningAmountLabel, &mModel->sharpeningAmount);
+			BindSlider(sharp.sharpeningRadiusSlider, sharp.sharpeningRadiusLabel, &mModel->sharpeningRadius);
+			BindSlider(sharp.sharpeningThresholdSlider, sharp.sharpeningThresholdLabel, &mModel->sharpeningThreshold);
+			BindSlider(grain.grainStrengthTrackBar, grain.grainStrengthLabel, &mModel->filmGrainStrength);
+			BindSlider(texture.biasYTrackBar, texture.biasYLabel, &mModel->textureBias);
+			BindSlider(texture.thresholdTrackBar, texture.thresholdLabel, &mModel->textureThreshold);
+			sharp.sharpeningEnabledCheckBox.CheckedChanged += (s, e) => mModel->sharpeningEnabled = sharp.sharpeningEnabledCheckBox.Checked;
+			grain.grainEnabledCheckBox.CheckedChanged += (s, e) => mModel->filmGrainEnabled = grain.grainEnabledCheckBox.Checked;
+			wrap.GWEnabledCheckBox.CheckedChanged += (s, e) => mModel->galleryWrapEnabled = wrap.GWEnabledCheckBox.Checked;
+			tile.tilingEnabledCheckBox.CheckedChanged += (s, e) => mModel->tilingEnabled = tile.tilingEnabledCheckBox.Checked;
+			texture.textureImageTypePopUp.Click += (s, e) => mModel->textureType = texture.textureImageTypePopUp.SelectedIndex;
+			wrap.GWMethodPopUp.Click += (s, e) => mModel->galleryWrapMethod = wrap.GWMethodPopUp.SelectedIndex;
+			wrap.GWThicknessUnitsPopUp.Click += (s, e) => mModel->galleryWrapUnits = PaneUnits[wrap.GWThicknessUnitsPopUp.SelectedIndex];
+			tile.tileWidthUnitsPopUp.Click += (s, e) => { mModel->tileWidthUnits = PaneUnits[tile.tileWidthUnitsPopUp.SelectedIndex]; ShowPanes(null); };
+			tile.tileHeightUnitsPopUp.Click += (s, e) => { mModel->tileHeightUnits = PaneUnits[tile.tileHeightUnitsPopUp.SelectedIndex]; ShowPanes(null); };
+			tile.tileOverlapUnitsPopUp.Click += (s, e) => { mModel->tileOverlapUnits = PaneUnits[tile.tileOverlapUnitsPopUp.SelectedIndex]; ShowPanes(null); };
+			wrap.GWThicknessTextBox.TextChanged += (s, e) => PaneFieldChanged(s, &mModel->galleryWrapThickness);
+			tile.tileWidthTextBox.TextChanged += (s, e) => PaneFieldChanged(s, &mModel->tileWidth);
+			tile.tileHeightTextBox.TextChanged += (s, e) => PaneFieldChanged(s, &mModel->tileHeight);
+			tile.tileOverlapTextBox.TextChanged += (s, e) => PaneFieldChanged(s, &mModel->tileOverlap);
+			// The document's new size shows in the pixel dimensions; the tile count follows it.
+			pix.pixelWidthTextBox.TextChanged += (s, e) => ShowPanes(null);
+			pix.pixelHeightTextBox.TextChanged += (s, e) => ShowPanes(null);
+			sharp.resetButton.Click += (s, e) => { Module1.ResetSharpening(mModel); ShowPanes(null); };
+			grain.resetButton.Click += (s, e) => { Module1.ResetFilmGrain(mModel); ShowPanes(null); };
+			texture.resetButton.Click += (s, e) => { Module1.ResetTexture(mModel); ShowPanes(null); };
+			wrap.resetButton.Click += (s, e) => { Module1.ResetGalleryWrap(mModel); ShowPanes(null); };
+			mTileCountTitle = tile.tileCountLabel.Text;
+			ShowPanes(null);
+		}
+
+		/// <summary>
+		/// A slider and its number field show one model value: the field holds what is typed to the
+		/// slider's range and moves the slider, and the slider's value goes into the model.
+		/// </summary>
+		private void BindSlider(BridaTixSlider slider, Label field, int* value)
+		{
+			slider.ValueChanged += (s, v) => { if (!mUpdating) { *value = (int)v; ShowPanes(null); } };
+			((BridaTixTextBox)field).TextDidChange += (s, e) => slider.Value = (int)Math.Round(double.Parse(field.Text));
+		}
+
+		/// <summary>
+		/// A number typed into a pane's field goes into the model; other text leaves the model as it is.
+		/// </summary>
+		private void PaneFieldChanged(object sender, double* value)
+		{
+			double typed;
+			if (!mUpdating && double.TryParse(((TextBox)sender).Text, out typed))
+			{
+				*value = typed;
+				ShowPanes(sender);
+			}
+		}
+
+		private void ShowSlider(BridaTixSlider slider, Label field, int value)
+		{
+			slider.Value = value;
+			field.Text = value.ToString();
+		}
+
+		/// <summary>
+		/// Shows the model in the effect panes, but for the field being typed in, with the tile count
+		/// the tiles give on the document's new size.
+		/// </summary>
+		private void ShowPanes(object typedIn)
+		{
+			SharpeningForm sharp = mSharpeningForm;
+			AlgorithmVariablesForm texture = mAlgorithmVariablesForm;
+			GalleryWrap wrap = mGalleryWrap;
+			TileForm tile = mTileForm;
+			mUpdating = true;
+			sharp.sharpeningEnabledCheckBox.Checked = mModel->sharpeningEnabled;
+			ShowSlider(sharp.sharpeningAmountSlider, sharp.sharpeningAmountLabel, mModel->sharpeningAmount);
+			ShowSlider(sharp.sharpeningRadiusSlider, sharp.sharpeningRadiusLabel, mModel->sharpeningRadius);
+			ShowSlider(sharp.sharpeningThresholdSlider, sharp.sharpeningThresholdLabel, mModel->sharpeningThreshold);
+			mFilmGrainForm.grainEnabledCheckBox.Checked = mModel->filmGrainEnabled;
+			ShowSlider(mFilmGrainForm.grainStrengthTrackBar, mFilmGrainForm.grainStrengthLabel, mModel->filmGrainStrength);
+			texture.textureImageTypePopUp.SelectedIndex = mModel->textureType;
+			ShowSlider(texture.biasYTrackBar, texture.biasYLabel, mModel->textureBias);
+			ShowSlider(texture.thresholdTrackBar, texture.thresholdLabel, mModel->textureThreshold);
+			wrap.GWEnabledCheckBox.Checked = mModel->galleryWrapEnabled;
+			ModelFields.ShowValue(wrap.GWThicknessTextBox, mModel->galleryWrapThickness, typedIn);
+			wrap.GWThicknessUnitsPopUp.SelectedIndex = Array.IndexOf(PaneUnits, mModel->galleryWrapUnits);
+			wrap.GWMethodPopUp.SelectedIndex = mModel->galleryWrapMethod;
+			tile.tilingEnabledCheckBox.Checked = mModel->tilingEnabled;
+			ModelFields.ShowValue(tile.tileWidthTextBox, mModel->tileWidth, typedIn);
+			ModelFields.ShowValue(tile.tileHeightTextBox, mModel->tileHeight, typedIn);
+			ModelFields.ShowValue(tile.tileOverlapTextBox, mModel->tileOverlap, typedIn);
+			tile.tileWidthUnitsPopUp.SelectedIndex = Array.IndexOf(PaneUnits, mModel->tileWidthUnits);
+			tile.tileHeightUnitsPopUp.SelectedIndex = Array.IndexOf(PaneUnits, mModel->tileHeightUnits);
+			tile.tileOverlapUnitsPopUp.SelectedIndex = Array.IndexOf(PaneUnits, mModel->tileOverlapUnits);
+			Module1.SetTileCount(mModel);
+			tile.tileCountLabel.Text = mTileCountTitle + mModel->tileCount;
+			mUpdating = false;
 		}
 
 		/// <summary>
