@@ -307,15 +307,11 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe ulong CFGetTypeID(void* p0);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void CFRelease(void* p0);
+    public static unsafe void CFRelease(void* p0) { CoreFoundation.CFRelease(p0); }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* CFRetain(void* p0);
+    public static unsafe void* CFRetain(void* p0) { return CoreFoundation.CFRetain(p0); }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

@@ -81,7 +81,7 @@ namespace DortaLin
 				'w',
 				' ',
 				'P'
-			}), this._defaultWidth, this._defaultHeight, this._defaultUnits);
+			}), this._defaultHeight, this._defaultWidth, this._defaultUnits);
 		    _presetsList.Add(newPreset);
 		}
 

@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ValvoNix;
+using Xunit;
+
+namespace DortaLin.Tests
+{
+    public unsafe class DocumentSizePresetsTests
+    {
+        class Defaults : CustomSizePresetsDelegate
+        {
+            public void customSizeDialogWillBegin(CustomSizePresetsDialogWin dialog) { dialog.setDefaultWidthHeightUnits(6, 4, "inches"); }
+
+            public void customSizeDialogWillEnd(CustomSizePresetsDialogWin dialog) { }
+        }
+
+        // The custom presets go to a fresh settings folder (Mono's ApplicationData follows XDG_CONFIG_HOME).
+        static string customFile = Path.Combine(FreshSettings(), "DortaLin", "CustomDocumentSizePresets.plist");
+
+        static string FreshSettings()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "presets-tests-" + Guid.NewGuid());
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
+            return dir;
+        }
+
+        // Runs the steps on the manager once it shows, then clicks OK or Cancel.
+        static void WhenManagerShows(params string[] buttons) => WhenManagerShows(f => { }, buttons);
+
+        static void WhenManagerShows(Action<DataGridView> edit, params string[] buttons)
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<CustomSizePresetsForm>().FirstOrDefault();
+                if (form == null) return;
+                Application.Idle -= idle;
+                foreach (string b in buttons.Take(buttons.Length - 1))
+                    ((Button)form.Controls[b]).PerformClick();
+                edit((DataGridView)form.Controls["CustomSizePresetsGrid"]);
+                foreach (string b in buttons.Skip(buttons.Length - 1))
+                    ((Button)form.Controls[b]).PerformClick();
+            };
+            Application.Idle += idle;
+        }
+
+        static BridaTixPopUpButton PopUp(Form form)
+        {
+            var combo = new ComboBox();
+            form.Controls.Add(combo);
+            return new BridaTixPopUpButton(combo);
+        }
+
+        static string[] Texts(Menu.MenuItemCollection items) => items.Cast<MenuItem>().Select(i => i.Text).ToArray();
+
+        [Fact]
+        public void MenuListsTheShippedSizesAndTheManagerAddsACustomSizeTheNextMenuLists()
+        {
+            File.Delete(customFile);
+            using (var form = new Form())
+            {
+                DocumentSizePresetsWin.DocumentSizePresetsEventArgs chosen = null;
+                var presets = new DocumentSizePresetsWin { CustomDialogDelegate = new Defaults() };
+                var popup = PopUp(form);
+                presets.buildDocumentSizePresetsMenu(popup, (s, e) => chosen = e);
+                var menu = popup.ContextMenu.MenuItems;
+                Assert.Equal(new[] { "None", "4 x 6 in", "5 x 7 in", "8 x 10 in", "A4", "Manage\u00a0Custom\u00a0Size..." }, Texts(menu));
+
+                menu[4].PerformClick();
+                Assert.Equal(new object[] { "A4", 21.0, 29.7, "cm" }, new[] { "name", "width", "height", "units" }.Select(k => DocumentSizePresetsWin.presetValue(chosen.Preset, k)));
+
+                WhenManagerShows("PlusButton", "CustomSizesOKButton");
+                menu[5].MenuItems[0].PerformClick();
+                Assert.True(File.Exists(customFile));
+                Assert.Equal(new[] { "New P", "-", "Manage\u00a0Custom\u00a0Size..." }, Texts(menu[5].MenuItems));
+
+                var next = PopUp(form);
+                new DocumentSizePresetsWin().buildDocumentSizePresetsMenu(next, (s, e) => chosen = e);
+                next.ContextMenu.MenuItems[5].MenuItems[0].PerformClick();
+                // The + row takes width 6 and height 4 as given, not swapped.
+                Assert.Equal(new object[] { 6.0, 4.0, "inches" }, new[] { "width", "height", "units" }.Select(k => DocumentSizePresetsWin.presetValue(chosen.Preset, k)));
+            }
+        }
+    
+        [Fact]
+        public void DuplicateCopiesTheSelectedRowBelowItAndMinusRemovesTheSelectedRow()
+        {
+            __CFArray* array = CoreFoundation.CFArrayCreateMutable(null, 0, null);
+            WhenManagerShows("PlusButton", "DuplicateButton", "DuplicateButton", "MinusButton", "CustomSizesOKButton");
+            new CustomSizePresetsDialogWin(array, null).ShowDialog();
+            var names = Enumerable.Range(0, (int)CoreFoundation.CFArrayGetCount(array)).Select(i => DocumentSizePresetsWin.presetValue((__CFDictionary*)CoreFoundation.CFArrayGetValueAtIndex(array, i), "name"));
+            Assert.Equal(new[] { "New P", "New P Copy" }, names);
+        }
+
+        [Fact]
+        public void CancelWritesNothingAndANameLeftEmptyIsWrittenAsTheDefaultName()
+        {
+            File.Delete(customFile);
+            using (var form = new Form())
+            {
+                var popup = PopUp(form);
+                new DocumentSizePresetsWin().buildDocumentSizePresetsMenu(popup, (s, e) => { });
+                var custom = popup.ContextMenu.MenuItems[5].MenuItems;
+                WhenManagerShows("PlusButton", "CustomSizesCancelButton");
+                custom[0].PerformClick();
+                Assert.False(File.Exists(customFile));
+                Assert.Single(custom);
+
+                WhenManagerShows(grid => ((System.ComponentModel.BindingList<CustomPreset>)grid.DataSource)[0].Name = "", "PlusButton", "CustomSizesOKButton");
+                custom[0].PerformClick();
+                Assert.Equal("New P", custom[0].Text);
+            }
+        }
+    }
+}
