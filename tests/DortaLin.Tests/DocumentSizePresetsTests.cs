@@ -9,13 +9,6 @@ namespace DortaLin.Tests
 {
     public unsafe class DocumentSizePresetsTests
     {
-        class Defaults : CustomSizePresetsDelegate
-        {
-            public void customSizeDialogWillBegin(CustomSizePresetsDialogWin dialog) { dialog.setDefaultWidthHeightUnits(6, 4, "inches"); }
-
-            public void customSizeDialogWillEnd(CustomSizePresetsDialogWin dialog) { }
-        }
-
         // The custom presets go to a fresh settings folder (Mono's ApplicationData follows XDG_CONFIG_HOME).
         static string customFile = Path.Combine(FreshSettings(), "DortaLin", "CustomDocumentSizePresets.plist");
 
@@ -56,34 +49,35 @@ namespace DortaLin.Tests
         static string[] Texts(Menu.MenuItemCollection items) => items.Cast<MenuItem>().Select(i => i.Text).ToArray();
 
         [Fact]
-        public void MenuListsTheShippedSizesAndTheManagerAddsACustomSizeTheNextMenuLists()
+        public void ThePresetsPopUpListsTheShippedSizesSetsThePaneAndTheNextOpeningListsACustomSizeTheManagerWrote()
         {
             File.Delete(customFile);
-            using (var form = new Form())
+            string[] texts = null, a4 = null;
+            object[] custom = null;
+            ScaleDialogTests.Run(dialog =>
             {
-                DocumentSizePresetsWin.DocumentSizePresetsEventArgs chosen = null;
-                var presets = new DocumentSizePresetsWin { CustomDialogDelegate = new Defaults() };
-                var popup = PopUp(form);
-                presets.buildDocumentSizePresetsMenu(popup, (s, e) => chosen = e);
-                var menu = popup.ContextMenu.MenuItems;
-                Assert.Equal(new[] { "None", "4 x 6 in", "5 x 7 in", "8 x 10 in", "A4", "Manage\u00a0Custom\u00a0Size..." }, Texts(menu));
-
+                DocumentSizeForm doc = dialog.documentSizeForm;
+                var menu = doc.documentSizePresetsPopUp.ContextMenu.MenuItems;
+                texts = Texts(menu);
                 menu[4].PerformClick();
-                Assert.Equal(new object[] { "A4", 21.0, 29.7, "cm" }, new[] { "name", "width", "height", "units" }.Select(k => DocumentSizePresetsWin.presetValue(chosen.Preset, k)));
-
+                a4 = new[] { doc.imageWidthTextBox.Text, doc.imageHeightTextBox.Text, ((DimUnits)doc.docHeightUnitsPopUp.SelectedIndex).ToString(), menu[0].Text };
                 WhenManagerShows("PlusButton", "CustomSizesOKButton");
-                menu[5].MenuItems[0].PerformClick();
-                Assert.True(File.Exists(customFile));
-                Assert.Equal(new[] { "New P", "-", "Manage\u00a0Custom\u00a0Size..." }, Texts(menu[5].MenuItems));
+                menu[menu.Count - 1].MenuItems[0].PerformClick();
+                return dialog.CancelButton;
+            });
+            ScaleDialogTests.Run(dialog =>
+            {
+                var item = (DocumentSizePresetMenuItem)dialog.documentSizeForm.documentSizePresetsPopUp.ContextMenu.MenuItems[5].MenuItems[0];
+                custom = new[] { "name", "width", "height", "units" }.Select(k => DocumentSizePresetsWin.presetValue(item.RepresentedObject, k)).ToArray();
+                return dialog.CancelButton;
+            });
 
-                var next = PopUp(form);
-                new DocumentSizePresetsWin().buildDocumentSizePresetsMenu(next, (s, e) => chosen = e);
-                next.ContextMenu.MenuItems[5].MenuItems[0].PerformClick();
-                // The + row takes width 6 and height 4 as given, not swapped.
-                Assert.Equal(new object[] { 6.0, 4.0, "inches" }, new[] { "width", "height", "units" }.Select(k => DocumentSizePresetsWin.presetValue(chosen.Preset, k)));
-            }
+            Assert.Equal(new[] { "None", "4 x 6 in", "5 x 7 in", "8 x 10 in", "A4", "Manage\u00a0Custom\u00a0Size..." }, texts);
+            Assert.Equal(new[] { "21", "29.7", "GFDimCM", "A4" }, a4);
+            // The + row takes the pane's size as width 21 and height 29.7, not swapped.
+            Assert.Equal(new object[] { "New P", 21f, 29.7f, "cm" }, custom.Select(v => v is double ? (object)Convert.ToSingle(v) : v));
         }
-    
+
         [Fact]
         public void DuplicateCopiesTheSelectedRowBelowItAndMinusRemovesTheSelectedRow()
         {

@@ -9,7 +9,7 @@ namespace DortaLin.Tests
     {
         // Plays the host's filter calls on a 3000 x 2000 px, 300 ppi document through the code behind the
         // licence check. Once the dialog shows, act gets it from its slot and returns the button to click.
-        static GFFilter Run(Func<ScaleDialogWin, IButtonControl> act)
+        internal static GFFilter Run(Func<ScaleDialogWin, IButtonControl> act)
         {
             GFFilter filter = new GFFilter { documentWidth = 3000, documentHeight = 2000, documentResolution = 300 };
             GFFilter* f = &filter;

@@ -133,6 +133,7 @@ namespace DortaLin
 		private void setTopPreset(__CFDictionary* preset)
 		{
 			this.setNoneSelected();
+			_popupButton.ContextMenu.MenuItems[0].Checked = false;
 			_popupButton.ContextMenu.MenuItems.Add(0, new MenuItem("-"));
 			_popupButton.ContextMenu.MenuItems.Add(0, presetItem(preset, null));
 			_popupButton.SelectedIndex = 0;

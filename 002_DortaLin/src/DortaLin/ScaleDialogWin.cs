@@ -10,7 +10,7 @@ namespace DortaLin
 	/// collapsible panes view, all showing and editing one GFModel. OK and Cancel close it; the
 	/// caller reads the model.
 	/// </summary>
-	public unsafe partial class ScaleDialogWin : Form
+	public unsafe partial class ScaleDialogWin : Form, CustomSizePresetsDelegate
 	{
 		private PreviewViewWin PreviewView;
 		private Panel NavPanel;
@@ -20,6 +20,7 @@ namespace DortaLin
 		private Button ScaleCancelButton;
 		private DocumentSizeForm mDocumentSizeForm;
 		private PixelDimensionsForm mPixelDimensionsForm;
+		private DocumentSizePresetsWin mDocumentSizePresets = new DocumentSizePresetsWin();
 		private GFModel* mModel;
 		private Image mImage;
 		private float mZoom;
@@ -126,6 +127,39 @@ namespace DortaLin
 			doc.constrainProportionsCheckBox.CheckedChanged += (s, e) => mModel->constrainProportions = doc.constrainProportionsCheckBox.Checked;
 			doc.resetButton.Click += (s, e) => { Module1.ResetModel(mModel); ShowModel(null); };
 			pix.resetButton.Click += (s, e) => { Module1.ResetModel(mModel); ShowModel(null); };
+			mDocumentSizePresets.CustomDialogDelegate = this;
+			mDocumentSizePresets.buildDocumentSizePresetsMenu(doc.documentSizePresetsPopUp, DocumentSizePreset_Click);
+		}
+
+		/// <summary>
+		/// A chosen preset shows at the top of its pop-up and sets the document's width and height in
+		/// the preset's units (named as DimUnits are, less "GFDim"); the two sides are set apart from
+		/// the constrain rule. "None" leaves the size as it is.
+		/// </summary>
+		private void DocumentSizePreset_Click(object sender, DocumentSizePresetsWin.DocumentSizePresetsEventArgs e)
+		{
+			mDocumentSizePresets.setSelectedPreset(e.Preset);
+			if (e.Preset == null)
+				return;
+			DimUnits units = (DimUnits)Enum.Parse(typeof(DimUnits), "GFDim" + ((string)DocumentSizePresetsWin.presetValue(e.Preset, "units")).ToUpperInvariant());
+			bool constrain = mModel->constrainProportions;
+			mModel->constrainProportions = false;
+			Module1.SetWidthUnits(mModel, units);
+			Module1.SetHeightUnits(mModel, units);
+			Module1.bof(mModel, Convert.ToDouble(DocumentSizePresetsWin.presetValue(e.Preset, "width")), units);
+			Module1.boh(mModel, Convert.ToDouble(DocumentSizePresetsWin.presetValue(e.Preset, "height")), units);
+			mModel->constrainProportions = constrain;
+			ShowModel(null);
+		}
+
+		// A new custom size starts as the document's size now, in its width units.
+		public void customSizeDialogWillBegin(CustomSizePresetsDialogWin dialog)
+		{
+			dialog.setDefaultWidthHeightUnits((float)Module1.bof(mModel, mModel->widthUnits), (float)Module1.boh(mModel, mModel->widthUnits), mModel->widthUnits.ToString().Substring(5).ToLowerInvariant());
+		}
+
+		public void customSizeDialogWillEnd(CustomSizePresetsDialogWin dialog)
+		{
 		}
 
 		/// <summary>
