@@ -80,7 +80,7 @@ namespace DortaLin
 		/// Shows the model in every field but the one being typed in, and the file size of the
 		/// pixel dimensions at three bytes a pixel.
 		/// </summary>
-		private void ShowModel(object typedIn)
+		internal void ShowModel(object typedIn)
 		{
 			mUpdating = true;
 			mWidthUnits.SelectedIndex = (int)mModel->widthUnits;
