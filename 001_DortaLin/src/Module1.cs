@@ -2,6 +2,7 @@ using f;
 using DortaLin;
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
@@ -56,15 +57,18 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeBuffer2* ConcatNative(NativeBuffer2* p0, NativeBuffer2* p1);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DisposeNative(NativeBuffer2* p0);
+    public static unsafe void DisposeNative(NativeBuffer2* p0)
+    {
+        Marshal.FreeHGlobal((IntPtr)((NativeBuffer*)p0)->data);
+        *(NativeBuffer*)p0 = default(NativeBuffer);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* NativeChars(NativeBuffer2* p0);
+    public static unsafe sbyte* NativeChars(NativeBuffer2* p0)
+    {
+        return GetCString((NativeBuffer*)p0);
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -156,10 +160,15 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern void SetLastError(uint p0);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern uint GetLastError();
+    /// <summary>
+    /// The error code of the last file call that failed, as Win32 reports it.
+    /// </summary>
+    public static uint GetLastError()
+    {
+        return LastError;
+    }
+
+    internal static uint LastError;
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -206,10 +215,27 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe HWND__* GetDesktopWindow();
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetWindowPos(HWND__* p0, HWND__* p1, int p2, int p3, int p4, int p5, uint p6);
+    /// <summary>
+    /// Mono's window layer places only the windows of controls, so the size goes straight to the X
+    /// window the handle names (Mono's frame window around it is left alone: its changes go back
+    /// through that layer). Only the size is passed on; the one caller asks for a size change only.
+    /// </summary>
+    public static unsafe int SetWindowPos(HWND__* p0, HWND__* p1, int p2, int p3, int p4, int p5, uint p6)
+    {
+        IntPtr display = XOpenDisplay(IntPtr.Zero);
+        XResizeWindow(display, (IntPtr)p0, p4, p5);
+        XCloseDisplay(display);
+        return 1;
+    }
+
+    [DllImport("libX11.so.6")]
+    private static extern IntPtr XOpenDisplay(IntPtr name);
+
+    [DllImport("libX11.so.6")]
+    private static extern int XResizeWindow(IntPtr display, IntPtr window, int width, int height);
+
+    [DllImport("libX11.so.6")]
+    private static extern int XCloseDisplay(IntPtr display);
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -307,15 +333,11 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe ulong CFGetTypeID(void* p0);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void CFRelease(void* p0);
+    public static unsafe void CFRelease(void* p0) { CoreFoundation.CFRelease(p0); }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* CFRetain(void* p0);
+    public static unsafe void* CFRetain(void* p0) { return CoreFoundation.CFRetain(p0); }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -504,10 +526,11 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe ulong NativeCapacity(NativeBuffer2* p0);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void AppendChar(NativeBuffer2* p0, sbyte p1);
+    public static unsafe void AppendChar(NativeBuffer2* p0, sbyte p1)
+    {
+        AppendChar((NativeBuffer*)p0, p1);
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -529,30 +552,42 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeBuffer2* SubstrNative(NativeBuffer2* p0, ulong p1, ulong p2);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ulong NativeSize(NativeBuffer2* p0);
+    public static unsafe ulong NativeSize(NativeBuffer2* p0)
+    {
+        return GetLength((NativeBuffer*)p0);
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ParseInt(sbyte* p0);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetFileAttributesA(sbyte* p0);
+    /// <summary>
+    /// The path's Win32 attribute bits, or uint.MaxValue (INVALID_FILE_ATTRIBUTES) when it is missing.
+    /// </summary>
+    public static unsafe uint GetFileAttributesA(sbyte* p0)
+    {
+        string path = new string(p0);
+        if (!File.Exists(path) && !Directory.Exists(path))
+        {
+            return uint.MaxValue;
+        }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe NativeBuffer2* AppendNative(NativeBuffer2* p0, NativeBuffer2* p1);
+        return (uint)File.GetAttributes(path);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* NativeCharAt(NativeBuffer2* p0, ulong p1);
+    public static unsafe NativeBuffer2* AppendNative(NativeBuffer2* p0, NativeBuffer2* p1)
+    {
+        return (NativeBuffer2*)AppendString((NativeBuffer*)p0, (NativeBuffer*)p1);
+    }
+
+    [SuppressUnmanagedCodeSecurity]
+    public static unsafe sbyte* NativeCharAt(NativeBuffer2* p0, ulong p1)
+    {
+        return CharAt((NativeBuffer*)p0, p1);
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -579,10 +614,28 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int RemoveDirectoryA(sbyte* p0);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int CreateDirectoryA(sbyte* p0, _SECURITY_ATTRIBUTES* p1);
+    /// <summary>
+    /// Creates one folder level; 0 on failure with LastError 183 (already exists) or 3 (a parent
+    /// is missing).
+    /// </summary>
+    public static unsafe int CreateDirectoryA(sbyte* p0, _SECURITY_ATTRIBUTES* p1)
+    {
+        string path = new string(p0);
+        if (File.Exists(path) || Directory.Exists(path))
+        {
+            LastError = 183;
+            return 0;
+        }
+
+        if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(path))))
+        {
+            LastError = 3;
+            return 0;
+        }
+
+        Directory.CreateDirectory(path);
+        return 1;
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -725,10 +778,19 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeFacet* ImbueLocale(NativeFacet* p0, char* p1);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe NativeBuffer2* AssignCString(NativeBuffer2* p0, sbyte* p1);
+    public static unsafe NativeBuffer2* AssignCString(NativeBuffer2* p0, sbyte* p1)
+    {
+        // The string is emptied, then takes the chars of p1 up to its NUL.
+        ulong length = 0ul;
+        while (p1[length] != 0)
+        {
+            length++;
+        }
+        ((NativeBuffer*)p0)->size = 0ul;
+        AppendChars((NativeBuffer*)p0, p1, length);
+        return p0;
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -800,10 +862,11 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* strrchr(sbyte* p0, int p1);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ulong FindNativeChar(NativeBuffer2* p0, sbyte p1, ulong p2);
+    public static unsafe ulong FindNativeChar(NativeBuffer2* p0, sbyte p1, ulong p2)
+    {
+        return FindLast((NativeBuffer*)p0, p1, p2);
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1032,55 +1095,81 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int _wfopen_s(_iobuf** p0, char* p1, char* p2);
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void glGetIntegerv(uint p0, int* p1);
+    public static unsafe void glGetIntegerv(uint p0, int* p1)
+    {
+        GLRenderer.GetIntegerv(p0, p1);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe byte* glGetString(uint p0);
+    public static unsafe byte* glGetString(uint p0)
+    {
+        return GLRenderer.GetString(p0);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SwapBuffers(HDC__* p0);
+    public static unsafe int SwapBuffers(HDC__* p0)
+    {
+        return GLRenderer.SwapBuffers(p0);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int DeleteDC(HDC__* p0);
+    public static unsafe int DeleteDC(HDC__* p0)
+    {
+        return GLRenderer.DeleteDC(p0);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int wglDeleteContext(HGLRC__* p0);
+    public static unsafe int wglDeleteContext(HGLRC__* p0)
+    {
+        return GLRenderer.DeleteContext(p0);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int wglMakeCurrent(HDC__* p0, HGLRC__* p1);
+    public static unsafe int wglMakeCurrent(HDC__* p0, HGLRC__* p1)
+    {
+        return GLRenderer.MakeCurrent(p0, p1);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe HGLRC__* wglCreateContext(HDC__* p0);
+    public static unsafe HGLRC__* wglCreateContext(HDC__* p0)
+    {
+        return GLRenderer.CreateContext(p0);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetPixelFormat(HDC__* p0, int p1, tagPIXELFORMATDESCRIPTOR* p2);
+    public static unsafe int SetPixelFormat(HDC__* p0, int p1, tagPIXELFORMATDESCRIPTOR* p2)
+    {
+        return GLRenderer.SetPixelFormat(p0, p1, p2);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int ChoosePixelFormat(HDC__* p0, tagPIXELFORMATDESCRIPTOR* p1);
+    public static unsafe int ChoosePixelFormat(HDC__* p0, tagPIXELFORMATDESCRIPTOR* p1)
+    {
+        return GLRenderer.ChoosePixelFormat(p0, p1);
+    }
 
-    [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe HDC__* GetDC(HWND__* p0);
+    public static unsafe HDC__* GetDC(HWND__* p0)
+    {
+        return GLRenderer.GetDC(p0);
+    }
+
+    /// <summary>
+    /// The driver's version string begins "major.minor"; 1.5 or later passes.
+    /// </summary>
+    internal static unsafe bool SupportsOpenGL15()
+    {
+        string[] version = new string((sbyte*)glGetString(0x1F02)).Split('.', ' '); // GL_VERSION
+        int major = int.Parse(version[0]);
+        return major > 1 || (major == 1 && int.Parse(version[1]) >= 5);
+    }
+
+    /// <summary>
+    /// Framebuffer objects come with the driver's EXT_framebuffer_object extension.
+    /// </summary>
+    internal static unsafe bool SupportsFramebufferObjects()
+    {
+        string[] extensions = new string((sbyte*)glGetString(0x1F03)).Split(' '); // GL_EXTENSIONS
+        return Array.IndexOf(extensions, "GL_EXT_framebuffer_object") >= 0;
+    }
+
+    internal static unsafe int GetTextureUnitCount()
+    {
+        int units = 0;
+        glGetIntegerv(0x84E2, &units); // GL_MAX_TEXTURE_UNITS
+        return units;
+    }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1740,19 +1829,33 @@ internal partial class Module1
 
     internal static unsafe int ProgressInit(BatchProgress* e)
     {
+        *(IntPtr*)e = (IntPtr)GCHandle.Alloc(new BatchProgressDialogWin());
         return 0;
     }
 
+    /// <summary>
+    /// state is the current file's percent done; the window shows itself on the first call.
+    /// </summary>
     internal static unsafe void SetProgressState(BatchProgress* e, int state)
     {
+        ProgressWindow(e).SetSubProgress(state);
     }
 
     internal static unsafe void ProgressComplete(BatchProgress* e)
     {
+        ProgressWindow(e).Dispose();
+        FreeGcHandle((GcHandleOwner*)e);
     }
 
     internal static unsafe void ProgressCancel(BatchProgress* e)
     {
+        // A cancelled run closes the window as a completed one does.
+        ProgressComplete(e);
+    }
+
+    internal static unsafe BatchProgressDialogWin ProgressWindow(BatchProgress* e)
+    {
+        return (BatchProgressDialogWin)GCHandle.FromIntPtr(*(IntPtr*)e).Target;
     }
 
     /// <summary>
@@ -1863,6 +1966,26 @@ internal partial class Module1
         BatchNamingConflictDialogWin batchNamingConflictDialogWin = new BatchNamingConflictDialogWin(path);
         batchNamingConflictDialogWin.ShowDialog();
         return batchNamingConflictDialogWin.GetResult();
+    }
+
+    internal static unsafe int BatchLog_checkCount(BatchLog* log)
+    {
+        return log->checkCount;
+    }
+
+    internal static unsafe int BatchLog_errorCount(BatchLog* log)
+    {
+        return log->errorCount;
+    }
+
+    internal static unsafe int BatchLog_warningCount(BatchLog* log)
+    {
+        return log->warningCount;
+    }
+
+    internal static unsafe void BatchLog_showWarningsAndErrors(BatchLog* log)
+    {
+        MessageBox.Show(new string(GetCString(&log->entries)));
     }
 
     /// <summary>

@@ -19,9 +19,10 @@ using ValvoNix;
 internal partial class Module1 {
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringConstruct(std.p* p0, sbyte* p1);
+    public static unsafe std.p* StringConstruct(std.p* p0, sbyte* p1) {
+        *(NativeBuffer*)p0 = default(NativeBuffer);
+        return (std.p*)AssignCString((std.NativeBuffer2*)p0, p1);
+    }
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -34,14 +35,14 @@ internal partial class Module1 {
     public static extern unsafe std.p* StringConstruct(std.p* p0, std.p* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void StringDestroy(std.p* p0);
+    public static unsafe void StringDestroy(std.p* p0) {
+        DisposeNative((std.NativeBuffer2*)p0);
+    }
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe sbyte* StringData(std.p* p0);
+    public static unsafe sbyte* StringData(std.p* p0) {
+        return GetCString((NativeBuffer*)p0);
+    }
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -284,14 +285,14 @@ internal partial class Module1 {
     public static extern unsafe std.p* StringAssign(std.p* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void StringPushBack(std.p* p0, sbyte p1);
+    public static unsafe void StringPushBack(std.p* p0, sbyte p1) {
+        AppendChar((NativeBuffer*)p0, p1);
+    }
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe ulong StringSize(std.p* p0);
+    public static unsafe ulong StringSize(std.p* p0) {
+        return GetLength((NativeBuffer*)p0);
+    }
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -365,19 +366,19 @@ internal partial class Module1 {
     public static extern unsafe HICON__* LoadCursorA(HINSTANCE__* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringErase(std.p* p0, ulong p1, ulong p2);
+    public static unsafe std.p* StringErase(std.p* p0, ulong p1, ulong p2) {
+        return (std.p*)EraseRange((NativeBuffer*)p0, p1, p2);
+    }
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe ulong StringFindLast(std.p* p0, sbyte p1, ulong p2);
+    public static unsafe ulong StringFindLast(std.p* p0, sbyte p1, ulong p2) {
+        return FindLast((NativeBuffer*)p0, p1, p2);
+    }
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringAppend(std.p* p0, std.p* p1);
+    public static unsafe std.p* StringAppend(std.p* p0, std.p* p1) {
+        return (std.p*)AppendString((NativeBuffer*)p0, (NativeBuffer*)p1);
+    }
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -386,9 +387,9 @@ internal partial class Module1 {
     public static extern unsafe bool StringEquals(std.p* p0, std.p* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe sbyte* StringAt(std.p* p0, ulong p1);
+    public static unsafe sbyte* StringAt(std.p* p0, ulong p1) {
+        return CharAt((NativeBuffer*)p0, p1);
+    }
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -626,13 +627,45 @@ internal partial class Module1 {
         return (Plugin*)result;
     }
     
+    /// <summary>
+    /// Makes the dialog's handle slot and opens the model on the document the host handed in.
+    /// </summary>
     internal static unsafe void FilterPrepare(GFFilter* a) {
+        AllocGcHandle((gz*)&a->dialog);
+        OpenModel(&a->model, a->documentWidth, a->documentHeight, a->documentResolution);
     }
     
+    /// <summary>
+    /// Without a licence the start reports the refusal and leaves the document as it was.
+    /// </summary>
     internal static unsafe void FilterStart(GFFilter* a) {
+        if (!IsLicensed()) {
+            ReportError(1, null);
+            return;
+        }
+        RunScaleDialog(a);
     }
     
+    /// <summary>
+    /// Shows the resize dialog on the document, held by the filter's slot. OK hands the chosen
+    /// size in pixels and the resolution back to the document; Cancel leaves it as it was.
+    /// </summary>
+    internal static unsafe void RunScaleDialog(GFFilter* a) {
+        System.Drawing.Bitmap image = new System.Drawing.Bitmap(a->documentWidth, a->documentHeight, a->documentWidth * 4, System.Drawing.Imaging.PixelFormat.Format32bppRgb, (IntPtr)a->pixels);
+        SetGcHandleTarget(&a->dialog, new ScaleDialogWin(&a->model, image));
+        if (GetGcHandleTarget(&a->dialog).ShowDialog() == DialogResult.OK) {
+            a->documentWidth = (int)Math.Round(bof(&a->model, DimUnits.GFDimPIXELS));
+            a->documentHeight = (int)Math.Round(boh(&a->model, DimUnits.GFDimPIXELS));
+            a->documentResolution = a->model.resolution;
+        }
+    }
+    
+    /// <summary>
+    /// Closes the dialog, if the start made one, and frees its slot.
+    /// </summary>
     internal static unsafe void FilterFinish(GFFilter* a) {
+        GetGcHandleTarget(&a->dialog)?.Dispose();
+        FreeGcHandle(&a->dialog);
     }
     
     /// <summary>
@@ -1207,12 +1240,77 @@ internal partial class Module1 {
     }
     
     internal static unsafe void SetWidthUnits(GFModel* a, DimUnits units) {
+        a->widthUnits = units;
     }
     
     internal static unsafe void SetHeightUnits(GFModel* a, DimUnits units) {
+        a->heightUnits = units;
     }
     
     internal static unsafe void SetResolutionUnits(GFModel* a, ResUnits units) {
+        a->resolutionUnits = units;
+    }
+    
+    /// <summary>
+    /// Inches in one unit. Percent is of the side the document opened with; pixels are at the
+    /// model's resolution.
+    /// </summary>
+    internal static unsafe double InchesPerUnit(GFModel* a, DimUnits units, double original) {
+        switch (units) {
+            case DimUnits.GFDimPIXELS:
+                return 1.0 / a->resolution;
+            case DimUnits.GFDimPERCENT:
+                return original / 100.0;
+            case DimUnits.GFDimMM:
+                return 1.0 / 25.4;
+            case DimUnits.GFDimCM:
+                return 1.0 / 2.54;
+            case DimUnits.GFDimPOINTS:
+                return 1.0 / 72.0;
+            case DimUnits.GFDimPICAS:
+                return 1.0 / 6.0;
+        }
+        return 1.0;
+    }
+    
+    /// <summary>
+    /// Sets one side in inches. With proportions constrained the other side keeps its ratio to it.
+    /// </summary>
+    internal static unsafe void SetModelSide(GFModel* a, double* side, double* other, double inches) {
+        if (a->constrainProportions) {
+            *other *= inches / *side;
+        }
+        *side = inches;
+    }
+    
+    internal static unsafe double GetModelResolution(GFModel* a, ResUnits units) {
+        return units == ResUnits.GFResPIXELSPERCM ? a->resolution / 2.54 : a->resolution;
+    }
+    
+    /// <summary>
+    /// The document size in inches stays, so the size in pixels follows the resolution.
+    /// </summary>
+    internal static unsafe void SetModelResolution(GFModel* a, double value, ResUnits units) {
+        a->resolution = units == ResUnits.GFResPIXELSPERCM ? value * 2.54 : value;
+    }
+    
+    internal static unsafe void ResetModel(GFModel* a) {
+        a->width = a->originalWidth;
+        a->height = a->originalHeight;
+        a->resolution = a->originalResolution;
+    }
+    
+    /// <summary>
+    /// Opens the model on a document: its size and resolution become both the original and the
+    /// current values, shown in inches.
+    /// </summary>
+    internal static unsafe void OpenModel(GFModel* a, int widthPixels, int heightPixels, double resolution) {
+        a->originalWidth = widthPixels / resolution;
+        a->originalHeight = heightPixels / resolution;
+        a->originalResolution = resolution;
+        ResetModel(a);
+        SetWidthUnits(a, DimUnits.GFDimINCHES);
+        SetHeightUnits(a, DimUnits.GFDimINCHES);
     }
     
     internal static unsafe void CleanupDialog(ScalePrefsDialog* a) {
@@ -1255,6 +1353,35 @@ internal partial class Module1 {
     
     internal static unsafe int AcceptExpressMessage(ScaleExpressDialogController* a, int message, int longParam, double doubleParam) {
         return 1;
+    }
+    
+    /// <summary>
+    /// The express dialog's start, which the native ScaleExpressDialog calls: without a licence it
+    /// reports the refusal and returns 1, as for Cancel.
+    /// </summary>
+    internal static unsafe int DoExpressDialog(ScaleExpressDialog* a) {
+        if (!IsLicensed()) {
+            ReportError(1, null);
+            return 1;
+        }
+        return RunExpressDialog(a);
+    }
+    
+    /// <summary>
+    /// Returns 0 when the user confirms with OK, the new size left in the model, and 1 for any
+    /// other close, the model reset to the size it opened with. The slot holds the dialog while
+    /// it is open.
+    /// </summary>
+    internal static unsafe int RunExpressDialog(ScaleExpressDialog* a) {
+        AllocGcHandle((gz*)&a->dialog);
+        SetGcHandleTarget(&a->dialog, new ExpressDialogWin(&a->model));
+        int result = (GetGcHandleTarget(&a->dialog).ShowDialog() != DialogResult.OK) ? 1 : 0;
+        if (result != 0) {
+            ResetModel(&a->model);
+        }
+        GetGcHandleTarget(&a->dialog).Dispose();
+        FreeGcHandle(&a->dialog);
+        return result;
     }
     
     [DebuggerStepThrough]
@@ -1344,10 +1471,10 @@ internal partial class Module1 {
             }
         }
         else {
-            // Zooming in counts tenths down from maxMag but subtracts the step from 1.0. With
-            // maxMag 1 and curMag 0.55: 4.5 + 0.99999 truncates to 5, so 1 - 0.4 = 0.6.
+            // Zooming in counts tenths down from maxMag. With maxMag 1 and curMag 0.55: 4.5 +
+            // 0.99999 truncates to 5, so 1 - 0.4 = 0.6.
             float num3 = (float)((double)maxMag - (double)curMag) * 10f;
-            num = (float)(1.0 - (float)(((float)(int)(num3 + 0.99999) - 1.0) / 10.0));
+            num = (float)((double)maxMag - (float)(((float)(int)(num3 + 0.99999) - 1.0) / 10.0));
             // Never exceeds maxMag. A value at or above maxMag is replaced by maxMag.
             if ((double)num < (double)maxMag) {
                 num2 = num;
@@ -1986,9 +2113,14 @@ internal partial class Module1 {
     public static extern unsafe int bkg(int p0, int p1);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void amm(int p0, sbyte* p1);
+    public static unsafe void amm(int p0, sbyte* p1) {
+        // The plug-in's error box, titled by the error dialog's numbered title string.
+        BridaTixErrorDialogWin dialog = new BridaTixErrorDialogWin();
+        dialog.SetWindowTitle(GetResourceText(1101));
+        dialog.SetErrorCode(p0);
+        dialog.SetErrorDesc(p1);
+        dialog.ShowDialog();
+    }
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -2058,23 +2190,23 @@ internal partial class Module1 {
     public static extern unsafe void bxo();
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void bof(GFModel* p0, double p1, DimUnits p2);
+    public static unsafe void bof(GFModel* p0, double p1, DimUnits p2) {
+        SetModelSide(p0, &p0->width, &p0->height, p1 * InchesPerUnit(p0, p2, p0->originalWidth));
+    }
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe double bof(GFModel* p0, DimUnits p1);
+    public static unsafe double bof(GFModel* p0, DimUnits p1) {
+        return p0->width / InchesPerUnit(p0, p1, p0->originalWidth);
+    }
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void boh(GFModel* p0, double p1, DimUnits p2);
+    public static unsafe void boh(GFModel* p0, double p1, DimUnits p2) {
+        SetModelSide(p0, &p0->height, &p0->width, p1 * InchesPerUnit(p0, p2, p0->originalHeight));
+    }
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe double boh(GFModel* p0, DimUnits p1);
+    public static unsafe double boh(GFModel* p0, DimUnits p1) {
+        return p0->height / InchesPerUnit(p0, p1, p0->originalHeight);
+    }
 }
 #endregion
