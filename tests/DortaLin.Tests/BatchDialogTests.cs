@@ -103,6 +103,26 @@ namespace DortaLin.Tests
         }
 
         [Fact]
+        public void ThePlugInStartStopsAtTheLicenceCheck()
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                if (Application.OpenForms.Count > 0)
+                {
+                    Application.Idle -= idle;
+                    Application.OpenForms[0].Close();
+                }
+            };
+            Application.Idle += idle;
+            BatchSettings settings = default(BatchSettings);
+            PSActionsPlugInMessage message = default(PSActionsPlugInMessage);
+            message.mSettings = &settings;
+            Assert.Equal(1, Module1.OnPlugInAction(Module1.AllocatePlugin(null), &message));
+            Assert.Equal(0, settings.mPrmNamingCount);
+        }
+
+        [Fact]
         public void InsertingANamingRuleLeavesTheOthersWhereTheyAre()
         {
             BatchSettings settings = default(BatchSettings);
