@@ -315,7 +315,8 @@ namespace DortaLin
 			e.Graphics.TranslateTransform((NavView.Width - mImage.Width * scale) / 2, (NavView.Height - mImage.Height * scale) / 2);
 			e.Graphics.ScaleTransform(scale, scale);
 			e.Graphics.DrawImage(mImage, 0, 0, mImage.Width, mImage.Height);
-			e.Graphics.DrawRectangle(new Pen(Color.Red, 2 / scale), seen.X, seen.Y, seen.Width, seen.Height);
+			using (Pen frame = new Pen(Color.Red, 2 / scale))
+				e.Graphics.DrawRectangle(frame, seen.X, seen.Y, seen.Width, seen.Height);
 		}
 	}
 }
