@@ -5,7 +5,7 @@ using Microsoft.VisualC;
 /// <summary>
 /// The resize filter's values: the document size in inches and its resolution in pixels per inch,
 /// the size and resolution it opened with (for Reset and percent), the units shown for each, and
-/// whether width and height change together; then the effect panes' values: sharpening, film grain,
+/// whether width and height change together and whether the crop tool is constrained to the size; then the effect panes' values: sharpening, film grain,
 /// texture (sliders 0-10, texture type the pop-up's index), gallery wrap and tiling (sizes in their
 /// units, method the pop-up's index) and the tile count those give on the document.
 /// </summary>
@@ -25,6 +25,7 @@ internal struct GFModel
 	internal DimUnits heightUnits;
 	internal ResUnits resolutionUnits;
 	internal bool constrainProportions;
+	internal bool constrainCropTool;
 	internal bool sharpeningEnabled;
 	internal int sharpeningAmount;
 	internal int sharpeningRadius;

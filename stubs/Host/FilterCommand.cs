@@ -25,8 +25,8 @@ internal static unsafe class FilterCommand
 		Module1.FilterFinish(filter);
 		Print("returned", filter);
 		GFModel* m = &filter->model;
-		Console.WriteLine("sharpening {0} amount {1} radius {2} threshold {3}; film grain {4} strength {5}; texture type {6} bias {7} threshold {8}",
-			m->sharpeningEnabled, m->sharpeningAmount, m->sharpeningRadius, m->sharpeningThreshold, m->filmGrainEnabled, m->filmGrainStrength, m->textureType, m->textureBias, m->textureThreshold);
+		Console.WriteLine("constrain crop tool {0}; sharpening {1} amount {2} radius {3} threshold {4}; film grain {5} strength {6}; texture type {7} bias {8} threshold {9}",
+			m->constrainCropTool, m->sharpeningEnabled, m->sharpeningAmount, m->sharpeningRadius, m->sharpeningThreshold, m->filmGrainEnabled, m->filmGrainStrength, m->textureType, m->textureBias, m->textureThreshold);
 		Console.WriteLine("gallery wrap {0} {1} {2} method {3}; tiling {4} {5} {6} x {7} {8} overlap {9} {10}: {11} tiles",
 			m->galleryWrapEnabled, m->galleryWrapThickness, m->galleryWrapUnits, m->galleryWrapMethod, m->tilingEnabled, m->tileWidth, m->tileWidthUnits, m->tileHeight, m->tileHeightUnits, m->tileOverlap, m->tileOverlapUnits, m->tileCount);
 		Marshal.FreeHGlobal((IntPtr)filter->pixels);

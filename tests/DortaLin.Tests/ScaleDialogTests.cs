@@ -58,10 +58,10 @@ namespace DortaLin.Tests
                 return dialog.AcceptButton;
             });
 
-            Assert.Equal(new[] { "10", "6.667", "300", "3000", "2000", "17.2M" }, opened);
-            Assert.Equal(new[] { "20", "13.333", "300", "6000", "4000", "68.7M" }, constrained);
+            Assert.Equal(new[] { "10", "6.667", "300", "3000", "2000", "17.2" }, opened);
+            Assert.Equal(new[] { "20", "13.333", "300", "6000", "4000", "68.7" }, constrained);
             Assert.Equal("50.8", inCm[0]);
-            Assert.Equal(new[] { "25.4", "6.667", "300", "3000", "2000", "17.2M" }, reset);
+            Assert.Equal(new[] { "25.4", "6.667", "300", "3000", "2000", "17.2" }, reset);
             Assert.Equal(new[] { 6000, 4000, 300.0 }, new[] { filter.documentWidth, filter.documentHeight, filter.documentResolution });
         }
 
@@ -82,10 +82,33 @@ namespace DortaLin.Tests
                 return dialog.CancelButton;
             });
 
-            Assert.Equal(new[] { "abc", "6.667", "300", "3000", "2000", "17.2M" }, afterRefused);
+            Assert.Equal(new[] { "abc", "6.667", "300", "3000", "2000", "17.2" }, afterRefused);
             Assert.True(letterHandled);
             Assert.False(digitHandled);
             Assert.Equal(new[] { 3000, 2000, 300.0 }, new[] { filter.documentWidth, filter.documentHeight, filter.documentResolution });
+        }
+
+        [Fact]
+        public void AZeroSizeIsRefusedTheExchangeBoxSwapsTheSidesAndOkHandsBackTheCropToolBox()
+        {
+            string[] typed = null, exchanged = null;
+            GFFilter filter = Run(dialog =>
+            {
+                DocumentSizeForm doc = dialog.documentSizeForm;
+                doc.constrainProportionsCheckBox.Checked = true;
+                foreach (string text in new[] { "0", "0.", "0.5" })
+                    doc.imageWidthTextBox.Text = text;
+                typed = Fields(dialog);
+                doc.exchangeWidthHeightCheckBox.Checked = true;
+                exchanged = Fields(dialog);
+                doc.constrainCropToolCheckBox.Checked = true;
+                return dialog.AcceptButton;
+            });
+
+            Assert.Equal(new[] { "0.5", "0.333", "300", "150", "100", "0.0" }, typed);
+            Assert.Equal(new[] { "0.333", "0.5", "300", "100", "150", "0.0" }, exchanged);
+            Assert.Equal(new[] { 100, 150 }, new[] { filter.documentWidth, filter.documentHeight });
+            Assert.True(filter.model.constrainCropTool);
         }
 
         // Sends one key through the field's key events; true when the character is suppressed.

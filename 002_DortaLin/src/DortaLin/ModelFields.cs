@@ -64,13 +64,14 @@ namespace DortaLin
 		}
 
 		/// <summary>
-		/// A field's value goes into the model only when it reads as a number; an empty or other
-		/// field is refused and the model keeps its value. The other fields then follow the model.
+		/// A field's value goes into the model only when it reads as a number other than 0; an empty,
+		/// zero or other field is refused and the model keeps its value. The other fields then follow
+		/// the model.
 		/// </summary>
 		private void FieldChanged(object sender, Action<double> setValue)
 		{
 			double value;
-			if (mUpdating || !double.TryParse(((TextBox)sender).Text, out value))
+			if (mUpdating || !double.TryParse(((TextBox)sender).Text, out value) || value == 0)
 				return;
 			setValue(value);
 			ShowModel(sender);
@@ -93,7 +94,7 @@ namespace DortaLin
 			ShowValue(mPixelWidth, Module1.bof(mModel, (DimUnits)mPixelWidthUnits.SelectedIndex), typedIn);
 			ShowValue(mPixelHeight, Module1.boh(mModel, (DimUnits)mPixelHeightUnits.SelectedIndex), typedIn);
 			double bytes = Math.Round(Module1.bof(mModel, DimUnits.GFDimPIXELS)) * Math.Round(Module1.boh(mModel, DimUnits.GFDimPIXELS)) * 3;
-			mFileSize.Text = (bytes / 1048576).ToString("0.0") + "M";
+			mFileSize.Text = (bytes / 1048576).ToString("0.0");
 			mUpdating = false;
 		}
 

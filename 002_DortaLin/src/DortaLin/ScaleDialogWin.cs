@@ -144,6 +144,10 @@ namespace DortaLin
 			mModelFields = new ModelFields(mModel, doc.imageWidthTextBox, doc.imageHeightTextBox, doc.imageResTextBox, doc.docWidthUnitsPopUp, doc.docHeightUnitsPopUp,
 				doc.docResUnitsPopUp, doc.constrainProportionsCheckBox, doc.resetButton, pix.pixelWidthTextBox, pix.pixelHeightTextBox,
 				pix.pixelWidthUnitsPopUp, pix.pixelHeightUnitsPopUp, pix.imageSizeTextBox, pix.resetButton);
+			// Each toggle of the exchange box exchanges the document's width and height.
+			doc.exchangeWidthHeightCheckBox.CheckedChanged += (s, e) => { double width = mModel->width; mModel->width = mModel->height; mModel->height = width; mModelFields.ShowModel(null); };
+			doc.constrainCropToolCheckBox.Checked = mModel->constrainCropTool;
+			doc.constrainCropToolCheckBox.CheckedChanged += (s, e) => mModel->constrainCropTool = doc.constrainCropToolCheckBox.Checked;
 			mDocumentSizePresets.CustomDialogDelegate = this;
 			mDocumentSizePresets.buildDocumentSizePresetsMenu(doc.documentSizePresetsPopUp, DocumentSizePreset_Click);
 
