@@ -1217,13 +1217,26 @@ internal partial class Module1 {
         return 1f;
     }
     
+    /// <summary>
+    /// A press in the navigator starts a drag and centres the preview on that point of the document.
+    /// </summary>
     internal static unsafe void NavMouseDown(NavView* a, VPoint* ptMouse) {
+        a->tracking = true;
+        NavMouseMove(a, ptMouse);
     }
     
+    /// <summary>
+    /// While the button is held the preview's centre follows the mouse, kept inside the document.
+    /// </summary>
     internal static unsafe void NavMouseMove(NavView* a, VPoint* ptMouse) {
+        if (a->tracking) {
+            a->centerX = Math.Max(0f, Math.Min(a->documentWidth, (ptMouse->x - a->left) / a->scale));
+            a->centerY = Math.Max(0f, Math.Min(a->documentHeight, (ptMouse->y - a->top) / a->scale));
+        }
     }
     
     internal static unsafe void NavMouseUp(NavView* a, VPoint* ptMouse) {
+        a->tracking = false;
     }
     
     internal static unsafe void SetModelWidthInches(GFModel* a, int value) {

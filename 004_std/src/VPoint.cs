@@ -3,13 +3,14 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 /// <summary>
-/// Opaque native layout; only ever used through a pointer.
+/// A point in a view's pixels.
 /// </summary>
 [MiscellaneousBits(65)]
 [DebugInfoInPDB]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential)]
 [NativeCppClass]
 internal struct VPoint
 {
-	private int data;
+	internal int x;
+	internal int y;
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -109,6 +111,40 @@ namespace DortaLin.Tests
             Assert.Equal(new[] { "0.333", "0.5", "300", "100", "150", "0.0" }, exchanged);
             Assert.Equal(new[] { 100, 150 }, new[] { filter.documentWidth, filter.documentHeight });
             Assert.True(filter.model.constrainCropTool);
+        }
+
+        [Fact]
+        public void ADragInTheNavigatorMovesTheVisibleAreaUntilTheButtonIsLetGo()
+        {
+            RectangleF zoomed = RectangleF.Empty, dragged = RectangleF.Empty;
+            Run(dialog =>
+            {
+                Control preview = dialog.Controls.OfType<PreviewViewWin>().Single();
+                Control nav = dialog.Controls.OfType<NavViewWin>().Single();
+                Mouse(preview, "OnMouseClick", MouseButtons.Left, 100, 100);
+                Mouse(preview, "OnMouseClick", MouseButtons.Left, 100, 100);
+                zoomed = VisibleRect(dialog);
+                Mouse(nav, "OnMouseDown", MouseButtons.Left, nav.Width / 2, nav.Height / 2);
+                Mouse(nav, "OnMouseMove", MouseButtons.Left, -50, -50);
+                Mouse(nav, "OnMouseUp", MouseButtons.Left, -50, -50);
+                Mouse(nav, "OnMouseMove", MouseButtons.None, nav.Width, nav.Height);
+                dragged = VisibleRect(dialog);
+                return dialog.CancelButton;
+            });
+
+            Assert.True(zoomed.Width < 3000);
+            Assert.Equal(new PointF((3000 - zoomed.Width) / 2, (2000 - zoomed.Height) / 2), zoomed.Location);
+            Assert.Equal(new RectangleF(PointF.Empty, zoomed.Size), dragged);
+        }
+
+        static void Mouse(Control control, string call, MouseButtons button, int x, int y)
+        {
+            typeof(Control).GetMethod(call, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+        }
+
+        static RectangleF VisibleRect(ScaleDialogWin dialog)
+        {
+            return (RectangleF)typeof(ScaleDialogWin).GetMethod("VisibleRect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, null);
         }
 
         // Sends one key through the field's key events; true when the character is suppressed.

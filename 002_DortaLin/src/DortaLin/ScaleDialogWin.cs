@@ -39,6 +39,7 @@ namespace DortaLin
 		private Image mImage;
 		private float mZoom;
 		private float mFitZoom;
+		private global::NavView mNav;
 
 		internal ScaleDialogWin(GFModel* model, Image image)
 		{
@@ -121,6 +122,17 @@ namespace DortaLin
 			PreviewView.Paint += new PaintEventHandler(PreviewView_Paint);
 			PreviewView.MouseClick += new MouseEventHandler(PreviewView_MouseClick);
 			NavView.Paint += new PaintEventHandler(NavView_Paint);
+			// The navigator fits the document's thumbnail in its middle; the preview starts on the document's centre.
+			mNav.scale = Math.Min((float)NavView.Width / mImage.Width, (float)NavView.Height / mImage.Height);
+			mNav.left = (NavView.Width - mImage.Width * mNav.scale) / 2;
+			mNav.top = (NavView.Height - mImage.Height * mNav.scale) / 2;
+			mNav.documentWidth = mImage.Width;
+			mNav.documentHeight = mImage.Height;
+			mNav.centerX = mImage.Width / 2f;
+			mNav.centerY = mImage.Height / 2f;
+			NavView.MouseDown += (s, e) => NavView_Mouse(Module1.NavMouseDown, e);
+			NavView.MouseMove += (s, e) => NavView_Mouse(Module1.NavMouseMove, e);
+			NavView.MouseUp += (s, e) => NavView_Mouse(Module1.NavMouseUp, e);
 
 			mDocumentSizeForm = new DocumentSizeForm();
 			PanesView.appendCollapsibleViewFromForm(mDocumentSizeForm);
@@ -138,6 +150,14 @@ namespace DortaLin
 			PanesView.appendCollapsibleViewFromForm(mTileForm);
 			mGlobalPresetsForm = new GlobalPresetsForm();
 			PanesView.appendCollapsibleViewFromForm(mGlobalPresetsForm);
+			// Panes that scale with their font come out wider than the panes view; the panes view, its
+			// scroll view and the dialog widen to the widest pane.
+			int wider = 0;
+			foreach (Control pane in PanesView.Controls)
+				wider = Math.Max(wider, pane.Width - PanesView.Width);
+			PanesView.Width += wider;
+			PanesScrollView.Width += wider;
+			ClientSize = new Size(ClientSize.Width + wider, ClientSize.Height);
 
 			DocumentSizeForm doc = mDocumentSizeForm;
 			PixelDimensionsForm pix = mPixelDimensionsForm;
@@ -284,12 +304,33 @@ namespace DortaLin
 		}
 
 		/// <summary>
-		/// The part of the document the preview shows at its zoom, kept in the middle.
+		/// The part of the document the preview shows at its zoom, centred on the navigator's centre
+		/// and kept inside the document.
 		/// </summary>
 		private RectangleF VisibleRect()
 		{
 			SizeF seen = new SizeF(Math.Min(mImage.Width, PreviewView.Width / mZoom), Math.Min(mImage.Height, PreviewView.Height / mZoom));
-			return new RectangleF((mImage.Width - seen.Width) / 2, (mImage.Height - seen.Height) / 2, seen.Width, seen.Height);
+			float x = Math.Max(0, Math.Min(mImage.Width - seen.Width, mNav.centerX - seen.Width / 2));
+			float y = Math.Max(0, Math.Min(mImage.Height - seen.Height, mNav.centerY - seen.Height / 2));
+			return new RectangleF(x, y, seen.Width, seen.Height);
+		}
+
+		private delegate void NavMouseCall(global::NavView* a, VPoint* ptMouse);
+
+		/// <summary>
+		/// Hands a mouse event in the navigator to its call; with a button held the preview and the
+		/// frame follow the centre it leaves.
+		/// </summary>
+		private void NavView_Mouse(NavMouseCall call, MouseEventArgs e)
+		{
+			VPoint point = new VPoint { x = e.X, y = e.Y };
+			fixed (global::NavView* nav = &mNav)
+				call(nav, &point);
+			if (e.Button != MouseButtons.None)
+			{
+				PreviewView.Invalidate();
+				NavView.Invalidate();
+			}
 		}
 
 		private void PreviewView_Paint(object sender, PaintEventArgs e)
@@ -314,12 +355,11 @@ namespace DortaLin
 		/// </summary>
 		private void NavView_Paint(object sender, PaintEventArgs e)
 		{
-			float scale = Math.Min((float)NavView.Width / mImage.Width, (float)NavView.Height / mImage.Height);
 			RectangleF seen = VisibleRect();
-			e.Graphics.TranslateTransform((NavView.Width - mImage.Width * scale) / 2, (NavView.Height - mImage.Height * scale) / 2);
-			e.Graphics.ScaleTransform(scale, scale);
+			e.Graphics.TranslateTransform(mNav.left, mNav.top);
+			e.Graphics.ScaleTransform(mNav.scale, mNav.scale);
 			e.Graphics.DrawImage(mImage, 0, 0, mImage.Width, mImage.Height);
-			using (Pen frame = new Pen(Color.Red, 2 / scale))
+			using (Pen frame = new Pen(Color.Red, 2 / mNav.scale))
 				e.Graphics.DrawRectangle(frame, seen.X, seen.Y, seen.Width, seen.Height);
 		}
 	}
