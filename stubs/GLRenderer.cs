@@ -9,8 +9,9 @@ using System.Runtime.InteropServices;
 /// </summary>
 internal static unsafe class GLRenderer
 {
-	// The driver description: version, extension list and texture units.
-	internal const string Version = "2.1.0 Stand-in";
+	// The driver description: version, extension list and texture units. A test may set another
+	// version with SetVersion.
+	internal static string Version { get; private set; } = "2.1.0 Stand-in";
 	internal const string Extensions = "GL_ARB_multitexture GL_ARB_texture_env_combine GL_EXT_framebuffer_object";
 	internal const int TextureUnits = 8;
 
@@ -19,8 +20,14 @@ internal static unsafe class GLRenderer
 	internal static int Swaps;       // buffers swapped
 
 	private static long lastHandle;
-	private static readonly byte* version = (byte*)Marshal.StringToHGlobalAnsi(Version);
+	private static byte* version = (byte*)Marshal.StringToHGlobalAnsi(Version);
 	private static readonly byte* extensions = (byte*)Marshal.StringToHGlobalAnsi(Extensions);
+
+	internal static void SetVersion(string text)
+	{
+		Marshal.FreeHGlobal((System.IntPtr)version);
+		version = (byte*)Marshal.StringToHGlobalAnsi(Version = text);
+	}
 
 	internal static HDC__* GetDC(HWND__* window) => (HDC__*)++lastHandle;
 

@@ -1156,6 +1156,14 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// Shaders come with OpenGL 2.0: the driver's version string begins with major 2 or later.
+    /// </summary>
+    internal static unsafe bool SupportsShaders()
+    {
+        return int.Parse(new string((sbyte*)glGetString(0x1F02)).Split('.', ' ')[0]) >= 2; // GL_VERSION
+    }
+
+    /// <summary>
     /// Framebuffer objects come with the driver's EXT_framebuffer_object extension.
     /// </summary>
     internal static unsafe bool SupportsFramebufferObjects()
@@ -1690,10 +1698,11 @@ internal partial class Module1
             {
                 return 4059;
             }
+
+            // Any other CreateDirectoryA failure is returned as its Win32 error code.
+            return (int)lastError;
         }
 
-        // Any other CreateDirectoryA failure also falls through to 0 here. Callers only ever see 0
-        // or 4059 from this method.
         return 0;
     }
 
@@ -1973,9 +1982,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int ShowNamingConflict(GFBatchProgressDialog* e, NativeBuffer2* path)
     {
-        BatchNamingConflictDialogWin batchNamingConflictDialogWin = new BatchNamingConflictDialogWin(path);
-        batchNamingConflictDialogWin.ShowDialog();
-        return batchNamingConflictDialogWin.GetResult();
+        using (BatchNamingConflictDialogWin batchNamingConflictDialogWin = new BatchNamingConflictDialogWin(path))
+        {
+            batchNamingConflictDialogWin.ShowDialog();
+            return batchNamingConflictDialogWin.GetResult();
+        }
     }
 
     internal static unsafe int BatchLog_checkCount(BatchLog* log)
@@ -2063,10 +2074,12 @@ internal partial class Module1
     internal static unsafe int DoGFBatch(BatchSettings* settings, [MarshalAs(UnmanagedType.U1)] bool isHavingCurrentSettings)
     {
         awu(settings);
-        BatchDialogWin batchDialogWin = new BatchDialogWin(settings, isHavingCurrentSettings);
-        batchDialogWin.ShowDialog();
-        awt(settings);
-        return (batchDialogWin.DialogResult != DialogResult.OK) ? 1 : 0;
+        using (BatchDialogWin batchDialogWin = new BatchDialogWin(settings, isHavingCurrentSettings))
+        {
+            batchDialogWin.ShowDialog();
+            awt(settings);
+            return (batchDialogWin.DialogResult != DialogResult.OK) ? 1 : 0;
+        }
     }
 
     /// <summary>

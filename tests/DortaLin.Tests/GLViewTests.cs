@@ -26,6 +26,22 @@ namespace DortaLin.Tests
         }
 
         [Fact]
+        public void AnOpenGL15DriverHasNoShaders()
+        {
+            string version = GLRenderer.Version;
+            GLRenderer.SetVersion("1.5.0");
+            try
+            {
+                using (var form = new GLTestViewWin())
+                    Assert.Equal(new[] { true, false }, new[] { form.SupportsOpenGL15(), form.SupportsShaders() });
+            }
+            finally
+            {
+                GLRenderer.SetVersion(version);
+            }
+        }
+
+        [Fact]
         public void TheViewMakesItsContextCurrentSwapsAndReleasesIt()
         {
             int contexts = GLRenderer.Contexts;
@@ -39,6 +55,8 @@ namespace DortaLin.Tests
                 view.MakeCurrent();
                 view.SwapGLBuffers();
                 Assert.Equal(new[] { current + 1, swaps + 1 }, new[] { GLRenderer.MadeCurrent, GLRenderer.Swaps });
+                view.Dispose();
+                Assert.Null(view.GetNativeWindow());
             }
             Assert.Equal(contexts, GLRenderer.Contexts);
         }

@@ -126,6 +126,9 @@ namespace DortaLin {
                     {
                         ((IDisposable)components).Dispose();
                     }
+                    // The bitmap made from the question icon on Load.
+                    if (IconPictureBox.Image != null)
+                        IconPictureBox.Image.Dispose();
                 }
                 finally
                 {

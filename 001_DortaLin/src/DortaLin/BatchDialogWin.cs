@@ -401,6 +401,8 @@ namespace DortaLin
                 AssignPrmTabIndexes();
 
                 DelToolTipsForControl(view);
+
+                view.Dispose();
             }
         }
 
@@ -533,6 +535,8 @@ namespace DortaLin
                 AssignSecTabIndexes();
 
                 DelToolTipsForControl(view);
+
+                view.Dispose();
             }
         }
 

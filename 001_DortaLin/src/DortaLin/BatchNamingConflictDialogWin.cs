@@ -37,8 +37,8 @@ namespace DortaLin
                 // The resource text is a format string that takes the path as {0}. Any higher
                 // placeholder index would make Format throw.
                 titleText.Text = String.Format(titleText.Text, Module1.NewSystemString(path));
-                Icon icon = new Icon(SystemIcons.Exclamation,32,32);
-                iconBox.Image = (Image)icon.ToBitmap();
+                using (Icon icon = new Icon(SystemIcons.Exclamation,32,32))
+                    iconBox.Image = (Image)icon.ToBitmap();
             }
             catch
             {

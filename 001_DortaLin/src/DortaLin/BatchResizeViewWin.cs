@@ -64,7 +64,7 @@ namespace DortaLin
 			finally
             {
 				if (!success)
-					base.Dispose(true);
+					Dispose(true);
             }
         }
 		unsafe public void SetEnabled(bool enable)

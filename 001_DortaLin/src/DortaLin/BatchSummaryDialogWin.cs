@@ -36,8 +36,8 @@ namespace DortaLin
                 
                 // The resource text takes {0} checks, {1} errors and {2} warnings.
                 titleText.Text = String.Format(titleText.Text, Module1.BatchLog_checkCount(mSummary), Module1.BatchLog_errorCount(mSummary), Module1.BatchLog_warningCount(mSummary));
-                Icon icon = new Icon(SystemIcons.Information, 32, 32);
-                iconBox.Image = (Image)icon.ToBitmap();
+                using (Icon icon = new Icon(SystemIcons.Information, 32, 32))
+                    iconBox.Image = (Image)icon.ToBitmap();
             }
             catch
             {

@@ -101,6 +101,7 @@ namespace DortaLin
             IDisposable glWindow = m_glWindow;
             if (glWindow != null)
                 glWindow.Dispose();
+            m_glWindow = null;
             Reset();
 		}
 
@@ -226,7 +227,8 @@ namespace DortaLin
         protected override void OnHandleDestroyed(EventArgs e)
         {
             base.OnHandleDestroyed(e);
-            m_glWindow.MakeCurrent();
+            if (m_glWindow != null)
+                m_glWindow.MakeCurrent();
         }        
 
 		protected override void OnMouseWheel(MouseEventArgs e)

@@ -98,7 +98,7 @@ namespace DortaLin
 
 		public bool SupportsShaders()
 		{
-			return Module1.SupportsOpenGL15();
+			return Module1.SupportsShaders();
 		}
 
 		public bool SupportsFramebufferObjects()
