@@ -65,6 +65,36 @@ namespace DortaLin.Tests
         }
 
         [Fact]
+        public void APlainPanelInThePanesViewResizesTheView()
+        {
+            var panes = new BridaTixCollapsiblePanesView();
+            var panel = new Panel { Height = 50 };
+            panes.appendPanel(panel);
+            panel.Height = 70;
+            Assert.Equal(70, panes.Height);
+        }
+
+        [Fact]
+        public void ACheckBoxReplacementStaysCheckedAndAnOvalButtonFillsItsLaterSize()
+        {
+            using (var form = new Form())
+            {
+                var check = new CheckBox { Checked = true };
+                form.Controls.Add(check);
+                Assert.True(new BridaTixCheckBox(check).Checked);
+
+                var oval = new BridaTixOvalButton();
+                form.Controls.Add(oval);
+                oval.Size = new Size(200, 24);
+                using (var bmp = new Bitmap(200, 24))
+                {
+                    oval.DrawToBitmap(bmp, new Rectangle(0, 0, 200, 24));
+                    Assert.Equal(Color.FromArgb(70, 70, 70).ToArgb(), bmp.GetPixel(150, 12).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
         public void PaneThatIsNotCollapsibleIgnoresTheTriangle()
         {
             using (var form = new Form())

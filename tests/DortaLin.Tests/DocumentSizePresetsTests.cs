@@ -79,6 +79,18 @@ namespace DortaLin.Tests
         }
 
         [Fact]
+        public void APresetItemClearedAndDisposedTwiceReleasesItsPresetOnce()
+        {
+            __CFDictionary* preset = CoreFoundation.CFDictionaryCreateMutable(null, 0, null, null);
+            var item = new DocumentSizePresetMenuItem("A4") { RepresentedObject = preset };
+            item.RepresentedObject = null;
+            item.RepresentedObject = preset;
+            item.Dispose();
+            item.Dispose();
+            CoreFoundation.CFRelease(preset); // the test's own reference, still held
+        }
+
+        [Fact]
         public void DuplicateCopiesTheSelectedRowBelowItAndMinusRemovesTheSelectedRow()
         {
             __CFArray* array = CoreFoundation.CFArrayCreateMutable(null, 0, null);

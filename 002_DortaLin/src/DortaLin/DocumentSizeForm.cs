@@ -458,17 +458,21 @@ namespace DortaLin
 
             // The oval button moves itself into the designer button's place inside
             // bridaTixCollapsibleView1. The field is then pointed at the replacement, so
-            // resetButton returns the oval button. The old button is detached but not disposed.
+            // resetButton returns the oval button. The old button is detached and disposed.
             ValvoNix.BridaTixOvalButton ovalResetButton = new ValvoNix.BridaTixOvalButton(ResetButton);
+            ResetButton.Dispose();
             ResetButton = ovalResetButton;
 
             // The check boxes are swapped the same way, with each field redirected so the
             // accessors return the replacement controls.
             ValvoNix.BridaTixCheckBox exchangeCheckBox = new ValvoNix.BridaTixCheckBox(ExchangeWidthHeightCheckBox);
+            ExchangeWidthHeightCheckBox.Dispose();
             ExchangeWidthHeightCheckBox = exchangeCheckBox;
             ValvoNix.BridaTixCheckBox proportionsCheckBox = new ValvoNix.BridaTixCheckBox(ConstrainProportionsCheckBox);
+            ConstrainProportionsCheckBox.Dispose();
             ConstrainProportionsCheckBox = proportionsCheckBox;
             ValvoNix.BridaTixCheckBox cropToolCheckBox = new ValvoNix.BridaTixCheckBox(ConstrainCropToolCheckBox);
+            ConstrainCropToolCheckBox.Dispose();
             ConstrainCropToolCheckBox = cropToolCheckBox;
         }
         #region IDisposable Members

@@ -60,6 +60,7 @@ namespace DortaLin
 				// stays as loaded and the binding list's changes are dropped.
 				this.fillPresetsArray(this._presetsList, this._presetsArray);
 			}
+			theDialog.Dispose();
 			return result;
 		}
 

@@ -38,22 +38,23 @@ namespace DortaLin
 				{
 					if (cur != null)
 						Module1.CFRelease(cur);
-					// A null value is stored as returned by CFRetain; the next replacement skips
-					// the release because the pointer is null.
-					_representedObject = (__CFDictionary*)Module1.CFRetain(value);
+					// A null value is stored without a retain; the next replacement skips the
+					// release because the pointer is null.
+					_representedObject = value != null ? (__CFDictionary*)Module1.CFRetain(value) : null;
 				}
 			}
 		}
 
 		protected override void Dispose(bool disposing)
 		{
-			// The retained dictionary is released only on the disposing path; the finalizer path
-			// leaves it held.
+			// The retained dictionary is released once, on the disposing or the finalizer path; the
+			// field is cleared so a second Dispose releases nothing.
 			if (disposing)
 			{
 				try
 				{
 					__CFDictionary* ptr = _representedObject;
+					_representedObject = null;
 					if (ptr != null) Module1.CFRelease(ptr);
 				}
 				finally
@@ -64,7 +65,10 @@ namespace DortaLin
 				}
 			}
 			else
+			{
+				if (_representedObject != null) Module1.CFRelease(_representedObject);
 				base.Dispose(false);
+			}
 		}
 	}
 

@@ -35,6 +35,7 @@ namespace ValvoNix
 				TextAlign = moldFrom.TextAlign;
 
 				// Copy over state information
+				Checked = moldFrom.Checked;
 				Enabled = moldFrom.Enabled;
 				// Enabled and AutoSize are copied too, unlike in the on/off button.
 				AutoSize = moldFrom.AutoSize;
@@ -75,6 +76,10 @@ namespace ValvoNix
 				if (disposing) {
 					if (components != null) 
 						components.Dispose();
+					if (_enabledImage != null)
+						_enabledImage.Dispose();
+					if (_checkMark != null)
+						_checkMark.Dispose();
 				}
 			} finally {
 				base.Dispose( disposing );
@@ -135,18 +140,26 @@ namespace ValvoNix
 			// Release our GDI+ object
 			enabledGraph.Dispose (); 
 			greyImage.Dispose(); 
+			// The grey keeps only the mask's shape: each pixel takes the mask's alpha.
+			using (Bitmap mask = new Bitmap (maskLayer, 14, 16))
+				for (int x = 0; x < 14; x++)
+					for (int y = 0; y < 16; y++)
+						enabledImage.SetPixel (x, y, Color.FromArgb (mask.GetPixel (x, y).A, enabledImage.GetPixel (x, y)));
 
 			// now composite our final image
 			_enabledImage = new Bitmap (14, 16);
 			Graphics enabledGraphics = Graphics.FromImage (_enabledImage);
-			// Order sets stacking: shadow first, the grey body in the middle, the background layer
-			// on top.
+			// Order sets stacking: shadow first, the masked grey body in the middle, the background
+			// layer on top.
 			enabledGraphics.DrawImage (shadowLayer, imgRect);
 			enabledGraphics.DrawImage (enabledImage, imgRect);
 			enabledGraphics.DrawImage (backLayer, imgRect);
 			// Release our GDI+ object
 			enabledImage.Dispose (); 
 			enabledGraphics.Dispose(); 
+			shadowLayer.Dispose ();
+			backLayer.Dispose ();
+			maskLayer.Dispose ();
 		}
 
 		// drawing
@@ -172,8 +185,9 @@ namespace ValvoNix
 				Color shadowColor = Color.FromArgb(0,0,0);
 				textRect.X += 1;
 				textRect.Y += 1;
-				e.Graphics.DrawString (Text, Font, new SolidBrush(shadowColor),
-					textRect, format);
+				using (SolidBrush shadowBrush = new SolidBrush(shadowColor))
+					e.Graphics.DrawString (Text, Font, shadowBrush,
+						textRect, format);
 				textRect.X -= 1;
 				textRect.Y -= 1;
 				color = Color.FromArgb (175,175,175);
@@ -181,16 +195,19 @@ namespace ValvoNix
 				color = Color.FromArgb (36,36,36);
 			}
 
-			e.Graphics.DrawString(Text, Font, new SolidBrush(color),
-				textRect, format);
+			using (SolidBrush textBrush = new SolidBrush(color))
+				e.Graphics.DrawString(Text, Font, textBrush,
+					textRect, format);
+			format.Dispose ();
 		}
 
 		// Repaint our background 
 		protected override void OnPaintBackground (PaintEventArgs e)
 		{
 			// fill the whole filtered image
-			e.Graphics.FillRectangle (new SolidBrush (Color.FromArgb (78, 78, 78)),
-				this.ClientRectangle);
+			using (SolidBrush backBrush = new SolidBrush (Color.FromArgb (78, 78, 78)))
+				e.Graphics.FillRectangle (backBrush,
+					this.ClientRectangle);
 
 			// create the clip prectangle for the checkbox
 			Rectangle checkRect = this.ClientRectangle;

@@ -194,14 +194,14 @@ namespace ValvoNix
     }
 
     /// <summary>
-    /// Picks the child with the largest Bottom; children whose Bottom is 0 or less are never
-    /// chosen, and with no children the result is null.
+    /// Picks the child with the largest Bottom, the first one on a tie, even a Bottom of 0; with no
+    /// children the result is null.
     /// </summary>
     private Control bottomSubview()
     {
       Control bottomView = null;
       Control oviControl;
-      float maxBottom = 0;
+      float maxBottom = float.MinValue;
 
       Control.ControlCollection controls = Controls;
       int count = controls.Count;
@@ -383,12 +383,12 @@ namespace ValvoNix
     }
 
     /// <summary>
-    /// Keeps the container height equal to the lowest pane bottom whenever any pane is resized; the
-    /// cast throws if the sender is not a BridaTixCollapsibleView.
+    /// Keeps the container height equal to the lowest pane bottom whenever any pane, of any panel
+    /// type, is resized.
     /// </summary>
     private void paneSizeChanged(System.Object sender, System.EventArgs e)
     {
-      BridaTixCollapsibleView cachedPane = (BridaTixCollapsibleView) (sender);
+      Panel cachedPane = (Panel) (sender);
       //recalculate size of panel
       Control lastSubview = bottomSubview();
       Point tempPoint = lastSubview.Location;

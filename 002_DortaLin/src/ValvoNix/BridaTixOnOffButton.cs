@@ -71,6 +71,8 @@ namespace ValvoNix
 				if (disposing) {
 					if (components != null) 
 						components.Dispose();
+					if (_knobImage != null)
+						_knobImage.Dispose();
 				}
 			} finally {
 				// The finally makes sure base disposal still runs if component disposal throws.
@@ -159,7 +161,8 @@ namespace ValvoNix
 				start.X += 5;
 
 				end = start; end.Y += triGDIRect.Height;
-				e.Graphics.DrawLine (new Pen (Color.FromArgb(16,16,16)), start, end);
+				using (Pen pressedLine = new Pen (Color.FromArgb(16,16,16)))
+					e.Graphics.DrawLine (pressedLine, start, end);
 				triGDIRect.X += 6;
 			} else if (Checked) {
 				// Checked is up
@@ -167,7 +170,8 @@ namespace ValvoNix
 				start.X += 10;
 
 				end = start; end.Y += triGDIRect.Height;
-				e.Graphics.DrawLine (new Pen (Color.FromArgb(16,16,16)), start, end);
+				using (Pen checkedLine = new Pen (Color.FromArgb(16,16,16)))
+					e.Graphics.DrawLine (checkedLine, start, end);
 				triGDIRect.X += 11;
 			}
 
@@ -181,7 +185,8 @@ namespace ValvoNix
 			// Darken the knob if we are off
 			if (Enabled == false) {
 				// A half-transparent dark fill over the knob shows the disabled state.
-				e.Graphics.FillRectangle (new SolidBrush (Color.FromArgb(127,36,36,26)), triGDIRect);
+				using (SolidBrush darkBrush = new SolidBrush (Color.FromArgb(127,36,36,26)))
+					e.Graphics.FillRectangle (darkBrush, triGDIRect);
 			}
 
 			// draw the text
@@ -213,8 +218,9 @@ namespace ValvoNix
 				// undone before the main draw.
 				textRect.X += 1;
 				textRect.Y += 1;
-				e.Graphics.DrawString (text, Font, new SolidBrush(shadowColor),
-					textRect, format);
+				using (SolidBrush shadowBrush = new SolidBrush(shadowColor))
+					e.Graphics.DrawString (text, Font, shadowBrush,
+						textRect, format);
 				// remove shadow
 				textRect.X -= 1;
 				textRect.Y -= 1;
@@ -225,13 +231,16 @@ namespace ValvoNix
 
 			SolidBrush brush = new SolidBrush (color);
 			e.Graphics.DrawString(text, Font, brush, textRect, format);
+			brush.Dispose ();
+			format.Dispose ();
 		}
 
 		// Repaint our background 
 		protected override void OnPaintBackground (PaintEventArgs e)
 		{
 			Color c = Color.FromArgb (47, 47, 47);
-			e.Graphics.FillRectangle (new SolidBrush (c), this.ClientRectangle);
+			using (SolidBrush backBrush = new SolidBrush (c))
+				e.Graphics.FillRectangle (backBrush, this.ClientRectangle);
 
 
 			// create the clip prectangle for the triangle
@@ -249,6 +258,7 @@ namespace ValvoNix
 			// create the lines
 			Pen darkLine = new Pen (Color.FromArgb (37, 37, 37));
 			e.Graphics.DrawRectangle (darkLine, triGDIRect);
+			darkLine.Dispose ();
 
 			Point start = new Point (), end = new Point ();
 			// Two passes draw nested bevel borders, inflating by one pixel between them; darker
@@ -261,21 +271,24 @@ namespace ValvoNix
 					c2 = Color.FromArgb(47, 47, 47); c1 = Color.FromArgb(26, 26, 26);
 				}
 
+				Pen pen1 = new Pen (c1), pen2 = new Pen (c2);
 				start = new Point (triGDIRect.X, triGDIRect.Y);
 				end = new Point (start.X, start.Y + triGDIRect.Height);
-				e.Graphics.DrawLine (new Pen (c1), start, end);
+				e.Graphics.DrawLine (pen1, start, end);
 
 				start = end;
 				end.X += triGDIRect.Width;
-				e.Graphics.DrawLine (new Pen (c2), start, end);
+				e.Graphics.DrawLine (pen2, start, end);
 
 				start = end;
 				end.Y -= triGDIRect.Height;
-				e.Graphics.DrawLine (new Pen (c2), start, end);
+				e.Graphics.DrawLine (pen2, start, end);
 
 				start = end;
 				end.X -= triGDIRect.Width;
-				e.Graphics.DrawLine (new Pen (c1), start, end);
+				e.Graphics.DrawLine (pen1, start, end);
+				pen1.Dispose ();
+				pen2.Dispose ();
 				triGDIRect.Inflate (-1, -1);
 			}
 		}
@@ -337,11 +350,13 @@ namespace ValvoNix
 			end = Color.FromArgb (160, 160, 160);
 			brush = new LinearGradientBrush (layerRect, start, end, LinearGradientMode.Vertical);
 			graph.FillRectangle (brush, layerRect);
+			brush.Dispose ();
 			start = Color.FromArgb (160, 160, 160);
 			end = Color.FromArgb (120, 120, 120);
 			layerRect.Y += layerRect.Height;
 			brush = new LinearGradientBrush (layerRect, start, end, LinearGradientMode.Vertical);
 			graph.FillRectangle (brush, layerRect);
+			brush.Dispose ();
 			// start the right light gray line
 			layerRect.X += layerRect.Width;
 			layerRect.Width = 1;
@@ -350,11 +365,13 @@ namespace ValvoNix
 			end = Color.FromArgb (110, 110, 110);
 			brush = new LinearGradientBrush (layerRect, start, end, LinearGradientMode.Vertical);
 			graph.FillRectangle (brush, layerRect);
+			brush.Dispose ();
 			layerRect.Y += layerRect.Height;
 			start = Color.FromArgb (110, 110, 110);
 			end = Color.FromArgb (92, 92, 92);
 			brush = new LinearGradientBrush (layerRect, start, end, LinearGradientMode.Vertical);
 			graph.FillRectangle (brush, layerRect);
+			brush.Dispose ();
 
 			// Release our GDI+ object
 			graph.Dispose (); 

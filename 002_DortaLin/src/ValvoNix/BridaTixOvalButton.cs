@@ -36,8 +36,8 @@ namespace ValvoNix
                 Point moldLoc = moldFrom.Location;
                 Location = moldLoc;
                 Size moldSize = moldFrom.Size;
-                // Size is copied before InitializeCustomComponent because the oval path is built
-                // from ClientRectangle once and is not rebuilt on resize.
+                // Size is copied before InitializeCustomComponent, which builds the oval path from
+                // ClientRectangle; OnSizeChanged rebuilds it on each later resize.
                 Size = moldSize;
                 Text = moldFrom.Text;
                 TabIndex = moldFrom.TabIndex;
@@ -132,6 +132,18 @@ namespace ValvoNix
             _path.CloseFigure();
         } // InitializeCustomComponent()
         /// <summary>
+        /// Rebuilds the oval path for the new size once it has been built.
+        /// </summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (_path != null)
+            {
+                _path.Dispose();
+                InitializeCustomComponent();
+            }
+        }
+        /// <summary>
         /// Overrided OnPaint method to add rendering
         /// </summary>
         /// <param name="e"></param>
@@ -161,6 +173,9 @@ namespace ValvoNix
 
             RectangleF textRectF = ClientRectangle; // temporary conversion to float
             e.Graphics.DrawString(Text, Font, buttonBrush, textRectF, format);
+            lightBrush.Dispose();
+            shadowBrush.Dispose();
+            format.Dispose();
         } // OnPaint()
 
         /// <summary>
@@ -170,7 +185,8 @@ namespace ValvoNix
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             Color backgroundColor = Color.FromArgb(78, 78, 78);
-            e.Graphics.FillRectangle(new SolidBrush(backgroundColor), ClientRectangle);
+            using (SolidBrush backgroundBrush = new SolidBrush(backgroundColor))
+                e.Graphics.FillRectangle(backgroundBrush, ClientRectangle);
 
             // If the button is pressed with the mouse over it, lighten the color
             Point mousePosition = Control.MousePosition;
@@ -192,7 +208,8 @@ namespace ValvoNix
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             // Antialiasing is switched on here, before the fill, so the oval's edge is smoothed
             // where it meets the flat background.
-            e.Graphics.FillPath(new SolidBrush(realColor), this._path);
+            using (SolidBrush realBrush = new SolidBrush(realColor))
+                e.Graphics.FillPath(realBrush, this._path);
 
             // Draw the border only if the border size is not 0
             if (FlatAppearance.BorderSize != 0)
@@ -219,6 +236,8 @@ namespace ValvoNix
                 try
                 {
                     DisposeComponents();
+                    if (_path != null)
+                        _path.Dispose();
                 }
                 finally
                 {

@@ -413,6 +413,7 @@ namespace ValvoNix
 		
 		protected override void OnCreateControl()
 		{				
+			base.OnCreateControl();
 		}
 	
 		/// <summary>

@@ -337,13 +337,16 @@ namespace ValvoNix
       drawFormat.LineAlignment = StringAlignment.Center;
       shadowRectangleUsed = (RectangleF)shadowableClientRectangle;
 
-      e.Graphics.DrawString(((Label)this).Text, ((Control)this).Font, new SolidBrush(shadowColor), shadowRectangleUsed,
-          drawFormat);
+      using (SolidBrush shadowBrush = new SolidBrush(shadowColor))
+        e.Graphics.DrawString(((Label)this).Text, ((Control)this).Font, shadowBrush, shadowRectangleUsed,
+            drawFormat);
 
       textColorOff = Color.FromArgb(opacity, opacity, opacity);
       textRectangleUsed = (RectangleF)ClientRectangle;
 
-      e.Graphics.DrawString(((Label)this).Text, ((Control)this).Font, new SolidBrush(textColorOff), textRectangleUsed, drawFormat);
+      using (SolidBrush textBrush = new SolidBrush(textColorOff))
+        e.Graphics.DrawString(((Label)this).Text, ((Control)this).Font, textBrush, textRectangleUsed, drawFormat);
+      drawFormat.Dispose();
     }
 
     protected override void OnPaintBackground(PaintEventArgs e)
@@ -353,7 +356,8 @@ namespace ValvoNix
       Color backgroundColor = Color.FromArgb(78, 78, 78);
 
       clipRectangle = ClientRectangle;
-      e.Graphics.FillRectangle(new SolidBrush(backgroundColor), clipRectangle);
+      using (SolidBrush backgroundBrush = new SolidBrush(backgroundColor))
+        e.Graphics.FillRectangle(backgroundBrush, clipRectangle);
     }
 
     /// <summary>

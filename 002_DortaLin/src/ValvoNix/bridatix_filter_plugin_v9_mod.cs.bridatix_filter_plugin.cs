@@ -219,7 +219,8 @@ namespace ValvoNix
 				txtRect.Y = txtRect.Y + 1;
 				
 				RectangleF shadowRect = txtRect;
-				e.Graphics.DrawString( item.Text, this.Font, new SolidBrush(shadowColor), shadowRect, format);
+				using (SolidBrush shadowBrush = new SolidBrush(shadowColor))
+					e.Graphics.DrawString( item.Text, this.Font, shadowBrush, shadowRect, format);
 			
 				txtRect.X = txtRect.X - 1;
 				txtRect.Y = txtRect.Y - 1;
@@ -227,6 +228,8 @@ namespace ValvoNix
 				RectangleF mRect = txtRect;
 			
 				e.Graphics.DrawString( item.Text, this.Font, darkBrush, mRect, format);			
+				darkBrush.Dispose();
+				format.Dispose();
 			}			
 		}
         
@@ -234,8 +237,8 @@ namespace ValvoNix
 		{
 			// Fills with the parent's colour so the transparent BackColor matches its
 			// surroundings; requires a parent.
-			SolidBrush brush = new SolidBrush(Parent.BackColor);
-			e.Graphics.FillRectangle (brush, ClientRectangle);
+			using (SolidBrush brush = new SolidBrush(Parent.BackColor))
+				e.Graphics.FillRectangle (brush, ClientRectangle);
 		}
 
         /// <summary>
@@ -243,7 +246,9 @@ namespace ValvoNix
         /// </summary>
 		private void menuClick(object sender, EventArgs e)
 		{			
-			this.ContextMenu.MenuItems[_currentIndex].Checked = false;
+			// The old selection may have been removed since.
+			if (_currentIndex < Count)
+				this.ContextMenu.MenuItems[_currentIndex].Checked = false;
 			MenuItem newItem = (MenuItem) sender;
 
 			// SelectedIndex unchecks the previous item and checks this one; OnClick then tells
