@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ValvoNix;
@@ -138,6 +139,59 @@ namespace DortaLin.Tests
             Assert.Equal(new[] { 100, 100 }, new[] { v.Value, v.Minimum });
         }
 
+        class HBar : BridaTixHScrollBar
+        {
+            internal int ThumbWidth => ThumbRectangle.Width;
+            internal void Step() => SmallIncrement();
+        }
+
+        class VBar : BridaTixVScrollBar
+        {
+            internal int Domain => PixelDomain;
+        }
+
+        [Fact]
+        public void ScrollBarsMapTheThumbOntoARangeFromANonZeroMinimum()
+        {
+            var h = new HBar { Size = new Size(202, 15), Maximum = 150, Minimum = 50, LargeChange = 120 };
+            Assert.Equal(200, h.ThumbWidth);
+            h.LargeChange = 10;
+            h.ThumbPosition = 1000;
+            Assert.Equal(150, h.Value);
+            h.ThumbPosition = 0;
+            h.Step();
+            Assert.Equal(new[] { 51, 1 }, new[] { h.Value, h.ThumbPosition });
+
+            var v = new VBar { Size = new Size(15, 202), Maximum = 150, Minimum = 50, Value = 100 };
+            Assert.Equal(v.Domain / 2, v.ThumbPosition);
+            v.ThumbPosition = 1000;
+            Assert.Equal(150, v.Value);
+            v.LargeChange = 0;
+            v.ThumbPosition = 0;
+            Assert.Equal(50, v.Value);
+        }
+
+        [Fact]
+        public void AScrollViewFollowsItsSizeAndPutsContentThatFitsBackAtTheTop()
+        {
+            var view = new BridaTixScrollView { Size = new Size(100, 202) };
+            int resized = 0;
+            view.SizeChanged += (s, e) => resized++;
+            var content = new Panel { Height = 500 };
+            view.contentView = content;
+            view.Height = 402;
+            Assert.Equal(new[] { 100, 1 }, new[] { view.VerticalMaximum, resized });
+
+            var bar = (BridaTixVScrollBar)view.Controls["vScrollBar"];
+            bar.Value = 100;
+            content.Height = 100;
+            bar.Value = 50;
+            Assert.Equal(1, content.Top);
+
+            view.contentView = null;
+            Assert.Same(bar, view.Controls.Cast<Control>().Single());
+        }
+
         [Fact]
         public void SliderFloatValueMapsOntoTheIntegerScaleAndReportsChangesOnce()
         {
@@ -248,6 +302,24 @@ namespace DortaLin.Tests
                 var popUp = PopUp(form, "a");
                 Assert.Throws<ArgumentOutOfRangeException>(() => popUp.SelectedIndex = 1);
                 Assert.Equal(1, popUp.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void PopUpSelectsTheNewLastItemWhenTheSelectedLastGoesAndPaintsWhenEmpty()
+        {
+            using (var form = new Form())
+            using (var bmp = new Bitmap(100, 30))
+            {
+                var popUp = PopUp(form, "a", "b");
+                form.Show();
+                popUp.SelectedIndex = 1;
+                popUp.RemoveAt(1);
+                popUp.DrawToBitmap(bmp, new Rectangle(0, 0, 100, 30));
+                Assert.Same(popUp.ContextMenu.MenuItems[0], popUp.SelectedItem);
+                Assert.True(popUp.ContextMenu.MenuItems[0].Checked);
+                popUp.Clear();
+                popUp.DrawToBitmap(bmp, new Rectangle(0, 0, 100, 30));
             }
         }
 

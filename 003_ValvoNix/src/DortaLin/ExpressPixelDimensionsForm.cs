@@ -14,7 +14,7 @@ namespace DortaLin {
       catch {
         // If setup throws partway, the partly built controls are released before the exception is
         // rethrown to the caller.
-        base.Dispose(true);
+        Dispose(true);
         throw;
       }
     }

@@ -40,6 +40,7 @@ namespace ValvoNix
             Name = moldFrom.Name;
             Text = moldFrom.Text;
             TextAlign = moldFrom.TextAlign;
+            Checked = moldFrom.Checked;
             Enabled = moldFrom.Enabled;
             AutoSize = moldFrom.AutoSize;
             this.Font = moldFrom.Font;
@@ -89,8 +90,8 @@ namespace ValvoNix
         }
 
         /// <summary>
-        /// Builds the enabled box image at 14x16: shadow, then the color mask with the grey fill
-        /// over it, then the background on top, so later layers cover earlier ones.
+        /// Builds the enabled box image at 14x16: shadow, then the grey fill in the color mask's
+        /// shape, then the background on top, so later layers cover earlier ones.
         /// </summary>
         private void makeImage()
         {
@@ -118,11 +119,15 @@ namespace ValvoNix
             using (Graphics g = Graphics.FromImage(b2))
             {
                 g.DrawImage(maskImage, r);
-                // The opaque grey fill is drawn over the mask over the full 14x16 rectangle, so it
-                // covers the mask wherever they overlap.
+                // The opaque grey fill is drawn over the mask over the full 14x16 rectangle.
                 g.DrawImage(b, r);
             }
             b.Dispose();
+            // The grey keeps only the mask's shape: each pixel takes the mask's alpha.
+            using (Bitmap mask = new Bitmap(maskImage, 14, 16))
+                for (int x = 0; x < 14; x++)
+                    for (int y = 0; y < 16; y++)
+                        b2.SetPixel(x, y, Color.FromArgb(mask.GetPixel(x, y).A, b2.GetPixel(x, y)));
 
             Bitmap b3 = new Bitmap(14, 16);
             _enabledImage = b3;
@@ -163,8 +168,9 @@ namespace ValvoNix
                 // back so the light text lands at the unshifted spot on top.
                 r2.X = r2.X + 1;
                 r2.Y = r2.Y + 1;
-                e.Graphics.DrawString(Text, Font, new SolidBrush(c),
-                    r2, stringFormat2);
+                using (SolidBrush shadowBrush = new SolidBrush(c))
+                    e.Graphics.DrawString(Text, Font, shadowBrush,
+                        r2, stringFormat2);
                 r2.X = r2.X - 1;
                 r2.Y = r2.Y - 1;
                 c2 = Color.FromArgb( 175, 175, 175 );
@@ -173,8 +179,10 @@ namespace ValvoNix
             {
                 c2 = Color.FromArgb( 36, 36, 36 );
             }
-            e.Graphics.DrawString(Text, Font, new SolidBrush(c2),
-                r2, stringFormat2);
+            using (SolidBrush textBrush = new SolidBrush(c2))
+                e.Graphics.DrawString(Text, Font, textBrush,
+                    r2, stringFormat2);
+            stringFormat2.Dispose();
         }
 
         /// <summary>
@@ -183,7 +191,8 @@ namespace ValvoNix
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             Color b = Color.FromArgb( 78, 78, 78 );
-            e.Graphics.FillRectangle( new SolidBrush( b ), this.ClientRectangle );
+            using (SolidBrush backBrush = new SolidBrush( b ))
+                e.Graphics.FillRectangle( backBrush, this.ClientRectangle );
 
 
             Graphics g = e.Graphics;

@@ -190,14 +190,14 @@ namespace ValvoNix {
 		}
 		
 		/// <summary>
-		/// Returns the child with the greatest Bottom, or null when empty or every child has Bottom
-		/// 0 or less; for equal Bottoms the first in collection order wins.
+		/// Returns the child with the greatest Bottom, even a Bottom of 0, or null when empty; for
+		/// equal Bottoms the first in collection order wins.
 		/// </summary>
 		private Control bottomSubview ()
 		{
 			Control sub, maxBottom = null;
 			Control.ControlCollection collection = this.Controls;
-			float maxBottomPosition = 0;
+			float maxBottomPosition = float.MinValue;
 			int idx, count = collection.Count;
 			for (idx = 0; idx < count; idx ++)
 			{
@@ -215,12 +215,13 @@ namespace ValvoNix {
 		{
 			Control.ControlCollection collection = this.Controls;
 			int idx, totalCount = collection.Count;
-			// The target is the final height of the view, while the immediate branch below shifts
-			// later panes by that same amount rather than by the height change.
+			// The target is the final height of the view; the immediate branch below shifts later
+			// panes up by the height change.
 			int targetDistance = newFrame.Height;
 			
 			if (view.ExpandAnimationSpeed == BridaTixCollapsibleView.AnimationSpeed.Now)
 			{
+				int heightChange = view.Height - targetDistance;
 				view.Height = targetDistance;
 				for (idx = 0; idx < totalCount; idx ++)
 				{
@@ -229,7 +230,7 @@ namespace ValvoNix {
 					// panes staying stacked.
 					if ((subview != view) && (subview.Location.Y >= view.Location.Y))
 					{
-						Point o = new Point (subview.Location.X, subview.Location.Y - targetDistance);
+						Point o = new Point (subview.Location.X, subview.Location.Y - heightChange);
 						subview.Location = o;
 					}
 				}
@@ -278,13 +279,14 @@ namespace ValvoNix {
 			
 			if (view.ExpandAnimationSpeed == BridaTixCollapsibleView.AnimationSpeed.Now)
 			{
+				int heightChange = targetDistance - view.Height;
 				view.Height = targetDistance;
 				for (idx = 0; idx < totalCount; idx ++)
 				{
 					Control subview = (Control)(collection[idx]);
 					if ((subview != view) && (subview.Location.Y >= view.Location.Y))
 					{
-						Point o = new Point (subview.Location.X, subview.Location.Y - targetDistance);
+						Point o = new Point (subview.Location.X, subview.Location.Y + heightChange);
 						subview.Location = o;
 					}
 				}
@@ -329,9 +331,8 @@ namespace ValvoNix {
 		
 		private void paneSizeChanged (object sender, EventArgs e)
 		{
-			// Throws an InvalidCastException if a pane that is not a BridaTixCollapsibleView
-			// changes size.
-			BridaTixCollapsibleView eventView = (BridaTixCollapsibleView)sender;
+			// Any panel may change size.
+			Panel eventView = (Panel)sender;
 			
 			Control lastSubview = bottomSubview();
 			Point lastSubviewOrigin = lastSubview.Location;

@@ -48,6 +48,7 @@ namespace ValvoNix {
 			Pen p = new Pen (this.PainterColor);
 			
 			e.Graphics.DrawRectangle(p, frameRect);
+			p.Dispose();
 		}
 		#endregion
 	}

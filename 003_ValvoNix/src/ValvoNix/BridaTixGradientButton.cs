@@ -83,6 +83,7 @@ namespace ValvoNix
 				
 				RectangleF rect = (RectangleF)ClientRectangle;
 				e.Graphics.DrawString( this.Text, Font, brush, rect, sf );
+				sf.Dispose();
 			}
 		}
 		

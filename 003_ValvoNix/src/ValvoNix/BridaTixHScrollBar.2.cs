@@ -136,11 +136,12 @@ namespace ValvoNix
 				int min = _minimum;
 				int lgc = _largeChange;
 				
-				// The thumb width is proportional to LargeChange over the range count. Example:
-				// Width 202, range 0..99, LargeChange 10 gives 200 / (100 / 10) = 20.
+				// The thumb width is proportional to LargeChange over the range count, and fills the
+				// track from a LargeChange of the whole count up. Example: Width 202, range 0..99,
+				// LargeChange 10 gives 200 / (100 / 10) = 20.
 				dWidth = max - min + 1;
 				
-				if(lgc >= max ) {
+				if(lgc >= dWidth ) {
 				thumbWidth = ( this.Width - 2);
 			
 				} else {

@@ -101,8 +101,8 @@ namespace ValvoNix
 
 		/// <summary>
 		/// Setting this clamps the position to [0, PixelDomain] and then derives Value from it,
-		/// truncated. Example: PixelDomain 200, position 50, range 0..100 gives Value 25. A
-		/// position past either end is stored as the end.
+		/// truncated, from Minimum up. Example: PixelDomain 200, position 50, range 0..100 gives
+		/// Value 25, range 50..150 gives 75. A position past either end is stored as the end.
 		/// </summary>
 		public int ThumbPosition
 		{
@@ -126,7 +126,7 @@ namespace ValvoNix
 				scaleFactor = _maximum - min;
 				if( scaleFactor > 0)
 				{
-					Value = (int)( ( (double) _thumbPosition / (double) pixelDomain ) * scaleFactor);
+					Value = min + (int)( ( (double) _thumbPosition / (double) pixelDomain ) * scaleFactor);
 				}
 				else
 				{
@@ -234,12 +234,12 @@ namespace ValvoNix
 
 		protected void SyncThumbPositionWithLogicalValue()
 		{
-			// Example: value 50 in range 0..100 with PixelDomain 200 gives position 100. A zero
-			// range puts the thumb at 0.
+			// Example: value 50 in range 0..100, or 100 in range 50..150, with PixelDomain 200 gives
+			// position 100. A zero range puts the thumb at 0.
 			double denom = _maximum - _minimum;
 			if( denom > 0)
 			{
-				_thumbPosition = (int)( PixelDomain * ( _value / denom ));
+				_thumbPosition = (int)( PixelDomain * ( ( _value - _minimum ) / denom ));
 			}
 			else
 			{

@@ -144,17 +144,20 @@ namespace ValvoNix
                 r2.X = (int)(r2.X + 1);
                 r2.Y = (int)(r2.Y + 1 );
                 RectangleF r2f = (RectangleF)r2;
-                e.Graphics.DrawString( Text, Font, new SolidBrush(c),
-                    r2f, stringFormat1);
+                using (SolidBrush shadowBrush = new SolidBrush(c))
+                    e.Graphics.DrawString( Text, Font, shadowBrush,
+                        r2f, stringFormat1);
             }
  
             {
                 // The grey is fixed here, so changing ForeColor does not alter the drawn text.
                 Color c = Color.FromArgb( 175, 175, 175 );
                 RectangleF r3f = (RectangleF)this.ClientRectangle;
-                e.Graphics.DrawString( Text, Font, new SolidBrush(c),
-                    r3f, stringFormat1);
+                using (SolidBrush textBrush = new SolidBrush(c))
+                    e.Graphics.DrawString( Text, Font, textBrush,
+                        r3f, stringFormat1);
             }
+            stringFormat1.Dispose();
         }
 
 

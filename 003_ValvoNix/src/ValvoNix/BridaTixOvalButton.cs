@@ -57,8 +57,8 @@ namespace ValvoNix
 		}
 		
 		/// <summary>
-		/// The pill outline is computed once from the size at construction time; later resizing
-		/// does not rebuild it.
+		/// The pill outline is computed from the size at construction time; OnSizeChanged rebuilds
+		/// it on each later resize.
 		/// </summary>
 		private void InitializeCustomComponent () 
 		{
@@ -82,6 +82,17 @@ namespace ValvoNix
 			rectOval.X = rectOval.X + cfl.Width - diameter - 1;
 			_path.AddArc ( rectOval, -90, 180 );
 			_path.CloseFigure ();
+		}
+		
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			base.OnSizeChanged (e);
+			// The pill follows the new size once it has been built.
+			if (_path != null)
+			{
+				_path.Dispose ();
+				InitializeCustomComponent ();
+			}
 		}
 		
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e) 
@@ -119,7 +130,8 @@ namespace ValvoNix
 		{
 			Color bg = Color.FromArgb ( 78, 78, 78);
 			Rectangle rect = this.ClientRectangle;
-			pe.Graphics.FillRectangle ( new SolidBrush(bg), rect );
+			using (SolidBrush bgBrush = new SolidBrush(bg))
+				pe.Graphics.FillRectangle ( bgBrush, rect );
 			
 			int fillColor;
 			Point mousePosition = Control.MousePosition;
@@ -142,7 +154,8 @@ namespace ValvoNix
 			
 			Color fill = Color.FromArgb (fillColor, fillColor, fillColor);
 			
-			pe.Graphics.FillPath(new SolidBrush ( fill), _path);
+			using (SolidBrush fillBrush = new SolidBrush ( fill))
+				pe.Graphics.FillPath(fillBrush, _path);
 			
 			// The black outline is drawn only when the copied flat border size is non-zero.
 			if (this.FlatAppearance.BorderSize != 0) 
@@ -163,6 +176,8 @@ namespace ValvoNix
 				try
 				{
 					dispose();
+					if (_path != null)
+						_path.Dispose();
 				}
 				finally
 				{

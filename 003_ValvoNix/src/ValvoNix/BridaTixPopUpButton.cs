@@ -54,6 +54,8 @@ namespace ValvoNix
 		public void Clear()
 		{
 			ContextMenu.MenuItems.Clear();
+			// As for an empty combo box: the first item added later is selected with index 0.
+			_currentIndex = 0;
 		}
 
 
@@ -80,6 +82,9 @@ namespace ValvoNix
 		public void RemoveAt( int index )
 		{
 			ContextMenu.MenuItems.RemoveAt( index );
+			// Removing the selected last item selects the new last one.
+			if( _currentIndex >= Count && Count > 0 )
+				SelectedIndex = Count - 1;
 		}
 
 
@@ -144,8 +149,10 @@ namespace ValvoNix
 				return;
 			}
 
-			// Painting requires a context menu with an entry at _currentIndex; the parameterless
-			// constructor creates none, so only the design-mode branch is drawable then.
+			// Painting requires a context menu; the parameterless constructor creates none, so only
+			// the design-mode branch is drawable then. An empty menu shows only the background.
+			if( _currentIndex >= Count )
+				return;
 			MenuItem currentItem = ContextMenu.MenuItems[_currentIndex];
 			SolidBrush brush = new SolidBrush( Color.FromArgb( 175, 175, 175 ) );
 			StringFormat sf = new StringFormat();
@@ -189,13 +196,16 @@ namespace ValvoNix
 			drawArea.X += 1;
 			drawArea.Y += 1;
 			RectangleF drawAreaF = drawArea;
-			e.Graphics.DrawString( currentItem.Text, this.Font, new SolidBrush( darkColor ), drawAreaF, sf );
+			using( SolidBrush darkBrush = new SolidBrush( darkColor ) )
+				e.Graphics.DrawString( currentItem.Text, this.Font, darkBrush, drawAreaF, sf );
 
 			// draw the text over the shadow
 			drawArea.X -= 1;
 			drawArea.Y -= 1;
 			drawAreaF = drawArea;
 			e.Graphics.DrawString( currentItem.Text, this.Font, brush, drawAreaF, sf );
+			brush.Dispose();
+			sf.Dispose();
 		}
 
 		protected override void OnPaintBackground( PaintEventArgs e )
@@ -204,6 +214,7 @@ namespace ValvoNix
 			SolidBrush brush = new SolidBrush( Parent.BackColor );
 			Rectangle area = ClientRectangle;
 			e.Graphics.FillRectangle( brush, area );
+			brush.Dispose();
 		}
 		#endregion
 

@@ -104,18 +104,24 @@ namespace ValvoNix
 					if (_contentView != null)
 					{
 						this.Controls.Remove(_contentView);
+						_contentView.SizeChanged -= new EventHandler(contentSizeChanged);
+						_contentView.MouseWheel -= new MouseEventHandler(contentView_mouseWheel);
+						_contentView.Click -= new EventHandler(contentView_click);
 					}
 					_contentView = value;
 					
-					// The handlers are attached without being removed from the previous content,
-					// so a replaced control keeps calling into this view.
-					_contentView.SizeChanged += new EventHandler(contentSizeChanged);
-					_contentView.MouseWheel += new MouseEventHandler(contentView_mouseWheel);
-					_contentView.Click += new EventHandler(contentView_click);
-					_contentView.Location = new Point(1,1);
-					this.Controls.Add(_contentView);
+					// The handlers move from the previous content to the new one; null leaves the
+					// view empty.
+					if (_contentView != null)
+					{
+						_contentView.SizeChanged += new EventHandler(contentSizeChanged);
+						_contentView.MouseWheel += new MouseEventHandler(contentView_mouseWheel);
+						_contentView.Click += new EventHandler(contentView_click);
+						_contentView.Location = new Point(1,1);
+						this.Controls.Add(_contentView);
 
-					adjustScrollbars();
+						adjustScrollbars();
+					}
 					Invalidate();
 					Update();		
 				}
@@ -136,6 +142,10 @@ namespace ValvoNix
 			_vScrollBar.Location = new Point(Width-scrollbarWidth-1,1);
 			_vScrollBar.Height = Height-2;
 			_vScrollBar.LargeChange = Height-2;	
+			// The scroll range follows the new inner height.
+			if (_contentView != null)
+				adjustScrollbars();
+			base.OnSizeChanged(e);
 		}
 		protected override void OnLocationChanged(EventArgs e)
 		{
@@ -215,9 +225,10 @@ namespace ValvoNix
 
 			if ( contentHeight < 0)
 			{
-				// When the content fits, the range drops to zero and the content is put back at
-				// the top so that no old offset is left behind.
+				// When the content fits, the range drops to zero and the scroll bar and the content
+				// go back to the top so that no old offset is left behind.
 				contentHeight = 0;
+				_vScrollBar.Value = 0;
 				_contentView.Location = new Point(1,1); // for safety
 			}
 

@@ -273,10 +273,10 @@ namespace ValvoNix
                 double nLogicalDomain = (double)this._maximum - (double)this._minimum;
                 if(nLogicalDomain > 0)
                 {
-                    // The pixel fraction is scaled by (Maximum - Minimum) without adding Minimum,
-                    // and the Value setter then clamps the result into Minimum..Maximum. Example:
-                    // PixelDomain 200, thumb 50, range 0..100 gives Value 25.
-                    this.Value = (int)(((double)this._thumbPosition / (double)nThumbDomain) * nLogicalDomain);
+                    // The pixel fraction is scaled by (Maximum - Minimum) and added to Minimum.
+                    // Example: PixelDomain 200, thumb 50, range 0..100 gives Value 25, range
+                    // 20..120 gives 45.
+                    this.Value = this._minimum + (int)(((double)this._thumbPosition / (double)nThumbDomain) * nLogicalDomain);
                 }
                 else
                 {
@@ -386,11 +386,11 @@ namespace ValvoNix
             double nLogRange = (double)this._maximum - (double)this._minimum;
             if(nLogRange > 0)
             {
-                // Inverse of the ThumbPosition setter, also without a Minimum offset. Example:
-                // PixelDomain 200, Value 25, range 0..100 gives 50. PixelDomain only uses the
-                // thumb height, which does not depend on _thumbPosition, so reading it before this
-                // assignment gives the same result.
-                this._thumbPosition = (int)((double)this.PixelDomain * ((double)this._value / nLogRange));
+                // Inverse of the ThumbPosition setter, from Minimum. Example: PixelDomain 200,
+                // Value 25, range 0..100 gives 50. PixelDomain only uses the thumb height, which
+                // does not depend on _thumbPosition, so reading it before this assignment gives
+                // the same result.
+                this._thumbPosition = (int)((double)this.PixelDomain * ((double)(this._value - this._minimum) / nLogRange));
             }
             else
             {
@@ -782,10 +782,9 @@ namespace ValvoNix
 
 
                 int nPages = this._maximum - this._minimum ;
-                int pageSize = this._pageSize;
-                // pageSize comes from LargeChange, which accepts 0. A LargeChange of 0 makes this
-                // integer division throw DivideByZeroException, and this getter runs on every
-                // paint and through PixelDomain.
+                // pageSize comes from LargeChange, which accepts 0; a LargeChange of 0 counts as 1
+                // here, which gives the smallest thumb, so the divisions below never divide by 0.
+                int pageSize = Math.Max(this._pageSize, 1);
                 int pagesForScroll = nPages / pageSize; //pages left for scrolling with min min thumb size
                 int extraPages = nPages - (pageSize * pagesForScroll);
 
@@ -797,7 +796,7 @@ namespace ValvoNix
                 // extraPages 20, theoreticalHeight 198/3 = 66, theoreticalPageHeight 198/4 = 49,
                 // so height = 66 - (int)(0.4 * 49) = 47. With the defaults (range 100, page 50)
                 // there is no remainder and height is 66.
-                int height = theoreticalHeight - (int)( ((float)extraPages / (float) this._pageSize) * (float)theoreticalPageHeight);
+                int height = theoreticalHeight - (int)( ((float)extraPages / (float) pageSize) * (float)theoreticalPageHeight);
                 // maxThumbSize acts as a lower bound here, so any nonzero height under 25 is
                 // raised to 25. An empty range gives height 0, which drawThumb treats as nothing
                 // to draw.
@@ -1054,6 +1053,7 @@ namespace ValvoNix
                     (r.Bottom - 1));
                 g.DrawLine(pTopLeftFill, (r.X + 1), r.Y, (r.X + 1), 
                     (r.Bottom - 2));
+                pTopLeftFill.Dispose();
 
                 //##  BottomRight...
                 pBottomRightFill = new Pen(cBottomRightFill);
