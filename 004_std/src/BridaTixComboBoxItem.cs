@@ -32,7 +32,11 @@ internal class BridaTixComboBoxItem : IDisposable
 		}
 		set
 		{
-			// Setting the same pointer skips the release but still retains again.
+			// Setting the same pointer again changes nothing.
+			if (this._objectReference == value)
+			{
+				return;
+			}
 			if (this._objectReference != null && this._objectReference != value)
 			{
 				Module1.CFRelease(this._objectReference);

@@ -455,9 +455,12 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void DestructPaletteController(GFPaletteController* controller);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void DestructPaletteModel(GFPaletteModel* model);
+	/// <summary>
+	/// The model holds only values, so nothing is left to destruct before its storage is freed.
+	/// </summary>
+	public static unsafe void DestructPaletteModel(GFPaletteModel* model)
+	{
+	}
 
 	public static unsafe bool IsMessageHandlerActive(BridaTixMessageHandler* handler)
 	{

@@ -23,6 +23,7 @@ internal class PTTreeNode : TreeNode, IDisposable
 		if (this._reference != null)
 		{
 			Module1.CFRelease(this._reference);
+			this._reference = null;
 		}
 	}
 
@@ -50,13 +51,14 @@ internal class PTTreeNode : TreeNode, IDisposable
 	}
 
 	/// <summary>
-	/// Releases the reference only on the finalizer path; explicit Dispose leaves it retained.
+	/// Releases the reference, once, on explicit Dispose and on the finalizer path.
 	/// </summary>
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (disposing)
 		{
 			this.DisposeManaged();
+			this.ReleaseReference();
 		}
 		else
 		{

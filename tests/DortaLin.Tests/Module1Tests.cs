@@ -22,6 +22,18 @@ namespace DortaLin.Tests
         }
 
         [Fact]
+        public void AListNodeReleasesItsObjectOnceWhenDisposed()
+        {
+            void* value = CoreFoundation.CFBridgingRetain("a");
+            var node = new PTTreeNode { ObjectReference = value };
+            node.Dispose();
+            node.Dispose();
+            CoreFoundation.CFRelease(value);
+            // The test's release was the last one: nothing is left to release.
+            Assert.Throws<System.Collections.Generic.KeyNotFoundException>(() => CoreFoundation.CFRelease(value));
+        }
+
+        [Fact]
         public void FileFlagsTellFoldersFilesHiddenAndReadOnly()
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());

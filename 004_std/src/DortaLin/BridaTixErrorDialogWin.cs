@@ -32,6 +32,7 @@ namespace DortaLin
 				// 32 by 32 hand icon drawn as a bitmap in the picture box.
 				icon = new Icon(SystemIcons.Hand, 32, 32);
 				this.ErrorIconPictureBox.Image = icon.ToBitmap();
+				icon.Dispose();
 				flag = true;
 			}
 			finally

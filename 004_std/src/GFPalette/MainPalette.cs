@@ -61,8 +61,15 @@ namespace GFPalette
 			}
 		}
 
+		/// <summary>
+		/// The model made in InitializeCustomComponent goes with the palette.
+		/// </summary>
 		private void cys()
 		{
+			if (Module1.PaletteModelInstance == m_pModel)
+				Module1.PaletteModelInstance = null;
+			Module1.DestroyPaletteModel(m_pModel, 1u);
+			m_pModel = null;
 		}
 
 		protected void InitializeCustomComponent()
@@ -339,6 +346,7 @@ namespace GFPalette
 
 			// The comparison is exact, so a fractional or other DPI value returns false.
 			System.Boolean ret = (g.DpiX == 120);
+			g.Dispose();
 
 			return ret;
 		}
@@ -533,6 +541,7 @@ namespace GFPalette
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
 			e.Graphics.DrawLine(codeLine, lineStart, lineEnd );
+			codeLine.Dispose();
 			e.Graphics.SmoothingMode = holdMode;
 			}
 
@@ -547,7 +556,7 @@ namespace GFPalette
 			bounds.Width -= ( iconWidth + pNode.Level * pNode.TreeView.Indent + kLevelOneMargins);
 
 			// Measure the string so we can get the height.
-			Graphics g = pNode.TreeView.CreateGraphics();
+			Graphics g = e.Graphics;
 			SizeF labelSize = g.MeasureString(pNode.Text, pNode.TreeView.Font);
 			bounds.Height = (int)labelSize.Height;
 
@@ -565,7 +574,8 @@ namespace GFPalette
 				rectDrop.X += 1;
 				rectDrop.Y += 1;
 
-				e.Graphics.DrawString(pNode.Text, pNode.TreeView.Font, new SolidBrush(drop), rectDrop);
+				using (SolidBrush dropBrush = new SolidBrush(drop))
+					e.Graphics.DrawString(pNode.Text, pNode.TreeView.Font, dropBrush, rectDrop);
 			}
 
 
