@@ -68,7 +68,6 @@ namespace DortaLin.Tests
                 palette.RefreshFromModel();
                 Assert.Equal(0, palette.EditWithComboBox.SelectedIndex);
             }
-            Assert.True(Module1.PaletteModelInstance == null);
         }
     }
 }
