@@ -37,7 +37,7 @@ internal class BridaTixComboBoxItem : IDisposable
 			{
 				return;
 			}
-			if (this._objectReference != null && this._objectReference != value)
+			if (this._objectReference != null)
 			{
 				Module1.CFRelease(this._objectReference);
 				this._objectReference = null;
