@@ -1332,9 +1332,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Allocates the 880-byte native object and runs aid on it. If aid throws, the finally block
-    /// frees the memory so nothing leaks. An allocation that returns null yields a null plug-in
-    /// without calling aid.
+    /// Allocates the 880-byte native object and runs ConstructGFAction on it. If ConstructGFAction
+    /// throws, the finally block frees the memory so nothing leaks. An allocation that returns null
+    /// yields a null plug-in without calling ConstructGFAction.
     /// </summary>
     internal static unsafe AutomationPlugin* AllocatePlugin(SPPlugin* pluginRef)
     {
@@ -1345,7 +1345,7 @@ internal partial class Module1
         {
             if (gFAction != null)
             {
-                result = aid(gFAction, pluginRef);
+                result = ConstructGFAction(gFAction, pluginRef);
                 flag = true;
             }
             else
@@ -1356,8 +1356,8 @@ internal partial class Module1
         }
         finally
         {
-            // The flag is set only after aid returns, so the delete runs only on the exception
-            // path.
+            // The flag is set only after ConstructGFAction returns, so the delete runs only on the
+            // exception path.
             if (!flag)
             {
                 delete(gFAction);
@@ -2068,16 +2068,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns 0 when the user confirms with OK and 1 for any other close. awu runs before the
-    /// dialog is built and awt runs after it closes, and that order must hold around ShowDialog.
+    /// Returns 0 when the user confirms with OK and 1 for any other close. PrepareBatchSettings runs
+    /// before the dialog is built and FinishBatchSettings runs after it closes, and that order must
+    /// hold around ShowDialog.
     /// </summary>
     internal static unsafe int DoGFBatch(BatchSettings* settings, [MarshalAs(UnmanagedType.U1)] bool isHavingCurrentSettings)
     {
-        awu(settings);
+        PrepareBatchSettings(settings);
         using (BatchDialogWin batchDialogWin = new BatchDialogWin(settings, isHavingCurrentSettings))
         {
             batchDialogWin.ShowDialog();
-            awt(settings);
+            FinishBatchSettings(settings);
             return (batchDialogWin.DialogResult != DialogResult.OK) ? 1 : 0;
         }
     }
@@ -2920,9 +2921,9 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void PIUSuitesRelease();
 
-    public static unsafe GFAction* aid(GFAction* p0, SPPlugin* p1)
+    public static unsafe GFAction* ConstructGFAction(GFAction* action, SPPlugin* plugin)
     {
-        return p0;
+        return action;
     }
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
@@ -3095,22 +3096,22 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void amf(BatchResult* p0, BatchResult* p1);
 
-    public static unsafe void awu(BatchSettings* p0)
+    public static unsafe void PrepareBatchSettings(BatchSettings* settings)
     {
         // The dialog shows one naming view per rule and can only add a rule next to a view, so each
         // list starts with at least one rule.
-        if (p0->mPrmNamingCount == 0)
+        if (settings->mPrmNamingCount == 0)
         {
-            InsertPrmBatchNaming(p0, 0);
+            InsertPrmBatchNaming(settings, 0);
         }
 
-        if (p0->mSecNamingCount == 0)
+        if (settings->mSecNamingCount == 0)
         {
-            InsertSecBatchNaming(p0, 0);
+            InsertSecBatchNaming(settings, 0);
         }
     }
 
-    public static unsafe void awt(BatchSettings* p0)
+    public static unsafe void FinishBatchSettings(BatchSettings* settings)
     {
         // The dialog wrote straight into the settings; the managed layout holds nothing to release.
     }
