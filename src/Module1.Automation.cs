@@ -2443,8 +2443,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsApertureHost()
     {
-        // True only when the host signature in aen matches the Aperture signature constant.
-        return aen == kHostSignatureAperture;
+        // True only when the host signature matches the Aperture signature constant.
+        return HostSignature == kHostSignatureAperture;
     }
 
     /// <summary>
@@ -2547,18 +2547,18 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Runs the exit callbacks and clears the startup flags. _cexit runs only when afw was set, and
-    /// it returns the native state to uninitialised so that a later load can start again.
+    /// Runs the exit callbacks and clears the startup flags. _cexit runs only when NativeInitialized
+    /// was set, and it returns the native state to uninitialised so that a later load can start again.
     /// </summary>
     internal static unsafe int RunFinalExit(void* cookie)
     {
         _exit_callback();
         afp = false;
-        if (afw)
+        if (NativeInitialized)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            afw = false;
+            NativeInitialized = false;
         }
 
         afs = false;
@@ -2577,9 +2577,9 @@ internal partial class Module1
         {
             // The counter is read before the callbacks run. The final cleanup in bbq runs only for
             // the last remaining user.
-            bool num = Interlocked.Decrement(ref aft) == 0;
+            bool isLastDomain = Interlocked.Decrement(ref LoadedDomainCount) == 0;
             _app_exit_callback();
-            if (num)
+            if (isLastDomain)
             {
                 bbq();
             }
@@ -2596,9 +2596,9 @@ internal partial class Module1
     {
         try
         {
-            bool flag = Interlocked.Decrement(ref aft) == 0;
+            bool isLastDomain = Interlocked.Decrement(ref LoadedDomainCount) == 0;
             RunAppExitCallback();
-            if (flag)
+            if (isLastDomain)
             {
                 bbq();
             }
@@ -2614,8 +2614,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Increments aft inside a finally block so that an asynchronous abort cannot separate the
-    /// increment from setting the flag. A failure after that point undoes the count through
+    /// Increments LoadedDomainCount inside a finally block so that an asynchronous abort cannot
+    /// separate the increment from setting the flag. A failure after that point undoes the count through
     /// ReleaseAfterFailure before the load error is raised.
     /// </summary>
     [DebuggerStepThrough]
@@ -2635,7 +2635,7 @@ internal partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref aft);
+                Interlocked.Increment(ref LoadedDomainCount);
                 flag = true;
             }
             bbn(e);
@@ -2823,9 +2823,9 @@ internal partial class Module1
         if (TryAcquireInitLock() == flag)
         {
             IntPtr intPtr = Marshal.AllocHGlobal(256);
-            agg = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-            agh = agg;
-            agf = 32uL;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32uL;
             result = 1;
         }
 
@@ -2872,7 +2872,7 @@ internal partial class Module1
 
     internal static LicenseMode gLicenseMode;
 
-    internal static uint aen;
+    internal static uint HostSignature;
 
     internal static uint kHostSignatureAperture;
 
@@ -2886,15 +2886,15 @@ internal partial class Module1
 
     internal static bool afs;
 
-    internal static bool afw;
+    internal static bool NativeInitialized;
 
-    internal static int aft;
+    internal static int LoadedDomainCount;
 
-    internal static unsafe delegate*<void>* agg;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
 
-    internal static unsafe delegate*<void>* agh;
+    internal static unsafe delegate*<void>* __onexitend_m;
 
-    internal static ulong agf;
+    internal static ulong __exit_list_size;
 
     internal static unsafe void* __imp_kCFBooleanTrue;
 
