@@ -1462,7 +1462,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool LessThanInt(std.NativeLessFunctor* e, int* _Left, int* _Right)
     {
-        return (*_Left < *_Right) ? true : false;
+        return *_Left < *_Right;
     }
 
     internal static unsafe int* IntPointerOf(std.NativeIntHolder* _Val)
@@ -1889,8 +1889,7 @@ internal partial class Module1
 
     internal static string NewSystemString(int n)
     {
-        int i = n;
-        return i.ToString();
+        return n.ToString();
     }
 
     internal static string NewSystemString(double n)
@@ -1933,10 +1932,9 @@ internal partial class Module1
     {
         bool result = false;
         Keys keyCode = e.KeyCode;
-        Keys num = keyCode;
         // The unsigned subtraction folds the keypad range test into one comparison. Codes below 96
         // wrap to a large value and fail it, so keys 58-95 are rejected.
-        if ((uint)num >= 48u && ((uint)num <= 57u || (uint)(num - 96) <= 9u))
+        if ((uint)keyCode >= 48u && ((uint)keyCode <= 57u || (uint)(keyCode - 96) <= 9u))
         {
             result = true;
         }
@@ -1949,8 +1947,7 @@ internal partial class Module1
     {
         bool result = false;
         Keys keyCode = e.KeyCode;
-        Keys num = keyCode;
-        if (num == Keys.Back || num == Keys.Delete)
+        if (keyCode == Keys.Back || keyCode == Keys.Delete)
         {
             result = true;
         }
@@ -1967,8 +1964,7 @@ internal partial class Module1
     {
         bool result = false;
         Keys keyCode = e.KeyCode;
-        Keys num = keyCode;
-        if (num == Keys.Decimal || num == Keys.OemPeriod)
+        if (keyCode == Keys.Decimal || keyCode == Keys.OemPeriod)
         {
             result = true;
         }
@@ -2485,7 +2481,7 @@ internal partial class Module1
     {
         // Startup counts as pending while a mode reported by baw or bax has not finished its
         // matching setup flag. For bax, the native startup state must also still be uninitialised.
-        if (((baw() && !afp) || (bax() && !afs && __native_startup_state == __enative_startup_state.__uninitialized)) ? true : false)
+        if ((baw() && !afp) || (bax() && !afs && __native_startup_state == __enative_startup_state.__uninitialized))
         {
             return true;
         }
@@ -2734,7 +2730,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasHandle()
     {
-        if ((byte)((bce() != null) ? 1 : 0) == 0)
+        if (bce() == null)
         {
             return false;
         }
@@ -2818,9 +2814,8 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
-        if (TryAcquireInitLock() == flag)
+        if (TryAcquireInitLock())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(256);
             __onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
@@ -2839,8 +2834,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool num = true;
-        if (TryAcquireInitLock() == num)
+        if (TryAcquireInitLock())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(256);
             __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
