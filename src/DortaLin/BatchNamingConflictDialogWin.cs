@@ -38,7 +38,7 @@ namespace DortaLin
                 // placeholder index would make Format throw.
                 titleText.Text = String.Format(titleText.Text, Module1.NewSystemString(path));
                 using (Icon icon = new Icon(SystemIcons.Exclamation,32,32))
-                    iconBox.Image = (Image)icon.ToBitmap();
+                    iconBox.Image = icon.ToBitmap();
             }
             catch
             {

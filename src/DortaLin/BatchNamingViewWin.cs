@@ -57,10 +57,10 @@ namespace DortaLin
 				count = mDialog.CountSecNamingViews();
 
 			// The text field is editable only when the sequence type is non-zero.
-			nameEdit.Enabled = enable && mSettings->mSequenceType != 0 ? true : false;
+			nameEdit.Enabled = enable && mSettings->mSequenceType != 0;
 			nameType.Enabled = enable;
-			addButton.Enabled = enable && count < 3 ? true : false;
-			delButton.Enabled = enable && count > 1 ? true : false;
+			addButton.Enabled = enable && count < 3;
+			delButton.Enabled = enable && count > 1;
         }
         public ToolTip GetToolTip()
         {
@@ -196,7 +196,7 @@ namespace DortaLin
 			if (!e.Shift)
             {
 				if (Module1.IsNumber(e))
-					mIsNonNumeric = nameEdit.TextLength >= 8 ? true : false;
+					mIsNonNumeric = nameEdit.TextLength >= 8;
 				else if (Module1.IsDelete(e))
 					mIsNonNumeric = false;
 			}

@@ -37,7 +37,7 @@ namespace DortaLin
                 // The resource text takes {0} checks, {1} errors and {2} warnings.
                 titleText.Text = String.Format(titleText.Text, Module1.BatchLog_checkCount(mSummary), Module1.BatchLog_errorCount(mSummary), Module1.BatchLog_warningCount(mSummary));
                 using (Icon icon = new Icon(SystemIcons.Information, 32, 32))
-                    iconBox.Image = (Image)icon.ToBitmap();
+                    iconBox.Image = icon.ToBitmap();
             }
             catch
             {

@@ -38,7 +38,7 @@ namespace DortaLin
 			// Any value other than 1 shows as unchecked; the first toggle then overwrites it with
 			// 0 or 1.
 			lzwCheckbox.Checked =
-				*mCompression == 1 ? true : false;
+				*mCompression == 1;
         }
 
 		public void SetEnabled(bool enable)
@@ -79,10 +79,8 @@ namespace DortaLin
         unsafe private void lzwCheckbox_CheckedChanged(object sender, EventArgs e)
         {
 			// Written through immediately; there is no separate apply step.
-			int option =
-				lzwCheckbox.Checked ? 1 : 0;
 			*mCompression =
-				option;
+				lzwCheckbox.Checked ? 1 : 0;
         }
 
         protected override void Dispose(bool disposing)

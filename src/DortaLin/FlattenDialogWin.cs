@@ -96,7 +96,7 @@ namespace DortaLin {
             // Build with stock Microsoft stuff.
             Icon sicon = SystemIcons.Question;
             // A new bitmap is made from the system question icon each time the dialog loads.
-            this.IconPictureBox.Image = (System.Drawing.Image)sicon.ToBitmap();
+            this.IconPictureBox.Image = sicon.ToBitmap();
 
             // Set our actual strings, loading localized resources.
             string toProceedTitle = new System.String(Module1.GetResourceString(1189));
@@ -124,7 +124,7 @@ namespace DortaLin {
                 {
                     if (components != null)
                     {
-                        ((IDisposable)components).Dispose();
+                        components.Dispose();
                     }
                     // The bitmap made from the question icon on Load.
                     if (IconPictureBox.Image != null)

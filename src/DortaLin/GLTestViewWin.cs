@@ -39,7 +39,7 @@ namespace DortaLin
 		{
 			if (components != null)
 			{
-				((IDisposable)components).Dispose();
+				components.Dispose();
 			}
 		}
 
@@ -64,9 +64,9 @@ namespace DortaLin
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = (new System.ComponentModel.ComponentResourceManager(typeof(GLTestViewWin)));
-			this.GLPanelContainer = (new System.Windows.Forms.Panel());
-			this.UsageLabel = (new System.Windows.Forms.Label());
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GLTestViewWin));
+			this.GLPanelContainer = new System.Windows.Forms.Panel();
+			this.UsageLabel = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 
 			// GLPanelContainer

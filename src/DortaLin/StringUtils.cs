@@ -11,14 +11,14 @@ namespace DortaLin
             // characters rather than keep the pointer.
             sbyte* chars = (sbyte*)Marshal.StringToHGlobalAnsi(s).ToPointer();
             Module1.AssignCString(os, chars);
-            Marshal.FreeHGlobal(new IntPtr((void*)chars));
+            Marshal.FreeHGlobal(new IntPtr(chars));
         }
 
         public static unsafe void MarshalWString(string s, std.NativeFacet* os)
         {
             char* chars = (char*)Marshal.StringToHGlobalUni(s).ToPointer();
             Module1.ImbueLocale(os, chars);
-            Marshal.FreeHGlobal(new IntPtr((void*)chars));
+            Marshal.FreeHGlobal(new IntPtr(chars));
         }
     }
 }
