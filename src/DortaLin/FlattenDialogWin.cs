@@ -99,19 +99,13 @@ namespace DortaLin {
             this.IconPictureBox.Image = sicon.ToBitmap();
 
             // Set our actual strings, loading localized resources.
-            string toProceedTitle = new System.String(Module1.GetResourceString(1189));
-            this.HowToProceedLabel.Text = toProceedTitle;
-            string flattenOrigText = new System.String(Module1.GetResourceString(1239));
-            this.FlattenOrigLabel.Text = flattenOrigText;
-            string flattenCopyText = new System.String(Module1.GetResourceString(1240));
-            this.FlattenCopyLabel.Text = flattenCopyText;
+            this.HowToProceedLabel.Text = new System.String(Module1.GetResourceString(1189));
+            this.FlattenOrigLabel.Text = new System.String(Module1.GetResourceString(1239));
+            this.FlattenCopyLabel.Text = new System.String(Module1.GetResourceString(1240));
 
-            string cancelButtonText = new System.String(Module1.GetResourceString(1107));     
-            this.CancelButton.Text = cancelButtonText;
-            string flattenCopyButtonText = new System.String(Module1.GetResourceString(1242));
-            this.FlattenCopyButton.Text = flattenCopyButtonText;
-            string flattenOriginalButtonText = new System.String(Module1.GetResourceString(1241));
-            this.FlattenOriginal.Text = flattenOriginalButtonText;
+            this.CancelButton.Text = new System.String(Module1.GetResourceString(1107));
+            this.FlattenCopyButton.Text = new System.String(Module1.GetResourceString(1242));
+            this.FlattenOriginal.Text = new System.String(Module1.GetResourceString(1241));
         }
 
         protected override void Dispose(bool disposing)
