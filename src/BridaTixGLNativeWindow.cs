@@ -102,8 +102,7 @@ public class BridaTixGLNativeWindow : NativeWindow, IDisposable
 
     public unsafe void SwapOpenGLBuffers() 
     {         
-        if (this != null) 
-            Module1.SwapBuffers(m_hDC);
+        Module1.SwapBuffers(m_hDC);
     }
 
     // Need this in addition to resizing our Win32 window (done elsewhere. This is

@@ -1288,12 +1288,12 @@ internal partial class Module1
         return DoGFBatch(h->mSettings, true);
     }
 
-    internal static unsafe int OnInterfaceMessageA(AutomationPlugin* e, SPInterfaceMessage* h)
+    internal static unsafe int OnInterfaceMessageA(AutomationPlugin* e, SPInterfaceMessage* message)
     {
         return 0;
     }
 
-    internal static unsafe int OnInterfaceMessageB(AutomationPlugin* e, SPInterfaceMessage* h)
+    internal static unsafe int OnInterfaceMessageB(AutomationPlugin* e, SPInterfaceMessage* message)
     {
         return 0;
     }
@@ -2259,12 +2259,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReadBoolPointerFromDictionary(__CFDictionary* dictionary, __CFString* key, bool* value)
     {
-        void* value2 = CFDictionaryGetValue(dictionary, key);
-        if (value2 != null && CFGetTypeID(value2) == CFBooleanGetTypeID())
+        void* stored = CFDictionaryGetValue(dictionary, key);
+        if (stored != null && CFGetTypeID(stored) == CFBooleanGetTypeID())
         {
             // Only 1 maps to true. The value is stored as a single byte, to match a one-byte
             // native bool.
-            int num = ((1 == CFBooleanGetValue((__CFBoolean*)value2)) ? 1 : 0);
+            int num = ((1 == CFBooleanGetValue((__CFBoolean*)stored)) ? 1 : 0);
             *((sbyte*)value) = (sbyte)num;
         }
     }
