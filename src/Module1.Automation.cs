@@ -2103,10 +2103,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copies the pointer in _Val into *_Ptr when the destination is not null. Despite the name,
-    /// *_Val is not changed.
+    /// Copies the pointer in _Val into *_Ptr when the destination is not null; *_Val is not
+    /// changed.
     /// </summary>
-    internal static unsafe void SwapListNodes(std.NativeListSwapper* e, std.NativeListNode._Node** _Ptr, std.NativeListNode._Node** _Val)
+    internal static unsafe void CopyListNodePointer(std.NativeListSwapper* e, std.NativeListNode._Node** _Ptr, std.NativeListNode._Node** _Val)
     {
         if (_Ptr != null)
         {
@@ -2158,7 +2158,7 @@ internal partial class Module1
         delete(_Ptr);
     }
 
-    internal static unsafe void SwapSetNodes(std.NativeSetSwapper* e, std.NativeSetNode._Node** _Ptr, std.NativeSetNode._Node** _Val)
+    internal static unsafe void CopySetNodePointer(std.NativeSetSwapper* e, std.NativeSetNode._Node** _Ptr, std.NativeSetNode._Node** _Val)
     {
         if (_Ptr != null)
         {
@@ -2181,7 +2181,7 @@ internal partial class Module1
         delete(_Ptr);
     }
 
-    internal static unsafe void SwapDequeNodes(std.NativeDequeSwapper* e, std.NativeDequeNode._Node** _Ptr, std.NativeDequeNode._Node** _Val)
+    internal static unsafe void CopyDequeNodePointer(std.NativeDequeSwapper* e, std.NativeDequeNode._Node** _Ptr, std.NativeDequeNode._Node** _Val)
     {
         if (_Ptr != null)
         {
@@ -2303,7 +2303,7 @@ internal partial class Module1
         return e;
     }
 
-    internal static unsafe void SwapTreeNodes(std.NativeTreeNodeHolder* e, std.NativeTreeNode._Node** _Ptr, std.NativeTreeNode._Node** _Val)
+    internal static unsafe void CopyTreeNodePointer(std.NativeTreeNodeHolder* e, std.NativeTreeNode._Node** _Ptr, std.NativeTreeNode._Node** _Val)
     {
         if (_Ptr != null)
         {
