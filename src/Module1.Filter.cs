@@ -959,22 +959,22 @@ internal partial class Module1 {
     internal static unsafe void OpenHelpDocument(ScaleDialog* a) {
         string[] array = new string[3];
         array[0] = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-        array[1] = new string(aml(1108));
-        array[2] = new string(aml(4142));
+        array[1] = new string(GetFilterString(1108));
+        array[2] = new string(GetFilterString(4142));
         string text = Path.Combine(array);
         string[] array2 = new string[2];
         array2[0] = text;
-        array2[1] = new string(aml(4121));
+        array2[1] = new string(GetFilterString(4121));
         text = Path.Combine(array2);
         LaunchPath(text);
     }
     
     internal static unsafe void OpenFirstWebPage(ScaleDialog* a) {
-        LaunchUrl(aml(1254));
+        LaunchUrl(GetFilterString(1254));
     }
     
     internal static unsafe void OpenSecondWebPage(ScaleDialog* a) {
-        LaunchUrl(aml(1255));
+        LaunchUrl(GetFilterString(1255));
     }
     
     /// <summary>
@@ -984,11 +984,11 @@ internal partial class Module1 {
     internal static unsafe void OpenVideo(ScaleDialog* a, int videoFileNameString) {
         string[] array = new string[3];
         array[0] = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-        array[1] = new string(aml(1108));
-        array[2] = new string(aml(4142));
+        array[1] = new string(GetFilterString(1108));
+        array[2] = new string(GetFilterString(4142));
         string text = Path.Combine(array);
         Directory.CreateDirectory(text);
-        string text2 = new string(aml(videoFileNameString));
+        string text2 = new string(GetFilterString(videoFileNameString));
         if (text2.StartsWith("http:")) {
             LaunchPath(text2);
         }
@@ -1062,7 +1062,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe void OpenThirdWebPage(ScaleDialog* a) {
-        LaunchUrl(aml(1271));
+        LaunchUrl(GetFilterString(1271));
     }
     
     internal static unsafe NativeGcHandleSlot* AllocGcHandle(NativeGcHandleSlot* a, PreviewViewWin t) {
@@ -2043,7 +2043,7 @@ internal partial class Module1 {
     /// <summary>
     /// The numbered UI string of the resize filter; the one loader holds the text.
     /// </summary>
-    internal static unsafe sbyte* aml(int strID) {
+    internal static unsafe sbyte* GetFilterString(int strID) {
         return GetResourceText(strID);
     }
 

@@ -54,8 +54,8 @@ namespace DortaLin
 
 		private void InitializeCustomComponent(GFModel* model)
 		{
-			ExpressOKButton.Text = new string(Module1.aml(1100));
-			ExpressCancelButton.Text = new string(Module1.aml(1107));
+			ExpressOKButton.Text = new string(Module1.GetFilterString(1100));
+			ExpressCancelButton.Text = new string(Module1.GetFilterString(1107));
 			mDocumentSizeForm = new ExpressDocumentSizeForm();
 			PanesView.appendCollapsibleViewFromForm(mDocumentSizeForm);
 			mPixelDimensionsForm = new ExpressPixelDimensionsForm();

@@ -113,8 +113,8 @@ namespace DortaLin
 		private void InitializeCustomComponent()
 		{
 			NavView = new NavViewWin(NavPanel);
-			ScaleOKButton.Text = new string(Module1.aml(1100));
-			ScaleCancelButton.Text = new string(Module1.aml(1107));
+			ScaleOKButton.Text = new string(Module1.GetFilterString(1100));
+			ScaleCancelButton.Text = new string(Module1.GetFilterString(1107));
 
 			// The zoom starts where the whole document fits the preview and never goes below it.
 			mFitZoom = Math.Min(1f, Math.Min((float)PreviewView.Width / mImage.Width, (float)PreviewView.Height / mImage.Height));

@@ -175,11 +175,11 @@ namespace DortaLin
             unsafe
             {
                 string text;
-                // Check box captions are replaced at load time with strings from Module1.aml,
+                // Check box captions are replaced at load time with strings from Module1.GetFilterString,
                 // overriding the resource text.
-                text = new string(Module1.aml(4100));
+                text = new string(Module1.GetFilterString(4100));
                 ShowWelcomeCheckBox.Text = text;
-                text = new string(Module1.aml(4127));
+                text = new string(Module1.GetFilterString(4127));
                 UseLastDocSizeCheckBox.Text = text;
             }
 		}

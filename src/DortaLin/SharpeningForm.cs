@@ -126,7 +126,7 @@ namespace DortaLin
 
 				// SharpeningEnabledCheckBox
 				SharpeningEnabledCheckBox = new ValvoNix.BridaTixOnOffButton(SharpeningEnabledCheckBox);
-				string buttonName = new string(Module1.aml(4123));
+				string buttonName = new string(Module1.GetFilterString(4123));
 				((ValvoNix.BridaTixOnOffButton)(Object)this.SharpeningEnabledCheckBox).AlternateText = buttonName;
 				this.SharpeningEnabledCheckBox.Enabled = true;
 
