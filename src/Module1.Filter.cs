@@ -656,8 +656,8 @@ internal partial class Module1 {
         GFModel opened = a->model;
         SetGcHandleTarget(&a->dialog, new ScaleDialogWin(&a->model, image));
         if (GetGcHandleTarget(&a->dialog).ShowDialog() == DialogResult.OK) {
-            a->documentWidth = (int)Math.Round(bof(&a->model, DimUnits.GFDimPIXELS));
-            a->documentHeight = (int)Math.Round(boh(&a->model, DimUnits.GFDimPIXELS));
+            a->documentWidth = (int)Math.Round(GetModelWidth(&a->model, DimUnits.GFDimPIXELS));
+            a->documentHeight = (int)Math.Round(GetModelHeight(&a->model, DimUnits.GFDimPIXELS));
             a->documentResolution = a->model.resolution;
         }
         else {
@@ -940,7 +940,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe void ReportError(int err, sbyte* desc) {
-        amm(err, desc);
+        ShowErrorBox(err, desc);
     }
     
     internal static unsafe void CleanupDialog(ScaleDialog* a) {
@@ -1240,22 +1240,22 @@ internal partial class Module1 {
     }
     
     internal static unsafe void SetModelWidthInches(GFModel* a, int value) {
-        bof(a, (double)value, DimUnits.GFDimINCHES);
+        SetModelWidth(a, value, DimUnits.GFDimINCHES);
     }
     
     /// <summary>
     /// Rounds half up, so 7.5 inches gives 8. Negative values move toward zero: -0.7 gives 0.
     /// </summary>
     internal static unsafe int GetModelWidthInches(GFModel* a) {
-        return (int)((float)bof(a, DimUnits.GFDimINCHES) + 0.5);
+        return (int)((float)GetModelWidth(a, DimUnits.GFDimINCHES) + 0.5);
     }
     
     internal static unsafe void SetModelHeightInches(GFModel* a, int value) {
-        boh(a, (double)value, DimUnits.GFDimINCHES);
+        SetModelHeight(a, value, DimUnits.GFDimINCHES);
     }
     
     internal static unsafe int GetModelHeightInches(GFModel* a) {
-        return (int)((float)boh(a, DimUnits.GFDimINCHES) + 0.5);
+        return (int)((float)GetModelHeight(a, DimUnits.GFDimINCHES) + 0.5);
     }
     
     internal static unsafe void SetWidthUnits(GFModel* a, DimUnits units) {
@@ -1381,8 +1381,8 @@ internal partial class Module1 {
     /// A tile no larger than its overlap never gets across, so there are none.
     /// </summary>
     internal static unsafe void SetTileCount(GFModel* a) {
-        double across = TilesAlong(Math.Round(bof(a, DimUnits.GFDimPIXELS)), TilePixels(a, a->tileWidth, a->tileWidthUnits, a->width), TilePixels(a, a->tileOverlap, a->tileOverlapUnits, a->width));
-        double down = TilesAlong(Math.Round(boh(a, DimUnits.GFDimPIXELS)), TilePixels(a, a->tileHeight, a->tileHeightUnits, a->height), TilePixels(a, a->tileOverlap, a->tileOverlapUnits, a->height));
+        double across = TilesAlong(Math.Round(GetModelWidth(a, DimUnits.GFDimPIXELS)), TilePixels(a, a->tileWidth, a->tileWidthUnits, a->width), TilePixels(a, a->tileOverlap, a->tileOverlapUnits, a->width));
+        double down = TilesAlong(Math.Round(GetModelHeight(a, DimUnits.GFDimPIXELS)), TilePixels(a, a->tileHeight, a->tileHeightUnits, a->height), TilePixels(a, a->tileOverlap, a->tileOverlapUnits, a->height));
         a->tileCount = (int)(across * down);
     }
     
@@ -2193,12 +2193,12 @@ internal partial class Module1 {
     public static extern unsafe int bkg(int p0, int p1);
 
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe void amm(int p0, sbyte* p1) {
+    public static unsafe void ShowErrorBox(int errorCode, sbyte* description) {
         // The plug-in's error box, titled by the error dialog's numbered title string.
         BridaTixErrorDialogWin dialog = new BridaTixErrorDialogWin();
         dialog.SetWindowTitle(GetResourceText(1101));
-        dialog.SetErrorCode(p0);
-        dialog.SetErrorDesc(p1);
+        dialog.SetErrorCode(errorCode);
+        dialog.SetErrorDesc(description);
         dialog.ShowDialog();
     }
 
@@ -2270,23 +2270,23 @@ internal partial class Module1 {
     public static extern unsafe void bxo();
 
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe void bof(GFModel* p0, double p1, DimUnits p2) {
-        SetModelSide(p0, &p0->width, &p0->height, p1 * InchesPerUnit(p0, p2, p0->originalWidth));
+    public static unsafe void SetModelWidth(GFModel* model, double value, DimUnits units) {
+        SetModelSide(model, &model->width, &model->height, value * InchesPerUnit(model, units, model->originalWidth));
     }
 
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe double bof(GFModel* p0, DimUnits p1) {
-        return p0->width / InchesPerUnit(p0, p1, p0->originalWidth);
+    public static unsafe double GetModelWidth(GFModel* model, DimUnits units) {
+        return model->width / InchesPerUnit(model, units, model->originalWidth);
     }
 
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe void boh(GFModel* p0, double p1, DimUnits p2) {
-        SetModelSide(p0, &p0->height, &p0->width, p1 * InchesPerUnit(p0, p2, p0->originalHeight));
+    public static unsafe void SetModelHeight(GFModel* model, double value, DimUnits units) {
+        SetModelSide(model, &model->height, &model->width, value * InchesPerUnit(model, units, model->originalHeight));
     }
 
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe double boh(GFModel* p0, DimUnits p1) {
-        return p0->height / InchesPerUnit(p0, p1, p0->originalHeight);
+    public static unsafe double GetModelHeight(GFModel* model, DimUnits units) {
+        return model->height / InchesPerUnit(model, units, model->originalHeight);
     }
 }
 #endregion

@@ -40,11 +40,11 @@ namespace DortaLin
 			mPixelHeightUnits = pixelHeightUnits;
 			mFileSize = fileSize;
 
-			width.TextChanged += (s, e) => FieldChanged(s, v => Module1.bof(mModel, v, mModel->widthUnits));
-			height.TextChanged += (s, e) => FieldChanged(s, v => Module1.boh(mModel, v, mModel->heightUnits));
+			width.TextChanged += (s, e) => FieldChanged(s, v => Module1.SetModelWidth(mModel, v, mModel->widthUnits));
+			height.TextChanged += (s, e) => FieldChanged(s, v => Module1.SetModelHeight(mModel, v, mModel->heightUnits));
 			resolution.TextChanged += (s, e) => FieldChanged(s, v => Module1.SetModelResolution(mModel, v, mModel->resolutionUnits));
-			pixelWidth.TextChanged += (s, e) => FieldChanged(s, v => Module1.bof(mModel, v, (DimUnits)pixelWidthUnits.SelectedIndex));
-			pixelHeight.TextChanged += (s, e) => FieldChanged(s, v => Module1.boh(mModel, v, (DimUnits)pixelHeightUnits.SelectedIndex));
+			pixelWidth.TextChanged += (s, e) => FieldChanged(s, v => Module1.SetModelWidth(mModel, v, (DimUnits)pixelWidthUnits.SelectedIndex));
+			pixelHeight.TextChanged += (s, e) => FieldChanged(s, v => Module1.SetModelHeight(mModel, v, (DimUnits)pixelHeightUnits.SelectedIndex));
 			foreach (TextBox field in new TextBox[] { width, height, resolution, pixelWidth, pixelHeight })
 			{
 				field.KeyDown += (s, e) => mKeyValid = !e.Shift && (Module1.IsNumber(e) || Module1.IsDelete(e) || Module1.IsSeparator(e));
@@ -88,12 +88,12 @@ namespace DortaLin
 			mHeightUnits.SelectedIndex = (int)mModel->heightUnits;
 			mResolutionUnits.SelectedIndex = (int)mModel->resolutionUnits;
 			mConstrain.Checked = mModel->constrainProportions;
-			ShowValue(mWidth, Module1.bof(mModel, mModel->widthUnits), typedIn);
-			ShowValue(mHeight, Module1.boh(mModel, mModel->heightUnits), typedIn);
+			ShowValue(mWidth, Module1.GetModelWidth(mModel, mModel->widthUnits), typedIn);
+			ShowValue(mHeight, Module1.GetModelHeight(mModel, mModel->heightUnits), typedIn);
 			ShowValue(mResolution, Module1.GetModelResolution(mModel, mModel->resolutionUnits), typedIn);
-			ShowValue(mPixelWidth, Module1.bof(mModel, (DimUnits)mPixelWidthUnits.SelectedIndex), typedIn);
-			ShowValue(mPixelHeight, Module1.boh(mModel, (DimUnits)mPixelHeightUnits.SelectedIndex), typedIn);
-			double bytes = Math.Round(Module1.bof(mModel, DimUnits.GFDimPIXELS)) * Math.Round(Module1.boh(mModel, DimUnits.GFDimPIXELS)) * 3;
+			ShowValue(mPixelWidth, Module1.GetModelWidth(mModel, (DimUnits)mPixelWidthUnits.SelectedIndex), typedIn);
+			ShowValue(mPixelHeight, Module1.GetModelHeight(mModel, (DimUnits)mPixelHeightUnits.SelectedIndex), typedIn);
+			double bytes = Math.Round(Module1.GetModelWidth(mModel, DimUnits.GFDimPIXELS)) * Math.Round(Module1.GetModelHeight(mModel, DimUnits.GFDimPIXELS)) * 3;
 			mFileSize.Text = (bytes / 1048576).ToString("0.0");
 			mUpdating = false;
 		}

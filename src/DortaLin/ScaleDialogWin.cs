@@ -287,8 +287,8 @@ namespace DortaLin
 			mModel->constrainProportions = false;
 			Module1.SetWidthUnits(mModel, units);
 			Module1.SetHeightUnits(mModel, units);
-			Module1.bof(mModel, Convert.ToDouble(DocumentSizePresetsWin.presetValue(e.Preset, "width")), units);
-			Module1.boh(mModel, Convert.ToDouble(DocumentSizePresetsWin.presetValue(e.Preset, "height")), units);
+			Module1.SetModelWidth(mModel, Convert.ToDouble(DocumentSizePresetsWin.presetValue(e.Preset, "width")), units);
+			Module1.SetModelHeight(mModel, Convert.ToDouble(DocumentSizePresetsWin.presetValue(e.Preset, "height")), units);
 			mModel->constrainProportions = constrain;
 			mModelFields.ShowModel(null);
 		}
@@ -296,7 +296,7 @@ namespace DortaLin
 		// A new custom size starts as the document's size now, in its width units.
 		public void customSizeDialogWillBegin(CustomSizePresetsDialogWin dialog)
 		{
-			dialog.setDefaultWidthHeightUnits((float)Module1.bof(mModel, mModel->widthUnits), (float)Module1.boh(mModel, mModel->widthUnits), mModel->widthUnits.ToString().Substring(5).ToLowerInvariant());
+			dialog.setDefaultWidthHeightUnits((float)Module1.GetModelWidth(mModel, mModel->widthUnits), (float)Module1.GetModelHeight(mModel, mModel->widthUnits), mModel->widthUnits.ToString().Substring(5).ToLowerInvariant());
 		}
 
 		public void customSizeDialogWillEnd(CustomSizePresetsDialogWin dialog)

@@ -15,7 +15,7 @@ internal static unsafe class ExpressCommand
 
 	private static void Print(string what, ScaleExpressDialog* dialog)
 	{
-		Console.WriteLine("{0}: {1} x {2} px at {3} ppi", what, Math.Round(Module1.bof(&dialog->model, DimUnits.GFDimPIXELS)),
-			Math.Round(Module1.boh(&dialog->model, DimUnits.GFDimPIXELS)), dialog->model.resolution);
+		Console.WriteLine("{0}: {1} x {2} px at {3} ppi", what, Math.Round(Module1.GetModelWidth(&dialog->model, DimUnits.GFDimPIXELS)),
+			Math.Round(Module1.GetModelHeight(&dialog->model, DimUnits.GFDimPIXELS)), dialog->model.resolution);
 	}
 }

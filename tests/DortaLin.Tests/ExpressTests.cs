@@ -22,7 +22,7 @@ namespace DortaLin.Tests
             };
             Application.Idle += idle;
             int result = Module1.RunExpressDialog(&dialog);
-            return new[] { result, (int)Math.Round(Module1.bof(&dialog.model, DimUnits.GFDimPIXELS)), (int)Math.Round(Module1.boh(&dialog.model, DimUnits.GFDimPIXELS)) };
+            return new[] { result, (int)Math.Round(Module1.GetModelWidth(&dialog.model, DimUnits.GFDimPIXELS)), (int)Math.Round(Module1.GetModelHeight(&dialog.model, DimUnits.GFDimPIXELS)) };
         }
 
         static Control Find(Form form, string name) { return form.Controls.Find(name, true)[0]; }

@@ -163,12 +163,12 @@ namespace DortaLin.Tests
             Module1.OpenModel(&model, 3000, 2000, 300);
             double[] widths = new double[7];
             for (int units = 0; units < 7; units++)
-                widths[units] = Math.Round(Module1.bof(&model, (DimUnits)units), 3);
-            Module1.boh(&model, 10.16, DimUnits.GFDimCM);
+                widths[units] = Math.Round(Module1.GetModelWidth(&model, (DimUnits)units), 3);
+            Module1.SetModelHeight(&model, 10.16, DimUnits.GFDimCM);
             Module1.SetModelResolution(&model, 100, ResUnits.GFResPIXELSPERCM);
 
             Assert.Equal(new double[] { 3000, 100, 10, 254, 25.4, 720, 60 }, widths);
-            Assert.Equal(new double[] { 4, 1016, 254, 100 }, new[] { model.height, Module1.boh(&model, DimUnits.GFDimPIXELS), model.resolution, Module1.GetModelResolution(&model, ResUnits.GFResPIXELSPERCM) }, new Rounded());
+            Assert.Equal(new double[] { 4, 1016, 254, 100 }, new[] { model.height, Module1.GetModelHeight(&model, DimUnits.GFDimPIXELS), model.resolution, Module1.GetModelResolution(&model, ResUnits.GFResPIXELSPERCM) }, new Rounded());
         }
 
         [Fact]
@@ -176,12 +176,12 @@ namespace DortaLin.Tests
         {
             GFModel model = default(GFModel);
             Module1.OpenModel(&model, 3000, 2000, 300);
-            Module1.boh(&model, 4, DimUnits.GFDimINCHES);
+            Module1.SetModelHeight(&model, 4, DimUnits.GFDimINCHES);
             double unconstrainedWidth = model.width;
             model.constrainProportions = true;
-            Module1.bof(&model, 5, DimUnits.GFDimINCHES);
+            Module1.SetModelWidth(&model, 5, DimUnits.GFDimINCHES);
             double heightAfterWidth = model.height;
-            Module1.boh(&model, 1000, DimUnits.GFDimPIXELS);
+            Module1.SetModelHeight(&model, 1000, DimUnits.GFDimPIXELS);
 
             Assert.Equal(new double[] { 10, 2, 8.333 }, new[] { unconstrainedWidth, heightAfterWidth, model.width }, new Rounded());
         }
