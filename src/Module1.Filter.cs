@@ -1770,7 +1770,7 @@ internal partial class Module1 {
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsNativeInitialization() {
-        return (bwg() && !alo) || (bwh() && !alr && (int)__native_startup_state == 0);
+        return (bwg() && !alo) || (bwh() && !alr && __native_startup_state == __enative_startup_state.uninitialized);
     }
 
     internal static void ResetExitCallbackPending() {
@@ -1819,10 +1819,10 @@ internal partial class Module1 {
     internal static unsafe int DefaultDomainExit(void* cookie) {
         _exit_callback();
         alo = false;
-        if (alv) {
+        if (FilterNativeInitialized) {
             _cexit();
             __native_startup_state = __enative_startup_state.uninitialized;
-            alv = false;
+            FilterNativeInitialized = false;
         }
         alr = false;
         return 0;
@@ -1836,9 +1836,9 @@ internal partial class Module1 {
         if (ExitCallbackPending != 0 && Interlocked.Exchange(ref ExitCallbackLatch, 1) == 0) {
             // The count is read before the callback runs, so that only the last module to leave
             // runs the final teardown.
-            bool flag = Interlocked.Decrement(ref als) == 0;
+            bool isLastDomain = Interlocked.Decrement(ref FilterLoadedDomainCount) == 0;
             _app_exit_callback();
-            if (flag) {
+            if (isLastDomain) {
                 bxa();
             }
         }
@@ -1852,9 +1852,9 @@ internal partial class Module1 {
     [DebuggerStepThrough]
     internal static unsafe void CleanupAfterFailure(f.LanguageSupport* a, Exception innerException) {
         try {
-            bool flag = Interlocked.Decrement(ref als) == 0;
+            bool isLastDomain = Interlocked.Decrement(ref FilterLoadedDomainCount) == 0;
             RunAppExitCallback();
-            if (flag) {
+            if (isLastDomain) {
                 bxa();
             }
         }
@@ -1871,7 +1871,7 @@ internal partial class Module1 {
     internal static unsafe void InitializeModule(f.LanguageSupport* a) {
         // This stays false until the reference count is actually incremented, so a failure before
         // that point does not decrement a count that was never raised.
-        bool doDeDuplication = false;
+        bool countRaised = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try {
             // The stored message names the stage that failed. It is passed on with any exception
@@ -1883,19 +1883,19 @@ internal partial class Module1 {
             try {
             }
             finally {
-                Interlocked.Increment(ref als);
-                doDeDuplication = true;
+                Interlocked.Increment(ref FilterLoadedDomainCount);
+                countRaised = true;
             }
             bwx(a);
         }
         catch (Exception ex) {
-            if (doDeDuplication) {
+            if (countRaised) {
                 CleanupAfterFailure(a, ex);
             }
             ThrowModuleLoadException(GetGcHandleTarget((gz*)a), ex);
         }
         catch {
-            if (doDeDuplication) {
+            if (countRaised) {
                 CleanupAfterFailure(a, (Exception)null);
             }
             ThrowModuleLoadException(GetGcHandleTarget((gz*)a), (Exception)null);
@@ -2036,9 +2036,9 @@ internal partial class Module1 {
 
     internal static bool alr;
 
-    internal static bool alv;
+    internal static bool FilterNativeInitialized;
 
-    internal static int als;
+    internal static int FilterLoadedDomainCount;
 
     /// <summary>
     /// The numbered UI string of the resize filter; the one loader holds the text.
