@@ -53,7 +53,7 @@ namespace DortaLin {
             this.CustomSizesCancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.CustomSizesCancelButton.Name = "CustomSizesCancelButton";
             this.CustomSizesCancelButton.UseVisualStyleBackColor = true;
-            this.CustomSizesCancelButton.Click += new System.EventHandler(this.button1_Click);
+            this.CustomSizesCancelButton.Click += new System.EventHandler(this.CustomSizesCancelButton_Click);
             // 
             // CustomSizesOKButton
             // 
@@ -171,7 +171,7 @@ namespace DortaLin {
             base.Dispose(disposing);
         }
 
-        private void button1_Click(object sender, EventArgs e) {
+        private void CustomSizesCancelButton_Click(object sender, EventArgs e) {
 
         }
 

@@ -39,7 +39,7 @@ namespace DortaLin {
             }
         }
         
-        private void test() {
+        private void DisposeComponents() {
             if ((this.components != null)) {
                 this.components.Dispose();
             }
@@ -394,7 +394,7 @@ namespace DortaLin {
         protected override void Dispose(bool disposing) {
             if (disposing) {
                 try {
-                    this.test();
+                    this.DisposeComponents();
                 } finally {
                     base.Dispose(true);
                 }
