@@ -23,8 +23,7 @@ namespace DortaLin {
         /// 10, the value 2.5 gives 250000.
         /// </summary>
         uint UserToSliderValue(float userValue) {
-            float userMin = m_userMin;
-            return (uint)((float)(((userValue - (double)userMin) * 1000000.0) / (m_userMax - (double)userMin)) + 0.5);
+            return (uint)((float)(((userValue - (double)m_userMin) * 1000000.0) / (m_userMax - (double)m_userMin)) + 0.5);
         }
 
         /// <summary>
@@ -32,8 +31,7 @@ namespace DortaLin {
         /// 2.5.
         /// </summary>
         float SliderToUserValue(uint sliderValue) {
-            float userMin = m_userMin;
-            return (float)((m_userMax - (double)userMin) * (float)(sliderValue) / 1000000.0 + userMin);
+            return (float)((m_userMax - (double)m_userMin) * (float)(sliderValue) / 1000000.0 + m_userMin);
         }
 
         public float floatMin {
@@ -48,8 +46,7 @@ namespace DortaLin {
 
         public float floatValue {
             get {
-                float userValue = SliderToUserValue((uint)(Value));
-                return userValue;
+                return SliderToUserValue((uint)(Value));
             }
 
             set {

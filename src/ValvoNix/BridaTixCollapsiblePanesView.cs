@@ -76,7 +76,6 @@ namespace ValvoNix
       }
 
       Control thisControl = childControls[0];
-      thisControl.GetType().ToString();
       if(thisControl.GetType() == Type.GetType("ValvoNix.BridaTixCollapsibleView"))
       {
         ((BridaTixCollapsibleView)thisControl).IsCollapsible = isCollapsible;
@@ -179,10 +178,9 @@ namespace ValvoNix
 
     private void disposeComponents()
     {
-      System.ComponentModel.Container tem = components;
-      if(tem != null)
+      if(components != null)
       {
-        tem.Dispose();
+        components.Dispose();
       }
     }
 

@@ -222,8 +222,7 @@ namespace ValvoNix
 				// The integer Value is read as a position on the 0..1000000 scale, so floatValue
 				// only matches the user range when Maximum is 1000000 and Minimum 0. Example:
 				// floatMin 0, floatMax 2, Value 250000 gives 0.5.
-				float _floatValue = SliderToUserValue((uint)Value);
-				return _floatValue; 
+				return SliderToUserValue((uint)Value);
 			}
 			set
 			{
@@ -506,12 +505,10 @@ namespace ValvoNix
 		/// </summary>
 		private uint UserToSliderValue(float userValue)
 		{
-			float _floatMin = _floatMinimum;
-		
 			// Linear map onto 0..1000000 rounded to nearest. Example: min 0, max 2, user 0.5 gives
 			// 250000. Inputs below floatMin give a negative float, so the uint cast is not a valid
 			// position; equal floatMin and floatMax divide by zero.
-			uint sliderValue = (uint)((userValue - _floatMin)*1000000.0f/(_floatMaximum - _floatMin) + 0.5f);
+			uint sliderValue = (uint)((userValue - _floatMinimum)*1000000.0f/(_floatMaximum - _floatMinimum) + 0.5f);
 			return sliderValue;
 		}
 		
@@ -522,9 +519,8 @@ namespace ValvoNix
 		/// <remarks>'sliderValue' must be a value from '0 .. 1000000'.</remarks>
 		private float SliderToUserValue(uint sliderValue)
 		{
-			float _floatMin = _floatMinimum;   
 			// Inverse of UserToSliderValue. Example: min -1, max 1, slider 500000 gives 0.
-			float userValue = (_floatMaximum - _floatMin) * sliderValue / 1000000.0f + _floatMin;
+			float userValue = (_floatMaximum - _floatMinimum) * sliderValue / 1000000.0f + _floatMinimum;
 			return userValue;
 		}
 	

@@ -183,12 +183,12 @@ namespace ValvoNix
     /// the call cannot cause a null reference.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    protected void raise_TextDidBeginEditing(object value0, System.EventArgs value1)
+    protected void raise_TextDidBeginEditing(object sender, System.EventArgs e)
     {
       System.EventHandler handler = this.onTextDidBeginEditingHandler;
       if (handler != null)
       {
-        handler(value0, value1);
+        handler(sender, e);
       }
     }
 
@@ -215,12 +215,12 @@ namespace ValvoNix
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    protected void raise_TextDidEndEditing(object value0, System.EventArgs value1)
+    protected void raise_TextDidEndEditing(object sender, System.EventArgs e)
     {
       System.EventHandler handler = this.onTextDidEndEditingHandler;
       if (handler != null)
       {
-        handler(value0, value1);
+        handler(sender, e);
       }
     }
 
@@ -247,12 +247,12 @@ namespace ValvoNix
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    protected void raise_TextDidChange(object value0, System.EventArgs value1)
+    protected void raise_TextDidChange(object sender, System.EventArgs e)
     {
       System.EventHandler handler = this.onTextDidChangeHandler;
       if (handler != null)
       {
-        handler(value0, value1);
+        handler(sender, e);
       }
     }
 
@@ -269,10 +269,9 @@ namespace ValvoNix
 
     private void disposeComponents()
     {
-      System.ComponentModel.Container tem = components;
-      if(tem != null)
+      if(components != null)
       {
-        tem.Dispose();
+        components.Dispose();
       }
     }
 
