@@ -450,7 +450,7 @@ internal partial class Module1 {
     
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool LessThan(std.z* a, int* _Left, int* _Right) {
-        return *(int*)_Left < *(int*)_Right;
+        return *_Left < *_Right;
     }
     
     internal static unsafe int* ValueAddress(std.w* _Val) {
@@ -472,7 +472,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe void DeallocateNode(std.ab* a, std.u._Node* _Ptr, ulong _Count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     
     /// <summary>
@@ -481,7 +481,7 @@ internal partial class Module1 {
     /// codes through safely.
     /// </summary>
     internal static int displayPixelsMode(short mode) {
-        int num = (int)mode;
+        int num = mode;
         // The switch is on mode minus 10, so case 0 is mode 10. Modes below 10 give negative cases
         // and fall through to the default.
         switch (mode - 10) {
@@ -621,7 +621,7 @@ internal partial class Module1 {
         }
         finally {
             if (!flag) {
-                delete((void*)ptr);
+                delete(ptr);
             }
         }
         return (Plugin*)result;
@@ -797,9 +797,9 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void SwapChars(sbyte* _Left, sbyte* _Right) {
         if (_Left != _Right) {
-            sbyte b = *(sbyte*)_Left;
-            *(sbyte*)_Left = *(sbyte*)_Right;
-            *(sbyte*)_Right = b;
+            sbyte b = *_Left;
+            *_Left = *_Right;
+            *_Right = b;
         }
     }
     
@@ -1530,11 +1530,11 @@ internal partial class Module1 {
     /// Steps the magnification to the next tenth in the requested direction and clamps it to the
     /// allowed range. Any other ZoomDirection value returns 0.
     /// </summary>
-    internal static float NextZoomLevel(float curMag, float minMag, float maxMag, ZoomDirection zd) {
+    internal static float NextZoomLevel(float curMag, float minMag, float maxMag, ZoomDirection direction) {
         float num = 0f;
         float num2;
-        if (zd != ZoomDirection.ZoomDirectionIn) {
-            if (zd == ZoomDirection.ZoomDirectionOut) {
+        if (direction != ZoomDirection.ZoomDirectionIn) {
+            if (direction == ZoomDirection.ZoomDirectionOut) {
                 // Zooming out rounds up to the next tenth and then drops one tenth. For curMag
                 // 0.55: 5.5 + 0.99999 truncates to 6, and (6 - 1) / 10 = 0.5. For curMag exactly
                 // 0.5 it gives 0.4.
@@ -1571,12 +1571,12 @@ internal partial class Module1 {
     /// <summary>
     /// The shell opens a link in the default handler; a missing opener is reported, not thrown.
     /// </summary>
-    internal static unsafe void LaunchUrl(sbyte* sURL) {
-        OpenWithShell(new string(sURL));
+    internal static unsafe void LaunchUrl(sbyte* url) {
+        OpenWithShell(new string(url));
     }
     
-    internal static void LaunchPath(string sFPN) {
-        OpenWithShell(sFPN);
+    internal static void LaunchPath(string path) {
+        OpenWithShell(path);
     }
     
     internal static void Beep() {
@@ -1602,7 +1602,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe void DeallocateNode(std.ge* a, std.gd._Node* _Ptr, ulong _Count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     
     /// <summary>
@@ -1667,7 +1667,7 @@ internal partial class Module1 {
         }
         finally {
             if (!flag) {
-                delete((void*)p, ptr);
+                delete(p, ptr);
             }
         }
         *(std._Aux_cont**)a = result;
@@ -1675,7 +1675,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe void DeallocateNode(std.gu* a, std.gt._Node* _Ptr, ulong _Count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     
     internal static unsafe void ConstructNodePointer(std.gv* a, std.gt._Node** _Ptr, std.gt._Node** _Val) {
@@ -1692,7 +1692,7 @@ internal partial class Module1 {
         ulong num = StringSize(path);
         if (num > (ulong)0L) {
             sbyte* value = StringAt(path, num - 1uL);
-            if (*(sbyte*)value != 92) {
+            if (*value != 92) {
                 StringPushBack(path, 92);
             }
         }
@@ -1743,7 +1743,7 @@ internal partial class Module1 {
         }
         finally {
             if (!flag) {
-                delete((void*)ptr, place);
+                delete(ptr, place);
             }
         }
     }
