@@ -11,7 +11,7 @@ namespace ValvoNix
     /// </summary>
     private void Editor_LostFocus(Object sender, System.EventArgs e)
     {
-      string newText = ((Control)_editor).Text;
+      string newText = _editor.Text;
       double newValue;
       bool isNumber = Double.TryParse(newText, out newValue);
 
@@ -21,15 +21,15 @@ namespace ValvoNix
         {
           newText = Math.Max(_minimum, Math.Min(_maximum, newValue)).ToString();
         }
-        if(newText != ((Label)this).Text)
+        if(newText != Text)
         {
-          ((Label)this).Text = newText;
+          Text = newText;
           OnTextDidChange(e);
         }
       }
       _aborting = false;
 
-      ((Control)_editor).Visible = false;
+      _editor.Visible = false;
       base.Visible = true;
       OnTextDidEndEditing(e);
     }

@@ -44,16 +44,16 @@ namespace ValvoNix
         // The editor starts 3 pixels higher and is 7 pixels taller than the label so its text
         // lines up with the label text; a 100x20 label at (10,50) gets a 100x27 editor at (10,47).
         Point tempPoint = Location;
-        ((Control)_editor).Location = new Point(tempPoint.X, tempPoint.Y - 3);
+        _editor.Location = new Point(tempPoint.X, tempPoint.Y - 3);
         Size tempSize = Size;
-        ((Control)_editor).Size = new Size(tempSize.Width, tempSize.Height + 7);
-        ((Control)_editor).Anchor = Anchor;
-        ((Control)_editor).Name = Name + ":" + "Editor";
-        ((Control)_editor).Text = Text;
-        ((Control)_editor).Enabled = Enabled;
-        ((TextBoxBase)_editor).AutoSize = AutoSize;
-        ((Control)_editor).Font = Font;
-        ((Control)_editor).Visible = false;
+        _editor.Size = new Size(tempSize.Width, tempSize.Height + 7);
+        _editor.Anchor = Anchor;
+        _editor.Name = Name + ":" + "Editor";
+        _editor.Text = Text;
+        _editor.Enabled = Enabled;
+        _editor.AutoSize = AutoSize;
+        _editor.Font = Font;
+        _editor.Visible = false;
         // Getting focus in the editor raises TextDidBeginEditing.
         tempEditor.LostFocus += new System.EventHandler(Editor_LostFocus);
         tempEditor.GotFocus += new System.EventHandler(Editor_GotFocus);
@@ -261,7 +261,7 @@ namespace ValvoNix
     /// </summary>
     public void  abortEditing()
     {
-      if(((Control)_editor).Visible)
+      if(_editor.Visible)
       {
         _aborting = true;
       }
@@ -337,14 +337,14 @@ namespace ValvoNix
       shadowRectangleUsed = (RectangleF)shadowableClientRectangle;
 
       using (SolidBrush shadowBrush = new SolidBrush(shadowColor))
-        e.Graphics.DrawString(((Label)this).Text, ((Control)this).Font, shadowBrush, shadowRectangleUsed,
+        e.Graphics.DrawString(Text, Font, shadowBrush, shadowRectangleUsed,
             drawFormat);
 
       textColorOff = Color.FromArgb(opacity, opacity, opacity);
       textRectangleUsed = (RectangleF)ClientRectangle;
 
       using (SolidBrush textBrush = new SolidBrush(textColorOff))
-        e.Graphics.DrawString(((Label)this).Text, ((Control)this).Font, textBrush, textRectangleUsed, drawFormat);
+        e.Graphics.DrawString(Text, Font, textBrush, textRectangleUsed, drawFormat);
       drawFormat.Dispose();
     }
 
@@ -366,20 +366,20 @@ namespace ValvoNix
     protected override void OnMouseDown(MouseEventArgs e)
     {
       base.Visible = false;
-      ((Control)_editor).Text = ((Label)this).Text;
-      ((Control)_editor).Visible = true;
-      ((Control)_editor).Update();
-      ((Control)_editor).Focus();
+      _editor.Text = Text;
+      _editor.Visible = true;
+      _editor.Update();
+      _editor.Focus();
     }
 
     protected override void OnGotFocus(System.EventArgs e)
     {
       //when tabbed to, hide this label and hand focus over to the editor
       base.Visible = false;
-      ((Control)_editor).Text = ((Label)this).Text;
-      ((Control)_editor).Visible = true;
-      ((Control)_editor).Update();
-      ((Control)_editor).Focus();
+      _editor.Text = Text;
+      _editor.Visible = true;
+      _editor.Update();
+      _editor.Focus();
     }
 
     /// <summary>
