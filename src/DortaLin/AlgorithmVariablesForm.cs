@@ -38,7 +38,6 @@ namespace DortaLin {
         /// </summary>
         void DisposeComponents()
         {
-            System.ComponentModel.IContainer components = this.components;
             if (components != null) {
                 components.Dispose();
             }

@@ -202,10 +202,8 @@ namespace DortaLin
 
 		private void InitializeCustomComponent ()
 		{
-			Color value = Color.FromArgb (78, 78, 78);
-			this.bridaTixCollapsibleView1.BackColor = value;
-			Color value2 = Color.Black;
-			this.ResetButton.FlatAppearance.BorderColor = value2;
+			this.bridaTixCollapsibleView1.BackColor = Color.FromArgb (78, 78, 78);
+			this.ResetButton.FlatAppearance.BorderColor = Color.Black;
 			this.GrainStrengthTitle.InitializeCustomComponent ();
 			this.collapsibleHeaderLabel.InitializeCustomComponent ();
 			// The wrapper takes the designer checkbox's place in its parent, so the field must be
@@ -216,11 +214,10 @@ namespace DortaLin
 			((BridaTixOnOffButton)GrainEnabledCheckBox).AlternateText = AlternateText;
 			GrainEnabledCheckBox.Enabled = true;
 			// inited in InitializeComponents
-			BridaTixTextBox value3 = new BridaTixTextBox (this.GrainStrengthLabel);
+			BridaTixTextBox boundedTextBox1 = new BridaTixTextBox (this.GrainStrengthLabel);
 			// Replaces the designer label in the field after the text box has been built from it,
 			// so the accessor returns the bounded text box.
-			GrainStrengthLabel = value3;
-			BridaTixTextBox boundedTextBox1 = value3;
+			GrainStrengthLabel = boundedTextBox1;
 			// The box's limits follow later changes to the slider's range through these handlers;
 			// the two lines below copy the current range once.
 			GrainStrengthTrackBar.MinimumChanged += new BridaTixSlider.MinimumChangedHandler (boundedTextBox1.bound_MinimumChanged);

@@ -95,7 +95,7 @@ namespace DortaLin
 			unsafe
 			{
 				// SharpeningThresholdLabel
-				ValvoNix.BridaTixTextBox boundTextField = (ValvoNix.BridaTixTextBox)(Object)SharpeningThresholdLabel;
+				ValvoNix.BridaTixTextBox boundTextField = (ValvoNix.BridaTixTextBox)SharpeningThresholdLabel;
 				// Slider limit changes are forwarded to the box, so its range follows the slider
 				// after start-up as well.
 				this.SharpeningThresholdSlider.MinimumChanged += new ValvoNix.BridaTixSlider.MinimumChangedHandler(boundTextField.bound_MinimumChanged);
@@ -107,7 +107,7 @@ namespace DortaLin
 				boundTextField.NumbersOnly = true;
 
 				// SharpeningAmountLabel
-				boundTextField = (ValvoNix.BridaTixTextBox)(Object)SharpeningAmountLabel;
+				boundTextField = (ValvoNix.BridaTixTextBox)SharpeningAmountLabel;
 				this.SharpeningAmountSlider.MinimumChanged += new ValvoNix.BridaTixSlider.MinimumChangedHandler(boundTextField.bound_MinimumChanged);
 				this.SharpeningAmountSlider.MaximumChanged += new ValvoNix.BridaTixSlider.MaximumChangedHandler(boundTextField.bound_MaximumChanged);
 				boundTextField.Limits = true;
@@ -116,7 +116,7 @@ namespace DortaLin
 				boundTextField.NumbersOnly = true;
 
 				// SharpeningRadiusLabel
-				boundTextField = (ValvoNix.BridaTixTextBox)(Object)SharpeningRadiusLabel;
+				boundTextField = (ValvoNix.BridaTixTextBox)SharpeningRadiusLabel;
 				this.SharpeningRadiusSlider.MinimumChanged += new ValvoNix.BridaTixSlider.MinimumChangedHandler(boundTextField.bound_MinimumChanged);
 				this.SharpeningRadiusSlider.MaximumChanged += new ValvoNix.BridaTixSlider.MaximumChangedHandler(boundTextField.bound_MaximumChanged);
 				boundTextField.Limits = true;
@@ -127,7 +127,7 @@ namespace DortaLin
 				// SharpeningEnabledCheckBox
 				SharpeningEnabledCheckBox = new ValvoNix.BridaTixOnOffButton(SharpeningEnabledCheckBox);
 				string buttonName = new string(Module1.GetFilterString(4123));
-				((ValvoNix.BridaTixOnOffButton)(Object)this.SharpeningEnabledCheckBox).AlternateText = buttonName;
+				((ValvoNix.BridaTixOnOffButton)this.SharpeningEnabledCheckBox).AlternateText = buttonName;
 				this.SharpeningEnabledCheckBox.Enabled = true;
 
 				// ResetButton
