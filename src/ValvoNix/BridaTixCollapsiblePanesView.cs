@@ -102,12 +102,12 @@ namespace ValvoNix
       // BridaTixCollapsibleView.
       if(index >= 0 && index < Controls.Count)
       {
-          BridaTixCollapsibleView orphanControl = (BridaTixCollapsibleView) (Controls[index]);
-          if(orphanControl != null)
+          BridaTixCollapsibleView pane = (BridaTixCollapsibleView) (Controls[index]);
+          if(pane != null)
           {
-            if(!orphanControl.Expanded)
+            if(!pane.Expanded)
             {
-              orphanControl.Expanded = true;
+              pane.Expanded = true;
             }
           }
       }
@@ -117,10 +117,10 @@ namespace ValvoNix
     {
       if((index >= 0) && (index < Controls.Count))
       {
-          BridaTixCollapsibleView orphanControl = (BridaTixCollapsibleView) (Controls[index]);
-          if(orphanControl != null)
+          BridaTixCollapsibleView pane = (BridaTixCollapsibleView) (Controls[index]);
+          if(pane != null)
           {
-            orphanControl.toggleState();
+            pane.toggleState();
           }
       }
     }
@@ -198,18 +198,18 @@ namespace ValvoNix
     private Control bottomSubview()
     {
       Control bottomView = null;
-      Control oviControl;
+      Control pane;
       float maxBottom = float.MinValue;
 
       Control.ControlCollection controls = Controls;
       int count = controls.Count;
       for (int i = 0; i < count; i++)
       {
-        oviControl = controls[i];
-        if((float)(oviControl.Bottom) > maxBottom)
+        pane = controls[i];
+        if((float)(pane.Bottom) > maxBottom)
         {
-          bottomView = oviControl;
-          maxBottom = oviControl.Bottom;
+          bottomView = pane;
+          maxBottom = pane.Bottom;
         }
       }
 
@@ -222,7 +222,7 @@ namespace ValvoNix
 
       Control.ControlCollection controlArray = Controls;
       int controlCount = controlArray.Count;
-      Control oviControl;
+      Control pane;
       int animationStepValue = 0;
 
       Point controlLocation;
@@ -240,19 +240,19 @@ namespace ValvoNix
         view.Height = widgetHeight;
         for (int m = 0; m < controlCount; m++)
         {
-          oviControl = controlArray[m];
-          if(oviControl != view)
+          pane = controlArray[m];
+          if(pane != view)
           {
-            controlLocation = oviControl.Location;
+            controlLocation = pane.Location;
             viewLocation = view.Location;
             // Only panes whose top is at or below the changed pane's top move; since the changed
             // pane is skipped, these are the panes beneath it.
             if(controlLocation.Y >= viewLocation.Y)
             {
-              storedLocation = oviControl.Location;
-              currentLocationPoint = oviControl.Location;
+              storedLocation = pane.Location;
+              currentLocationPoint = pane.Location;
               updatedControlLocation = new Point(currentLocationPoint.X, (storedLocation.Y) - heightChange);
-              oviControl.Location = updatedControlLocation;
+              pane.Location = updatedControlLocation;
             }
           }
         }
@@ -275,17 +275,17 @@ namespace ValvoNix
 
           for (int m = 0; m < controlCount; m++)
           {
-            oviControl = controlArray[m];
-            if(oviControl != view)
+            pane = controlArray[m];
+            if(pane != view)
             {
-              controlLocation = oviControl.Location;
+              controlLocation = pane.Location;
               viewLocation = view.Location;
               if(controlLocation.Y >= viewLocation.Y)
               {
-                storedLocation = oviControl.Location;
-                updatedLocationPoint = oviControl.Location;
+                storedLocation = pane.Location;
+                updatedLocationPoint = pane.Location;
                 updatedControlLocation = new Point(updatedLocationPoint.X, (storedLocation.Y) - (animationStepValue));
-                oviControl.Location = updatedControlLocation;
+                pane.Location = updatedControlLocation;
               }
             }
           }
@@ -306,7 +306,7 @@ namespace ValvoNix
 
       Control.ControlCollection controlArray = Controls;
       int controlCount = controlArray.Count;
-      Control oviControl;
+      Control pane;
       int animationStepValue = 0;
 
       Point controlLocation;
@@ -321,17 +321,17 @@ namespace ValvoNix
         view.Height = widgetHeight;
         for (int m = 0; m < controlCount; m++)
         {
-          oviControl = controlArray[m];
-          if(oviControl != view)
+          pane = controlArray[m];
+          if(pane != view)
           {
-            controlLocation = oviControl.Location;
+            controlLocation = pane.Location;
             viewLocation = view.Location;
             if(controlLocation.Y >= viewLocation.Y)
             {
-              storedLocation = oviControl.Location;
-              currentLocationPoint = oviControl.Location;
+              storedLocation = pane.Location;
+              currentLocationPoint = pane.Location;
               updatedControlLocation = new Point(currentLocationPoint.X, (storedLocation.Y) + heightChange);
-              oviControl.Location = updatedControlLocation;
+              pane.Location = updatedControlLocation;
             }
           }
         }
@@ -353,17 +353,17 @@ namespace ValvoNix
 
           for (int m = 0; m < controlCount; m++)
           {
-            oviControl = controlArray[m];
-            if(oviControl != view)
+            pane = controlArray[m];
+            if(pane != view)
             {
-              controlLocation = oviControl.Location;
+              controlLocation = pane.Location;
               viewLocation = view.Location;
               if(controlLocation.Y >= viewLocation.Y)
               {
-                storedLocation = oviControl.Location;
-                currentLocationPoint = oviControl.Location;
+                storedLocation = pane.Location;
+                currentLocationPoint = pane.Location;
                 updatedControlLocation = new Point(currentLocationPoint.X, (storedLocation.Y) + (animationStepValue));
-                oviControl.Location = updatedControlLocation;
+                pane.Location = updatedControlLocation;
               }
             }
           }
