@@ -26,9 +26,8 @@ namespace ValvoNix
       IServiceProvider provider, Object value) {
 
       if ((context != null) && (context.Instance  != null)) {
-        IWindowsFormsEditorService tmpWfes = provider.GetService (typeof (IWindowsFormsEditorService)) as IWindowsFormsEditorService;
-        wfes              = tmpWfes;
-        if (tmpWfes == null) {
+        wfes = provider.GetService (typeof (IWindowsFormsEditorService)) as IWindowsFormsEditorService;
+        if (wfes == null) {
           return value;
         }
 
@@ -72,9 +71,8 @@ namespace ValvoNix
     /// Closing on mouse-up lets a single click commit the choice.
     /// </summary>
     private void lstValues_MouseUp(object sender, MouseEventArgs e) {
-      IWindowsFormsEditorService temp = wfes;
-      if (temp != null) {
-        temp.CloseDropDown();
+      if (wfes != null) {
+        wfes.CloseDropDown();
       }
     }
   }
