@@ -450,7 +450,7 @@ internal partial class Module1 {
     
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool LessThan(std.z* a, int* _Left, int* _Right) {
-        return *_Left < *_Right;
+        return *(int*)_Left < *(int*)_Right;
     }
     
     internal static unsafe int* ValueAddress(std.w* _Val) {
@@ -472,7 +472,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe void DeallocateNode(std.ab* a, std.u._Node* _Ptr, ulong _Count) {
-        delete(_Ptr);
+        delete((void*)_Ptr);
     }
     
     /// <summary>
