@@ -481,7 +481,7 @@ internal partial class Module1 {
     /// codes through safely.
     /// </summary>
     internal static int displayPixelsMode(short mode) {
-        int num = (int)mode;
+        int num = mode;
         // The switch is on mode minus 10, so case 0 is mode 10. Modes below 10 give negative cases
         // and fall through to the default.
         switch (mode - 10) {
@@ -621,7 +621,7 @@ internal partial class Module1 {
         }
         finally {
             if (!flag) {
-                delete((void*)ptr);
+                delete(ptr);
             }
         }
         return (Plugin*)result;
@@ -656,8 +656,8 @@ internal partial class Module1 {
         GFModel opened = a->model;
         SetGcHandleTarget(&a->dialog, new ScaleDialogWin(&a->model, image));
         if (GetGcHandleTarget(&a->dialog).ShowDialog() == DialogResult.OK) {
-            a->documentWidth = (int)Math.Round(bof(&a->model, DimUnits.GFDimPIXELS));
-            a->documentHeight = (int)Math.Round(boh(&a->model, DimUnits.GFDimPIXELS));
+            a->documentWidth = (int)Math.Round(GetModelWidth(&a->model, DimUnits.GFDimPIXELS));
+            a->documentHeight = (int)Math.Round(GetModelHeight(&a->model, DimUnits.GFDimPIXELS));
             a->documentResolution = a->model.resolution;
         }
         else {
@@ -797,9 +797,9 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void SwapChars(sbyte* _Left, sbyte* _Right) {
         if (_Left != _Right) {
-            sbyte b = *(sbyte*)_Left;
-            *(sbyte*)_Left = *(sbyte*)_Right;
-            *(sbyte*)_Right = b;
+            sbyte b = *_Left;
+            *_Left = *_Right;
+            *_Right = b;
         }
     }
     
@@ -940,7 +940,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe void ReportError(int err, sbyte* desc) {
-        amm(err, desc);
+        ShowErrorBox(err, desc);
     }
     
     internal static unsafe void CleanupDialog(ScaleDialog* a) {
@@ -959,22 +959,22 @@ internal partial class Module1 {
     internal static unsafe void OpenHelpDocument(ScaleDialog* a) {
         string[] array = new string[3];
         array[0] = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-        array[1] = new string(aml(1108));
-        array[2] = new string(aml(4142));
+        array[1] = new string(GetFilterString(1108));
+        array[2] = new string(GetFilterString(4142));
         string text = Path.Combine(array);
         string[] array2 = new string[2];
         array2[0] = text;
-        array2[1] = new string(aml(4121));
+        array2[1] = new string(GetFilterString(4121));
         text = Path.Combine(array2);
         LaunchPath(text);
     }
     
     internal static unsafe void OpenFirstWebPage(ScaleDialog* a) {
-        LaunchUrl(aml(1254));
+        LaunchUrl(GetFilterString(1254));
     }
     
     internal static unsafe void OpenSecondWebPage(ScaleDialog* a) {
-        LaunchUrl(aml(1255));
+        LaunchUrl(GetFilterString(1255));
     }
     
     /// <summary>
@@ -984,11 +984,11 @@ internal partial class Module1 {
     internal static unsafe void OpenVideo(ScaleDialog* a, int videoFileNameString) {
         string[] array = new string[3];
         array[0] = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-        array[1] = new string(aml(1108));
-        array[2] = new string(aml(4142));
+        array[1] = new string(GetFilterString(1108));
+        array[2] = new string(GetFilterString(4142));
         string text = Path.Combine(array);
         Directory.CreateDirectory(text);
-        string text2 = new string(aml(videoFileNameString));
+        string text2 = new string(GetFilterString(videoFileNameString));
         if (text2.StartsWith("http:")) {
             LaunchPath(text2);
         }
@@ -1062,7 +1062,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe void OpenThirdWebPage(ScaleDialog* a) {
-        LaunchUrl(aml(1271));
+        LaunchUrl(GetFilterString(1271));
     }
     
     internal static unsafe NativeGcHandleSlot* AllocGcHandle(NativeGcHandleSlot* a, PreviewViewWin t) {
@@ -1240,22 +1240,22 @@ internal partial class Module1 {
     }
     
     internal static unsafe void SetModelWidthInches(GFModel* a, int value) {
-        bof(a, (double)value, DimUnits.GFDimINCHES);
+        SetModelWidth(a, value, DimUnits.GFDimINCHES);
     }
     
     /// <summary>
     /// Rounds half up, so 7.5 inches gives 8. Negative values move toward zero: -0.7 gives 0.
     /// </summary>
     internal static unsafe int GetModelWidthInches(GFModel* a) {
-        return (int)((float)bof(a, DimUnits.GFDimINCHES) + 0.5);
+        return (int)((float)GetModelWidth(a, DimUnits.GFDimINCHES) + 0.5);
     }
     
     internal static unsafe void SetModelHeightInches(GFModel* a, int value) {
-        boh(a, (double)value, DimUnits.GFDimINCHES);
+        SetModelHeight(a, value, DimUnits.GFDimINCHES);
     }
     
     internal static unsafe int GetModelHeightInches(GFModel* a) {
-        return (int)((float)boh(a, DimUnits.GFDimINCHES) + 0.5);
+        return (int)((float)GetModelHeight(a, DimUnits.GFDimINCHES) + 0.5);
     }
     
     internal static unsafe void SetWidthUnits(GFModel* a, DimUnits units) {
@@ -1381,8 +1381,8 @@ internal partial class Module1 {
     /// A tile no larger than its overlap never gets across, so there are none.
     /// </summary>
     internal static unsafe void SetTileCount(GFModel* a) {
-        double across = TilesAlong(Math.Round(bof(a, DimUnits.GFDimPIXELS)), TilePixels(a, a->tileWidth, a->tileWidthUnits, a->width), TilePixels(a, a->tileOverlap, a->tileOverlapUnits, a->width));
-        double down = TilesAlong(Math.Round(boh(a, DimUnits.GFDimPIXELS)), TilePixels(a, a->tileHeight, a->tileHeightUnits, a->height), TilePixels(a, a->tileOverlap, a->tileOverlapUnits, a->height));
+        double across = TilesAlong(Math.Round(GetModelWidth(a, DimUnits.GFDimPIXELS)), TilePixels(a, a->tileWidth, a->tileWidthUnits, a->width), TilePixels(a, a->tileOverlap, a->tileOverlapUnits, a->width));
+        double down = TilesAlong(Math.Round(GetModelHeight(a, DimUnits.GFDimPIXELS)), TilePixels(a, a->tileHeight, a->tileHeightUnits, a->height), TilePixels(a, a->tileOverlap, a->tileOverlapUnits, a->height));
         a->tileCount = (int)(across * down);
     }
     
@@ -1530,11 +1530,11 @@ internal partial class Module1 {
     /// Steps the magnification to the next tenth in the requested direction and clamps it to the
     /// allowed range. Any other ZoomDirection value returns 0.
     /// </summary>
-    internal static float NextZoomLevel(float curMag, float minMag, float maxMag, ZoomDirection zd) {
+    internal static float NextZoomLevel(float curMag, float minMag, float maxMag, ZoomDirection direction) {
         float num = 0f;
         float num2;
-        if (zd != ZoomDirection.ZoomDirectionIn) {
-            if (zd == ZoomDirection.ZoomDirectionOut) {
+        if (direction != ZoomDirection.ZoomDirectionIn) {
+            if (direction == ZoomDirection.ZoomDirectionOut) {
                 // Zooming out rounds up to the next tenth and then drops one tenth. For curMag
                 // 0.55: 5.5 + 0.99999 truncates to 6, and (6 - 1) / 10 = 0.5. For curMag exactly
                 // 0.5 it gives 0.4.
@@ -1571,12 +1571,12 @@ internal partial class Module1 {
     /// <summary>
     /// The shell opens a link in the default handler; a missing opener is reported, not thrown.
     /// </summary>
-    internal static unsafe void LaunchUrl(sbyte* sURL) {
-        OpenWithShell(new string(sURL));
+    internal static unsafe void LaunchUrl(sbyte* url) {
+        OpenWithShell(new string(url));
     }
     
-    internal static void LaunchPath(string sFPN) {
-        OpenWithShell(sFPN);
+    internal static void LaunchPath(string path) {
+        OpenWithShell(path);
     }
     
     internal static void Beep() {
@@ -1602,7 +1602,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe void DeallocateNode(std.ge* a, std.gd._Node* _Ptr, ulong _Count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     
     /// <summary>
@@ -1667,7 +1667,7 @@ internal partial class Module1 {
         }
         finally {
             if (!flag) {
-                delete((void*)p, ptr);
+                delete(p, ptr);
             }
         }
         *(std._Aux_cont**)a = result;
@@ -1675,7 +1675,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe void DeallocateNode(std.gu* a, std.gt._Node* _Ptr, ulong _Count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     
     internal static unsafe void ConstructNodePointer(std.gv* a, std.gt._Node** _Ptr, std.gt._Node** _Val) {
@@ -1692,7 +1692,7 @@ internal partial class Module1 {
         ulong num = StringSize(path);
         if (num > (ulong)0L) {
             sbyte* value = StringAt(path, num - 1uL);
-            if (*(sbyte*)value != 92) {
+            if (*value != 92) {
                 StringPushBack(path, 92);
             }
         }
@@ -1743,7 +1743,7 @@ internal partial class Module1 {
         }
         finally {
             if (!flag) {
-                delete((void*)ptr, place);
+                delete(ptr, place);
             }
         }
     }
@@ -1770,7 +1770,7 @@ internal partial class Module1 {
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsNativeInitialization() {
-        return (bwg() && !alo) || (bwh() && !alr && (int)__native_startup_state == 0);
+        return (bwg() && !alo) || (bwh() && !alr && __native_startup_state == __enative_startup_state.uninitialized);
     }
 
     internal static void ResetExitCallbackPending() {
@@ -1819,10 +1819,10 @@ internal partial class Module1 {
     internal static unsafe int DefaultDomainExit(void* cookie) {
         _exit_callback();
         alo = false;
-        if (alv) {
+        if (FilterNativeInitialized) {
             _cexit();
             __native_startup_state = __enative_startup_state.uninitialized;
-            alv = false;
+            FilterNativeInitialized = false;
         }
         alr = false;
         return 0;
@@ -1836,9 +1836,9 @@ internal partial class Module1 {
         if (ExitCallbackPending != 0 && Interlocked.Exchange(ref ExitCallbackLatch, 1) == 0) {
             // The count is read before the callback runs, so that only the last module to leave
             // runs the final teardown.
-            bool flag = Interlocked.Decrement(ref als) == 0;
+            bool isLastDomain = Interlocked.Decrement(ref FilterLoadedDomainCount) == 0;
             _app_exit_callback();
-            if (flag) {
+            if (isLastDomain) {
                 bxa();
             }
         }
@@ -1852,9 +1852,9 @@ internal partial class Module1 {
     [DebuggerStepThrough]
     internal static unsafe void CleanupAfterFailure(f.LanguageSupport* a, Exception innerException) {
         try {
-            bool flag = Interlocked.Decrement(ref als) == 0;
+            bool isLastDomain = Interlocked.Decrement(ref FilterLoadedDomainCount) == 0;
             RunAppExitCallback();
-            if (flag) {
+            if (isLastDomain) {
                 bxa();
             }
         }
@@ -1871,7 +1871,7 @@ internal partial class Module1 {
     internal static unsafe void InitializeModule(f.LanguageSupport* a) {
         // This stays false until the reference count is actually incremented, so a failure before
         // that point does not decrement a count that was never raised.
-        bool doDeDuplication = false;
+        bool countRaised = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try {
             // The stored message names the stage that failed. It is passed on with any exception
@@ -1883,19 +1883,19 @@ internal partial class Module1 {
             try {
             }
             finally {
-                Interlocked.Increment(ref als);
-                doDeDuplication = true;
+                Interlocked.Increment(ref FilterLoadedDomainCount);
+                countRaised = true;
             }
             bwx(a);
         }
         catch (Exception ex) {
-            if (doDeDuplication) {
+            if (countRaised) {
                 CleanupAfterFailure(a, ex);
             }
             ThrowModuleLoadException(GetGcHandleTarget((gz*)a), ex);
         }
         catch {
-            if (doDeDuplication) {
+            if (countRaised) {
                 CleanupAfterFailure(a, (Exception)null);
             }
             ThrowModuleLoadException(GetGcHandleTarget((gz*)a), (Exception)null);
@@ -2036,14 +2036,14 @@ internal partial class Module1 {
 
     internal static bool alr;
 
-    internal static bool alv;
+    internal static bool FilterNativeInitialized;
 
-    internal static int als;
+    internal static int FilterLoadedDomainCount;
 
     /// <summary>
     /// The numbered UI string of the resize filter; the one loader holds the text.
     /// </summary>
-    internal static unsafe sbyte* aml(int strID) {
+    internal static unsafe sbyte* GetFilterString(int strID) {
         return GetResourceText(strID);
     }
 
@@ -2193,12 +2193,12 @@ internal partial class Module1 {
     public static extern unsafe int bkg(int p0, int p1);
 
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe void amm(int p0, sbyte* p1) {
+    public static unsafe void ShowErrorBox(int errorCode, sbyte* description) {
         // The plug-in's error box, titled by the error dialog's numbered title string.
         BridaTixErrorDialogWin dialog = new BridaTixErrorDialogWin();
         dialog.SetWindowTitle(GetResourceText(1101));
-        dialog.SetErrorCode(p0);
-        dialog.SetErrorDesc(p1);
+        dialog.SetErrorCode(errorCode);
+        dialog.SetErrorDesc(description);
         dialog.ShowDialog();
     }
 
@@ -2270,23 +2270,23 @@ internal partial class Module1 {
     public static extern unsafe void bxo();
 
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe void bof(GFModel* p0, double p1, DimUnits p2) {
-        SetModelSide(p0, &p0->width, &p0->height, p1 * InchesPerUnit(p0, p2, p0->originalWidth));
+    public static unsafe void SetModelWidth(GFModel* model, double value, DimUnits units) {
+        SetModelSide(model, &model->width, &model->height, value * InchesPerUnit(model, units, model->originalWidth));
     }
 
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe double bof(GFModel* p0, DimUnits p1) {
-        return p0->width / InchesPerUnit(p0, p1, p0->originalWidth);
+    public static unsafe double GetModelWidth(GFModel* model, DimUnits units) {
+        return model->width / InchesPerUnit(model, units, model->originalWidth);
     }
 
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe void boh(GFModel* p0, double p1, DimUnits p2) {
-        SetModelSide(p0, &p0->height, &p0->width, p1 * InchesPerUnit(p0, p2, p0->originalHeight));
+    public static unsafe void SetModelHeight(GFModel* model, double value, DimUnits units) {
+        SetModelSide(model, &model->height, &model->width, value * InchesPerUnit(model, units, model->originalHeight));
     }
 
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe double boh(GFModel* p0, DimUnits p1) {
-        return p0->height / InchesPerUnit(p0, p1, p0->originalHeight);
+    public static unsafe double GetModelHeight(GFModel* model, DimUnits units) {
+        return model->height / InchesPerUnit(model, units, model->originalHeight);
     }
 }
 #endregion

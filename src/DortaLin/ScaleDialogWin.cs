@@ -113,8 +113,8 @@ namespace DortaLin
 		private void InitializeCustomComponent()
 		{
 			NavView = new NavViewWin(NavPanel);
-			ScaleOKButton.Text = new string(Module1.aml(1100));
-			ScaleCancelButton.Text = new string(Module1.aml(1107));
+			ScaleOKButton.Text = new string(Module1.GetFilterString(1100));
+			ScaleCancelButton.Text = new string(Module1.GetFilterString(1107));
 
 			// The zoom starts where the whole document fits the preview and never goes below it.
 			mFitZoom = Math.Min(1f, Math.Min((float)PreviewView.Width / mImage.Width, (float)PreviewView.Height / mImage.Height));
@@ -287,8 +287,8 @@ namespace DortaLin
 			mModel->constrainProportions = false;
 			Module1.SetWidthUnits(mModel, units);
 			Module1.SetHeightUnits(mModel, units);
-			Module1.bof(mModel, Convert.ToDouble(DocumentSizePresetsWin.presetValue(e.Preset, "width")), units);
-			Module1.boh(mModel, Convert.ToDouble(DocumentSizePresetsWin.presetValue(e.Preset, "height")), units);
+			Module1.SetModelWidth(mModel, Convert.ToDouble(DocumentSizePresetsWin.presetValue(e.Preset, "width")), units);
+			Module1.SetModelHeight(mModel, Convert.ToDouble(DocumentSizePresetsWin.presetValue(e.Preset, "height")), units);
 			mModel->constrainProportions = constrain;
 			mModelFields.ShowModel(null);
 		}
@@ -296,7 +296,7 @@ namespace DortaLin
 		// A new custom size starts as the document's size now, in its width units.
 		public void customSizeDialogWillBegin(CustomSizePresetsDialogWin dialog)
 		{
-			dialog.setDefaultWidthHeightUnits((float)Module1.bof(mModel, mModel->widthUnits), (float)Module1.boh(mModel, mModel->widthUnits), mModel->widthUnits.ToString().Substring(5).ToLowerInvariant());
+			dialog.setDefaultWidthHeightUnits((float)Module1.GetModelWidth(mModel, mModel->widthUnits), (float)Module1.GetModelHeight(mModel, mModel->widthUnits), mModel->widthUnits.ToString().Substring(5).ToLowerInvariant());
 		}
 
 		public void customSizeDialogWillEnd(CustomSizePresetsDialogWin dialog)
