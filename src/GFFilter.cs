@@ -17,6 +17,6 @@ internal unsafe struct GFFilter
 	internal int documentHeight;
 	internal double documentResolution;
 	internal int* pixels;
-	internal fg dialog;
+	internal NativeGcRefScaleDialog dialog;
 	internal GFModel model;
 }

@@ -2529,14 +2529,14 @@ internal partial class Module1
 
     internal static unsafe void OnDefaultDomainLoadFailed(LanguageSupport* e)
     {
-        SetHandleTarget((PointerHolderH*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetHandleTarget((NativeGcRefBridgeMessage*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         baz();
     }
 
     [DebuggerStepThrough]
     internal static unsafe void OnUnloadRegistrationFailed(LanguageSupport* e)
     {
-        SetHandleTarget((PointerHolderH*)e, "The C++ module failed to load during registration for the unload events.\n");
+        SetHandleTarget((NativeGcRefBridgeMessage*)e, "The C++ module failed to load during registration for the unload events.\n");
         RegisterDomainUnload(OnAppDomainUnload);
     }
 
@@ -2627,7 +2627,7 @@ internal partial class Module1
         {
             // The handle's text becomes the message of any load failure raised below, so it is set
             // before any step that can fail.
-            SetHandleTarget((PointerHolderH*)e, "The C++ module failed to load.\n");
+            SetHandleTarget((NativeGcRefBridgeMessage*)e, "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -2646,7 +2646,7 @@ internal partial class Module1
                 ReleaseAfterFailure(e, ex);
             }
 
-            RaiseLoadFailure(GetHandleTarget((PointerHolderH*)e), ex);
+            RaiseLoadFailure(GetHandleTarget((NativeGcRefBridgeMessage*)e), ex);
         }
         catch
         {
@@ -2655,19 +2655,19 @@ internal partial class Module1
                 ReleaseAfterFailure(e, null);
             }
 
-            RaiseLoadFailure(GetHandleTarget((PointerHolderH*)e), null);
+            RaiseLoadFailure(GetHandleTarget((NativeGcRefBridgeMessage*)e), null);
         }
     }
 
     internal static unsafe LanguageSupport* AllocateBridgeHandle(LanguageSupport* e)
     {
-        AllocateHandleRef((PointerHolderH*)e);
+        AllocateHandleRef((NativeGcRefBridgeMessage*)e);
         return e;
     }
 
     internal static unsafe void FreeBridgeHandle(LanguageSupport* e)
     {
-        FreeHandleRef((PointerHolderH*)e);
+        FreeHandleRef((NativeGcRefBridgeMessage*)e);
     }
 
     /// <summary>
@@ -2675,7 +2675,7 @@ internal partial class Module1
     /// GetHandleTarget assume this has already run.
     /// </summary>
     [DebuggerStepThrough]
-    internal static unsafe PointerHolderH* AllocateHandleRef(PointerHolderH* e)
+    internal static unsafe NativeGcRefBridgeMessage* AllocateHandleRef(NativeGcRefBridgeMessage* e)
     {
         System.IntPtr value = (nint)GCHandle.Alloc(null);
         *(long*)e = (long)value.ToPointer();
@@ -2683,7 +2683,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void FreeHandleRef(PointerHolderH* e)
+    internal static unsafe void FreeHandleRef(NativeGcRefBridgeMessage* e)
     {
         nint value = new IntPtr(*(long*)e);
         GCHandle gCHandle = (GCHandle)value;
@@ -2692,7 +2692,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe PointerHolderH* SetHandleTarget(PointerHolderH* e, string t)
+    internal static unsafe NativeGcRefBridgeMessage* SetHandleTarget(NativeGcRefBridgeMessage* e, string t)
     {
         nint value = new IntPtr(*(long*)e);
         GCHandle gCHandle = (GCHandle)value;
@@ -2704,7 +2704,7 @@ internal partial class Module1
     /// Returns the string stored by SetHandleTarget. The cast throws if another object type was
     /// placed in the handle.
     /// </summary>
-    internal static unsafe string GetHandleTarget(PointerHolderH* e)
+    internal static unsafe string GetHandleTarget(NativeGcRefBridgeMessage* e)
     {
         nint value = new IntPtr(*(long*)e);
         GCHandle gCHandle = (GCHandle)value;

@@ -631,7 +631,7 @@ internal partial class Module1 {
     /// Makes the dialog's handle slot and opens the model on the document the host handed in.
     /// </summary>
     internal static unsafe void FilterPrepare(GFFilter* a) {
-        AllocGcHandle((gz*)&a->dialog);
+        AllocGcHandle((NativeGcRefString*)&a->dialog);
         OpenModel(&a->model, a->documentWidth, a->documentHeight, a->documentResolution);
     }
     
@@ -835,56 +835,56 @@ internal partial class Module1 {
         *(long*)a = 0L;
     }
     
-    internal static unsafe NativeGcRefOne* AllocGcHandle(NativeGcRefOne* a, ComboBox t) {
+    internal static unsafe NativeGcRefComboBox* AllocGcHandle(NativeGcRefComboBox* a, ComboBox t) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(IntPtr*)a = handle;
         return a;
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(NativeGcRefOne* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefComboBox* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
         *(long*)a = 0L;
     }
     
-    internal static unsafe NativeGcRefTwo* AllocGcHandle(NativeGcRefTwo* a, Label t) {
+    internal static unsafe NativeGcRefLabel* AllocGcHandle(NativeGcRefLabel* a, Label t) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(IntPtr*)a = handle;
         return a;
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(NativeGcRefTwo* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefLabel* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
         *(long*)a = 0L;
     }
     
-    internal static unsafe NativeGcRefThree* AllocGcHandle(NativeGcRefThree* a, BridaTixPopUpButton t) {
+    internal static unsafe NativeGcRefPopUpButton* AllocGcHandle(NativeGcRefPopUpButton* a, BridaTixPopUpButton t) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(IntPtr*)a = handle;
         return a;
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(NativeGcRefThree* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefPopUpButton* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
         *(long*)a = 0L;
     }
     
-    internal static unsafe NativeGcRefFour* AllocGcHandle(NativeGcRefFour* a, ScrollBar t) {
+    internal static unsafe NativeGcRefScrollBar* AllocGcHandle(NativeGcRefScrollBar* a, ScrollBar t) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(IntPtr*)a = handle;
         return a;
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(NativeGcRefFour* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefScrollBar* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
@@ -895,34 +895,34 @@ internal partial class Module1 {
     /// The cast throws if the handle's target is not a ScrollBar. The same rule applies to the
     /// other typed getters below.
     /// </summary>
-    internal static unsafe ScrollBar GetGcHandleTarget(NativeGcRefFour* a) {
+    internal static unsafe ScrollBar GetGcHandleTarget(NativeGcRefScrollBar* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         return (ScrollBar)handle.Target;
     }
     
-    internal static unsafe NativeGcRefFive* AllocGcHandle(NativeGcRefFive* a, TextBox t) {
+    internal static unsafe NativeGcRefTextBox* AllocGcHandle(NativeGcRefTextBox* a, TextBox t) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(IntPtr*)a = handle;
         return a;
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(NativeGcRefFive* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefTextBox* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
         *(long*)a = 0L;
     }
     
-    internal static unsafe NativeGcRefSix* AllocGcHandle(NativeGcRefSix* a, BridaTixSlider t) {
+    internal static unsafe NativeGcRefSlider* AllocGcHandle(NativeGcRefSlider* a, BridaTixSlider t) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(IntPtr*)a = handle;
         return a;
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(NativeGcRefSix* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefSlider* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
@@ -1102,7 +1102,7 @@ internal partial class Module1 {
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(fg* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefScaleDialog* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
@@ -1114,14 +1114,14 @@ internal partial class Module1 {
     /// already hold a live handle.
     /// </summary>
     [DebuggerStepThrough]
-    internal static unsafe fg* SetGcHandleTarget(fg* a, ScaleDialogWin t) {
+    internal static unsafe NativeGcRefScaleDialog* SetGcHandleTarget(NativeGcRefScaleDialog* a, ScaleDialogWin t) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Target = t;
         return a;
     }
     
-    internal static unsafe ScaleDialogWin GetGcHandleTarget(fg* a) {
+    internal static unsafe ScaleDialogWin GetGcHandleTarget(NativeGcRefScaleDialog* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         return (ScaleDialogWin)handle.Target;
@@ -1411,7 +1411,7 @@ internal partial class Module1 {
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(fm* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefExpressDialog* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
@@ -1419,14 +1419,14 @@ internal partial class Module1 {
     }
     
     [DebuggerStepThrough]
-    internal static unsafe fm* SetGcHandleTarget(fm* a, ExpressDialogWin t) {
+    internal static unsafe NativeGcRefExpressDialog* SetGcHandleTarget(NativeGcRefExpressDialog* a, ExpressDialogWin t) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Target = t;
         return a;
     }
     
-    internal static unsafe ExpressDialogWin GetGcHandleTarget(fm* a) {
+    internal static unsafe ExpressDialogWin GetGcHandleTarget(NativeGcRefExpressDialog* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         return (ExpressDialogWin)handle.Target;
@@ -1454,7 +1454,7 @@ internal partial class Module1 {
     /// it is open.
     /// </summary>
     internal static unsafe int RunExpressDialog(ScaleExpressDialog* a) {
-        AllocGcHandle((gz*)&a->dialog);
+        AllocGcHandle((NativeGcRefString*)&a->dialog);
         SetGcHandleTarget(&a->dialog, new ExpressDialogWin(&a->model));
         int result = (GetGcHandleTarget(&a->dialog).ShowDialog() != DialogResult.OK) ? 1 : 0;
         if (result != 0) {
@@ -1802,13 +1802,13 @@ internal partial class Module1 {
     }
     
     internal static unsafe void InitializeDefaultDomain(f.LanguageSupport* a) {
-        SetGcHandleTarget((gz*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetGcHandleTarget((NativeGcRefString*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         bwj();
     }
 
     [DebuggerStepThrough]
     internal static unsafe void InitializeUninitializer(f.LanguageSupport* a) {
-        SetGcHandleTarget((gz*)a, "The C++ module failed to load during registration for the unload events.\n");
+        SetGcHandleTarget((NativeGcRefString*)a, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(DomainUnload));
     }
 
@@ -1876,7 +1876,7 @@ internal partial class Module1 {
         try {
             // The stored message names the stage that failed. It is passed on with any exception
             // thrown below.
-            SetGcHandleTarget((gz*)a, "The C++ module failed to load.\n");
+            SetGcHandleTarget((NativeGcRefString*)a, "The C++ module failed to load.\n");
             // The increment and the flag are placed in a finally block of a constrained region, so
             // an asynchronous abort cannot separate them.
             RuntimeHelpers.PrepareConstrainedRegions();
@@ -1892,23 +1892,23 @@ internal partial class Module1 {
             if (doDeDuplication) {
                 CleanupAfterFailure(a, ex);
             }
-            ThrowModuleLoadException(GetGcHandleTarget((gz*)a), ex);
+            ThrowModuleLoadException(GetGcHandleTarget((NativeGcRefString*)a), ex);
         }
         catch {
             if (doDeDuplication) {
                 CleanupAfterFailure(a, (Exception)null);
             }
-            ThrowModuleLoadException(GetGcHandleTarget((gz*)a), (Exception)null);
+            ThrowModuleLoadException(GetGcHandleTarget((NativeGcRefString*)a), (Exception)null);
         }
     }
 
     internal static unsafe f.LanguageSupport* ConstructLanguageSupport(f.LanguageSupport* a) {
-        AllocGcHandle((gz*)a);
+        AllocGcHandle((NativeGcRefString*)a);
         return a;
     }
 
     internal static unsafe void DestroyLanguageSupport(f.LanguageSupport* a) {
-        FreeGcHandle((gz*)a);
+        FreeGcHandle((NativeGcRefString*)a);
     }
 
     /// <summary>
@@ -1916,14 +1916,14 @@ internal partial class Module1 {
     /// SetGcHandleTarget.
     /// </summary>
     [DebuggerStepThrough]
-    internal static unsafe gz* AllocGcHandle(gz* a) {
+    internal static unsafe NativeGcRefString* AllocGcHandle(NativeGcRefString* a) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(IntPtr*)a = handle;
         return a;
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(gz* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefString* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
@@ -1931,14 +1931,14 @@ internal partial class Module1 {
     }
     
     [DebuggerStepThrough]
-    internal static unsafe gz* SetGcHandleTarget(gz* a, string t) {
+    internal static unsafe NativeGcRefString* SetGcHandleTarget(NativeGcRefString* a, string t) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Target = t;
         return a;
     }
     
-    internal static unsafe string GetGcHandleTarget(gz* a) {
+    internal static unsafe string GetGcHandleTarget(NativeGcRefString* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         return (string)handle.Target;

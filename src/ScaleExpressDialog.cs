@@ -11,6 +11,6 @@ using Microsoft.VisualC;
 [NativeCppClass]
 internal struct ScaleExpressDialog
 {
-	internal fm dialog;
+	internal NativeGcRefExpressDialog dialog;
 	internal GFModel model;
 }

@@ -9,7 +9,7 @@ using Microsoft.VisualC;
 [DebugInfoInPDB]
 [MiscellaneousBits(65)]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct NativeGcRefThree
+internal struct NativeGcRefScrollBar
 {
 	private long handle;
 }
