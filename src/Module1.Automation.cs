@@ -1444,7 +1444,7 @@ internal partial class Module1
     /// A null holder is skipped. Otherwise ala runs before the memory is freed, so that cleanup can
     /// still read the object.
     /// </summary>
-    internal static unsafe void DisposeSceneData(PointerHolderA* e)
+    internal static unsafe void DisposeSceneData(SceneDataHolder* e)
     {
         GFGetSceneData* ptr = (GFGetSceneData*)(*(long*)e);
         if (ptr != null)
@@ -2398,7 +2398,7 @@ internal partial class Module1
         delete(_Ptr);
     }
 
-    internal static unsafe PSAliasSuite* GetAliasSuite(ec* e)
+    internal static unsafe PSAliasSuite* GetAliasSuite(AliasSuiteHolder* e)
     {
         if (*(long*)e == 0L)
         {
@@ -3143,7 +3143,7 @@ internal partial class Module1
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void aza(ec* p0);
+    public static extern unsafe void aza(AliasSuiteHolder* p0);
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

@@ -9,7 +9,7 @@ using Microsoft.VisualC;
 [DebugInfoInPDB]
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct ec
+internal struct AliasSuiteHolder
 {
 	private int data;
 }
