@@ -64,7 +64,7 @@ namespace GFPalette
 		/// <summary>
 		/// The model made in InitializeCustomComponent goes with the palette.
 		/// </summary>
-		private void cys()
+		private void DestroyModel()
 		{
 			if (Module1.PaletteModelInstance == m_pModel)
 				Module1.PaletteModelInstance = null;
@@ -1015,7 +1015,7 @@ namespace GFPalette
 				try
 				{
 					// BEGIN user code 
-					cys();
+					DestroyModel();
 					// END user code 
 				}
 				finally
