@@ -424,7 +424,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// The one loader of the numbered UI strings. Their table is not part of this source, so every
-	/// number gives the empty string; aml, vi, WGDStr, GetResourceString, GetEncodedString,
+	/// number gives the empty string; aml, GetUIString, WGDStr, GetResourceString, GetEncodedString,
 	/// GfExports.GetString and LoadString reach it.
 	/// </summary>
 	internal static unsafe sbyte* GetResourceText(int strID)
@@ -432,7 +432,7 @@ internal partial class Module1
 		return (sbyte*)EmptyText;
 	}
 
-	internal static unsafe sbyte* vi(int strID)
+	internal static unsafe sbyte* GetUIString(int strID)
 	{
 		return GetResourceText(strID);
 	}

@@ -161,15 +161,15 @@ namespace DortaLin
 		{
 			unsafe
 			{
-				BatchProcessingLabel.Text = new string(Module1.vi(1125));
-				FileSizeRadioButton.Text = new string(Module1.vi(1126));
-				PercentZoomRadioButton.Text = new string(Module1.vi(1127));
-				PixelDimsRadioButton.Text = new string(Module1.vi(1128));
-				ResolutionRadioButton.Text = new string(Module1.vi(1170));
-				ScalingPresetRadioButton.Text = new string(Module1.vi(1130));
-				CancelButton.Text = new string(Module1.vi(1107));
-				OKButton.Text = new string(Module1.vi(1100));
-				Text = new string(Module1.vi(1124));
+				BatchProcessingLabel.Text = new string(Module1.GetUIString(1125));
+				FileSizeRadioButton.Text = new string(Module1.GetUIString(1126));
+				PercentZoomRadioButton.Text = new string(Module1.GetUIString(1127));
+				PixelDimsRadioButton.Text = new string(Module1.GetUIString(1128));
+				ResolutionRadioButton.Text = new string(Module1.GetUIString(1170));
+				ScalingPresetRadioButton.Text = new string(Module1.GetUIString(1130));
+				CancelButton.Text = new string(Module1.GetUIString(1107));
+				OKButton.Text = new string(Module1.GetUIString(1100));
+				Text = new string(Module1.GetUIString(1124));
 			}
 
 			// Checking a button here raises its CheckedChanged handler, which stores the same

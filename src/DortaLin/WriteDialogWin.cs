@@ -144,12 +144,12 @@ namespace DortaLin
 			{
 				// The designer texts are placeholders; these localized strings replace them before
 				// the form is first shown.
-				PleaseChooseLabel.Text = new string(Module1.vi(4104));
-				LosslessLabel.Text = new string(Module1.vi(1120));
-				StandardLabel.Text = new string(Module1.vi(1121));
-				StandardButton.Text = new string(Module1.vi(1122));
-				LosslessButton.Text = new string(Module1.vi(1123));
-				Text = new string(Module1.vi(1102));
+				PleaseChooseLabel.Text = new string(Module1.GetUIString(4104));
+				LosslessLabel.Text = new string(Module1.GetUIString(1120));
+				StandardLabel.Text = new string(Module1.GetUIString(1121));
+				StandardButton.Text = new string(Module1.GetUIString(1122));
+				LosslessButton.Text = new string(Module1.GetUIString(1123));
+				Text = new string(Module1.GetUIString(1102));
 			}
 		}
 		protected override void Dispose( bool disposing )
