@@ -27,8 +27,7 @@ internal class BridaTixComboBoxItem : IDisposable
 	{
 		get
 		{
-			void* result = this._objectReference;
-			return result;
+			return this._objectReference;
 		}
 		set
 		{
@@ -55,8 +54,7 @@ internal class BridaTixComboBoxItem : IDisposable
 	{
 		get
 		{
-			string result = this._text;
-			return result;
+			return this._text;
 		}
 		set
 		{

@@ -31,8 +31,7 @@ internal class PTTreeNode : TreeNode, IDisposable
 	{
 		get
 		{
-			void* result = this._reference;
-			return result;
+			return this._reference;
 		}
 		// Releases the old reference before retaining the new one; null clears it.
 		set

@@ -23,7 +23,7 @@ namespace DortaLin
 		public BridaTixErrorDialogWin()
 		{
 			Icon icon = null;
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				this.InitializeComponent();
@@ -33,11 +33,11 @@ namespace DortaLin
 				icon = new Icon(SystemIcons.Hand, 32, 32);
 				this.ErrorIconPictureBox.Image = icon.ToBitmap();
 				icon.Dispose();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -48,11 +48,7 @@ namespace DortaLin
 		{
 			if (this.components != null)
 			{
-				IDisposable disposable = this.components;
-				if (disposable != null)
-				{
-					disposable.Dispose();
-				}
+				this.components.Dispose();
 			}
 		}
 
@@ -61,9 +57,7 @@ namespace DortaLin
 		/// </summary>
 		public unsafe void SetWindowTitle(sbyte* title)
 		{
-			string text = null;
-			text = new string(title);
-			this.Text = text;
+			this.Text = new string(title);
 		}
 
 		/// <summary>
@@ -71,9 +65,7 @@ namespace DortaLin
 		/// </summary>
 		public void SetErrorCode(int err)
 		{
-			string text = null;
-			text = Convert.ToString(err);
-			this.ErrorCodeTextBox.Text = text;
+			this.ErrorCodeTextBox.Text = Convert.ToString(err);
 		}
 
 		/// <summary>
@@ -81,15 +73,12 @@ namespace DortaLin
 		/// </summary>
 		public unsafe void SetErrorDesc(sbyte* desc)
 		{
-			string text = null;
-			text = new string(desc);
-			this.ErrorDetailsTextBox.Text = text;
+			this.ErrorDetailsTextBox.Text = new string(desc);
 		}
 
 		private void InitializeComponent()
 		{
-			ComponentResourceManager componentResourceManager = null;
-			componentResourceManager = new ComponentResourceManager(typeof(BridaTixErrorDialogWin));
+			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(BridaTixErrorDialogWin));
 			this.ErrorCodeTextBox = new TextBox();
 			this.ErrorDetailsTextBox = new TextBox();
 			this.OKButton = new Button();
