@@ -148,28 +148,28 @@ namespace GFPalette
 			if ( NativeMethods.IsPhotoshopListed(m_pModel, kPS_Photoshop12) )
 			{
 				EditWithComboBox.Insert(itemCount, new String(NativeMethods.OnCStr(11022)));
-				EditWithComboBox.SetItemTag(itemCount, 2);
+				EditWithComboBox.SetItemTag(itemCount, kPS_Photoshop12);
 				itemCount += 1;
 			}
 
 			if ( NativeMethods.IsPhotoshopListed(m_pModel, kPS_Photoshop21) )
 			{
 				EditWithComboBox.Insert(itemCount, new String(NativeMethods.OnCStr(11033)));
-				EditWithComboBox.SetItemTag(itemCount, 3);
+				EditWithComboBox.SetItemTag(itemCount, kPS_Photoshop21);
 				itemCount += 1;
 			}
 
 			if ( NativeMethods.IsPhotoshopListed(m_pModel, kPS_Photoshop13) )
 			{
 				EditWithComboBox.Insert(itemCount, new String(NativeMethods.OnCStr(11021)));
-				EditWithComboBox.SetItemTag(itemCount, 1);
+				EditWithComboBox.SetItemTag(itemCount, kPS_Photoshop13);
 				itemCount += 1;
 			}
 
 			if ( NativeMethods.IsPhotoshopListed(m_pModel, kPS_Photoshop14) )
 			{
 				EditWithComboBox.Insert(itemCount, new String(NativeMethods.OnCStr(11020)));
-				EditWithComboBox.SetItemTag(itemCount, 0);
+				EditWithComboBox.SetItemTag(itemCount, kPS_Photoshop14);
 				itemCount += 1;
 			}
 
