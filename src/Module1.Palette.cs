@@ -121,9 +121,9 @@ internal partial class Module1
 		DestructArgList(argList);
 		if ((flags & 1u) != 0u)
 		{
-			@delete((void*)argList);
+			@delete(argList);
 		}
-		return (void*)argList;
+		return argList;
 	}
 
 	internal static unsafe sbyte* GetArgListString(GFArgList* argList)
@@ -247,9 +247,9 @@ internal partial class Module1
 		DestructPaletteController(controller);
 		if ((flags & 1u) != 0u)
 		{
-			@delete((void*)controller);
+			@delete(controller);
 		}
-		return (void*)controller;
+		return controller;
 	}
 
 	/// <summary>
@@ -373,9 +373,9 @@ internal partial class Module1
 		DestructPaletteModel(model);
 		if ((flags & 1u) != 0u)
 		{
-			@delete((void*)model);
+			@delete(model);
 		}
-		return (void*)model;
+		return model;
 	}
 
 	internal static unsafe long HandleErrorDialogMessage(BridaTixErrorDialogController* controller, int message, long longParam, double doubleParam)
