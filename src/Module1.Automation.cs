@@ -1,4 +1,4 @@
-using f;
+using ModuleSupport;
 using DortaLin;
 using System;
 using System.Diagnostics;

@@ -422,16 +422,16 @@ internal partial class Module1 {
     public static extern void RegisterModuleUninitializer(System.EventHandler p0);
     
     [FixedAddressValueType]
-    internal static f.Progress.State ProgressStateA;
+    internal static ModuleSupport.Progress.State ProgressStateA;
     
     [FixedAddressValueType]
     internal static bool ProgressFlag;
     
     [FixedAddressValueType]
-    internal static f.Progress.State ProgressStateB;
+    internal static ModuleSupport.Progress.State ProgressStateB;
     
     [FixedAddressValueType]
-    internal static f.Progress.State ProgressStateC;
+    internal static ModuleSupport.Progress.State ProgressStateC;
     
     [FixedAddressValueType]
     internal static int ExitCallbackLatch;
@@ -440,7 +440,7 @@ internal partial class Module1 {
     internal static int ExitCallbackPending;
     
     [FixedAddressValueType]
-    internal static f.Progress.State ProgressStateD;
+    internal static ModuleSupport.Progress.State ProgressStateD;
     
     [FixedAddressValueType]
     internal static int StartupRefCount;
@@ -1786,28 +1786,28 @@ internal partial class Module1 {
     }
     
     internal static void ResetProgressStateA() {
-        ProgressStateA = f.Progress.State.Uninitialized;
+        ProgressStateA = ModuleSupport.Progress.State.Uninitialized;
     }
 
     internal static void ResetProgressStateC() {
-        ProgressStateC = f.Progress.State.Uninitialized;
+        ProgressStateC = ModuleSupport.Progress.State.Uninitialized;
     }
 
     internal static void ResetProgressStateD() {
-        ProgressStateD = f.Progress.State.Uninitialized;
+        ProgressStateD = ModuleSupport.Progress.State.Uninitialized;
     }
 
     internal static void ResetProgressStateB() {
-        ProgressStateB = f.Progress.State.Uninitialized;
+        ProgressStateB = ModuleSupport.Progress.State.Uninitialized;
     }
     
-    internal static unsafe void InitializeDefaultDomain(f.LanguageSupport* a) {
+    internal static unsafe void InitializeDefaultDomain(ModuleSupport.LanguageSupport* a) {
         SetGcHandleTarget((NativeGcRefString*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         bwj();
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void InitializeUninitializer(f.LanguageSupport* a) {
+    internal static unsafe void InitializeUninitializer(ModuleSupport.LanguageSupport* a) {
         SetGcHandleTarget((NativeGcRefString*)a, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(DomainUnload));
     }
@@ -1850,7 +1850,7 @@ internal partial class Module1 {
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal static unsafe void CleanupAfterFailure(f.LanguageSupport* a, Exception innerException) {
+    internal static unsafe void CleanupAfterFailure(ModuleSupport.LanguageSupport* a, Exception innerException) {
         try {
             bool flag = Interlocked.Decrement(ref als) == 0;
             RunAppExitCallback();
@@ -1868,7 +1868,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static unsafe void InitializeModule(f.LanguageSupport* a) {
+    internal static unsafe void InitializeModule(ModuleSupport.LanguageSupport* a) {
         // This stays false until the reference count is actually incremented, so a failure before
         // that point does not decrement a count that was never raised.
         bool doDeDuplication = false;
@@ -1902,12 +1902,12 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe f.LanguageSupport* ConstructLanguageSupport(f.LanguageSupport* a) {
+    internal static unsafe ModuleSupport.LanguageSupport* ConstructLanguageSupport(ModuleSupport.LanguageSupport* a) {
         AllocGcHandle((NativeGcRefString*)a);
         return a;
     }
 
-    internal static unsafe void DestroyLanguageSupport(f.LanguageSupport* a) {
+    internal static unsafe void DestroyLanguageSupport(ModuleSupport.LanguageSupport* a) {
         FreeGcHandle((NativeGcRefString*)a);
     }
 
@@ -2247,7 +2247,7 @@ internal partial class Module1 {
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void bwx(f.LanguageSupport* p0);
+    public static extern unsafe void bwx(ModuleSupport.LanguageSupport* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]

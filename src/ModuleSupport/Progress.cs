@@ -1,4 +1,4 @@
-namespace f
+namespace ModuleSupport
 {
 	/// <summary>
 	/// Module-support bookkeeping: where one part of the module's start-up or shutdown stands.

@@ -1,4 +1,4 @@
-namespace f
+namespace ModuleSupport
 {
 	/// <summary>
 	/// Marks this module, so its handle can be found through the type.

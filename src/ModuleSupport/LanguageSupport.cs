@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
-namespace f
+namespace ModuleSupport
 {
 	/// <summary>
 	/// Module-support state of the start-up; holds the GC handle of its error message at offset 0.
