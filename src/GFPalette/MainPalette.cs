@@ -690,7 +690,7 @@ namespace GFPalette
 		{
 			// The handler is marked inactive while the form loads and becomes active only once the
 			// form is shown.
-			NativeMethods.SetHandlerActive(m_pHandler, false);
+			NativeMethods.SetPhotoshopActiveState(m_pHandler, false);
 		}
 
 		private void MainPalette_Shown(System.Object sender, System.EventArgs e)
@@ -699,7 +699,7 @@ namespace GFPalette
 				return;
 
 			// When we might receive a message
-			NativeMethods.SetHandlerActive(m_pHandler, true);
+			NativeMethods.SetPhotoshopActiveState(m_pHandler, true);
 
 			// Allow the scripting to know that we are up and running
 			m_pHandler->HandleMessage(kBridaTixMessageUIReady, 0, 0.0);

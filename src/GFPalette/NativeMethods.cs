@@ -29,7 +29,7 @@ namespace GFPalette
 			return Module1.GetPaletteModelValue(model);
 		}
 
-		internal static void SetHandlerActive(BridaTixMessageHandler* handler, bool active)
+		internal static void SetPhotoshopActiveState(BridaTixMessageHandler* handler, bool active)
 		{
 			handler->active = active;
 		}
