@@ -1,4 +1,4 @@
-using f;
+using ModuleSupport;
 using DortaLin;
 using System;
 using System.Diagnostics;
@@ -1444,7 +1444,7 @@ internal partial class Module1
     /// A null holder is skipped. Otherwise ala runs before the memory is freed, so that cleanup can
     /// still read the object.
     /// </summary>
-    internal static unsafe void DisposeSceneData(PointerHolderA* e)
+    internal static unsafe void DisposeSceneData(SceneDataHolder* e)
     {
         GFGetSceneData* ptr = (GFGetSceneData*)(*(long*)e);
         if (ptr != null)
@@ -2395,7 +2395,7 @@ internal partial class Module1
         delete(_Ptr);
     }
 
-    internal static unsafe PSAliasSuite* GetAliasSuite(ec* e)
+    internal static unsafe PSAliasSuite* GetAliasSuite(AliasSuiteHolder* e)
     {
         if (*(long*)e == 0L)
         {
@@ -2526,14 +2526,14 @@ internal partial class Module1
 
     internal static unsafe void OnDefaultDomainLoadFailed(LanguageSupport* e)
     {
-        SetHandleTarget((PointerHolderH*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetHandleTarget((NativeGcRefBridgeMessage*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         baz();
     }
 
     [DebuggerStepThrough]
     internal static unsafe void OnUnloadRegistrationFailed(LanguageSupport* e)
     {
-        SetHandleTarget((PointerHolderH*)e, "The C++ module failed to load during registration for the unload events.\n");
+        SetHandleTarget((NativeGcRefBridgeMessage*)e, "The C++ module failed to load during registration for the unload events.\n");
         RegisterDomainUnload(OnAppDomainUnload);
     }
 
@@ -2624,7 +2624,7 @@ internal partial class Module1
         {
             // The handle's text becomes the message of any load failure raised below, so it is set
             // before any step that can fail.
-            SetHandleTarget((PointerHolderH*)e, "The C++ module failed to load.\n");
+            SetHandleTarget((NativeGcRefBridgeMessage*)e, "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -2643,7 +2643,7 @@ internal partial class Module1
                 ReleaseAfterFailure(e, ex);
             }
 
-            RaiseLoadFailure(GetHandleTarget((PointerHolderH*)e), ex);
+            RaiseLoadFailure(GetHandleTarget((NativeGcRefBridgeMessage*)e), ex);
         }
         catch
         {
@@ -2652,19 +2652,19 @@ internal partial class Module1
                 ReleaseAfterFailure(e, null);
             }
 
-            RaiseLoadFailure(GetHandleTarget((PointerHolderH*)e), null);
+            RaiseLoadFailure(GetHandleTarget((NativeGcRefBridgeMessage*)e), null);
         }
     }
 
     internal static unsafe LanguageSupport* AllocateBridgeHandle(LanguageSupport* e)
     {
-        AllocateHandleRef((PointerHolderH*)e);
+        AllocateHandleRef((NativeGcRefBridgeMessage*)e);
         return e;
     }
 
     internal static unsafe void FreeBridgeHandle(LanguageSupport* e)
     {
-        FreeHandleRef((PointerHolderH*)e);
+        FreeHandleRef((NativeGcRefBridgeMessage*)e);
     }
 
     /// <summary>
@@ -2672,7 +2672,7 @@ internal partial class Module1
     /// GetHandleTarget assume this has already run.
     /// </summary>
     [DebuggerStepThrough]
-    internal static unsafe PointerHolderH* AllocateHandleRef(PointerHolderH* e)
+    internal static unsafe NativeGcRefBridgeMessage* AllocateHandleRef(NativeGcRefBridgeMessage* e)
     {
         System.IntPtr value = (nint)GCHandle.Alloc(null);
         *(long*)e = (long)value.ToPointer();
@@ -2680,7 +2680,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void FreeHandleRef(PointerHolderH* e)
+    internal static unsafe void FreeHandleRef(NativeGcRefBridgeMessage* e)
     {
         nint value = new IntPtr(*(long*)e);
         GCHandle gCHandle = (GCHandle)value;
@@ -2689,7 +2689,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe PointerHolderH* SetHandleTarget(PointerHolderH* e, string t)
+    internal static unsafe NativeGcRefBridgeMessage* SetHandleTarget(NativeGcRefBridgeMessage* e, string t)
     {
         nint value = new IntPtr(*(long*)e);
         GCHandle gCHandle = (GCHandle)value;
@@ -2701,7 +2701,7 @@ internal partial class Module1
     /// Returns the string stored by SetHandleTarget. The cast throws if another object type was
     /// placed in the handle.
     /// </summary>
-    internal static unsafe string GetHandleTarget(PointerHolderH* e)
+    internal static unsafe string GetHandleTarget(NativeGcRefBridgeMessage* e)
     {
         nint value = new IntPtr(*(long*)e);
         GCHandle gCHandle = (GCHandle)value;
@@ -3138,7 +3138,7 @@ internal partial class Module1
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void aza(ec* p0);
+    public static extern unsafe void aza(AliasSuiteHolder* p0);
 
     [DllImport("DortaLin.Native", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

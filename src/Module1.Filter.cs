@@ -422,16 +422,16 @@ internal partial class Module1 {
     public static extern void RegisterModuleUninitializer(System.EventHandler p0);
     
     [FixedAddressValueType]
-    internal static f.Progress.State ProgressStateA;
+    internal static ModuleSupport.Progress.State ProgressStateA;
     
     [FixedAddressValueType]
     internal static bool ProgressFlag;
     
     [FixedAddressValueType]
-    internal static f.Progress.State ProgressStateB;
+    internal static ModuleSupport.Progress.State ProgressStateB;
     
     [FixedAddressValueType]
-    internal static f.Progress.State ProgressStateC;
+    internal static ModuleSupport.Progress.State ProgressStateC;
     
     [FixedAddressValueType]
     internal static int ExitCallbackLatch;
@@ -440,7 +440,7 @@ internal partial class Module1 {
     internal static int ExitCallbackPending;
     
     [FixedAddressValueType]
-    internal static f.Progress.State ProgressStateD;
+    internal static ModuleSupport.Progress.State ProgressStateD;
     
     [FixedAddressValueType]
     internal static int StartupRefCount;
@@ -631,7 +631,7 @@ internal partial class Module1 {
     /// Makes the dialog's handle slot and opens the model on the document the host handed in.
     /// </summary>
     internal static unsafe void FilterPrepare(GFFilter* a) {
-        AllocGcHandle((gz*)&a->dialog);
+        AllocGcHandle((NativeGcRefString*)&a->dialog);
         OpenModel(&a->model, a->documentWidth, a->documentHeight, a->documentResolution);
     }
     
@@ -835,56 +835,56 @@ internal partial class Module1 {
         *(long*)a = 0L;
     }
     
-    internal static unsafe NativeGcRefOne* AllocGcHandle(NativeGcRefOne* a, ComboBox t) {
+    internal static unsafe NativeGcRefComboBox* AllocGcHandle(NativeGcRefComboBox* a, ComboBox t) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(IntPtr*)a = handle;
         return a;
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(NativeGcRefOne* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefComboBox* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
         *(long*)a = 0L;
     }
     
-    internal static unsafe NativeGcRefTwo* AllocGcHandle(NativeGcRefTwo* a, Label t) {
+    internal static unsafe NativeGcRefLabel* AllocGcHandle(NativeGcRefLabel* a, Label t) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(IntPtr*)a = handle;
         return a;
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(NativeGcRefTwo* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefLabel* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
         *(long*)a = 0L;
     }
     
-    internal static unsafe NativeGcRefThree* AllocGcHandle(NativeGcRefThree* a, BridaTixPopUpButton t) {
+    internal static unsafe NativeGcRefPopUpButton* AllocGcHandle(NativeGcRefPopUpButton* a, BridaTixPopUpButton t) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(IntPtr*)a = handle;
         return a;
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(NativeGcRefThree* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefPopUpButton* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
         *(long*)a = 0L;
     }
     
-    internal static unsafe NativeGcRefFour* AllocGcHandle(NativeGcRefFour* a, ScrollBar t) {
+    internal static unsafe NativeGcRefScrollBar* AllocGcHandle(NativeGcRefScrollBar* a, ScrollBar t) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(IntPtr*)a = handle;
         return a;
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(NativeGcRefFour* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefScrollBar* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
@@ -895,34 +895,34 @@ internal partial class Module1 {
     /// The cast throws if the handle's target is not a ScrollBar. The same rule applies to the
     /// other typed getters below.
     /// </summary>
-    internal static unsafe ScrollBar GetGcHandleTarget(NativeGcRefFour* a) {
+    internal static unsafe ScrollBar GetGcHandleTarget(NativeGcRefScrollBar* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         return (ScrollBar)handle.Target;
     }
     
-    internal static unsafe NativeGcRefFive* AllocGcHandle(NativeGcRefFive* a, TextBox t) {
+    internal static unsafe NativeGcRefTextBox* AllocGcHandle(NativeGcRefTextBox* a, TextBox t) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(IntPtr*)a = handle;
         return a;
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(NativeGcRefFive* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefTextBox* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
         *(long*)a = 0L;
     }
     
-    internal static unsafe NativeGcRefSix* AllocGcHandle(NativeGcRefSix* a, BridaTixSlider t) {
+    internal static unsafe NativeGcRefSlider* AllocGcHandle(NativeGcRefSlider* a, BridaTixSlider t) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(IntPtr*)a = handle;
         return a;
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(NativeGcRefSix* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefSlider* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
@@ -1102,7 +1102,7 @@ internal partial class Module1 {
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(fg* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefScaleDialog* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
@@ -1114,14 +1114,14 @@ internal partial class Module1 {
     /// already hold a live handle.
     /// </summary>
     [DebuggerStepThrough]
-    internal static unsafe fg* SetGcHandleTarget(fg* a, ScaleDialogWin t) {
+    internal static unsafe NativeGcRefScaleDialog* SetGcHandleTarget(NativeGcRefScaleDialog* a, ScaleDialogWin t) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Target = t;
         return a;
     }
     
-    internal static unsafe ScaleDialogWin GetGcHandleTarget(fg* a) {
+    internal static unsafe ScaleDialogWin GetGcHandleTarget(NativeGcRefScaleDialog* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         return (ScaleDialogWin)handle.Target;
@@ -1411,7 +1411,7 @@ internal partial class Module1 {
     }
     
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(fm* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefExpressDialog* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
@@ -1419,14 +1419,14 @@ internal partial class Module1 {
     }
     
     [DebuggerStepThrough]
-    internal static unsafe fm* SetGcHandleTarget(fm* a, ExpressDialogWin t) {
+    internal static unsafe NativeGcRefExpressDialog* SetGcHandleTarget(NativeGcRefExpressDialog* a, ExpressDialogWin t) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Target = t;
         return a;
     }
     
-    internal static unsafe ExpressDialogWin GetGcHandleTarget(fm* a) {
+    internal static unsafe ExpressDialogWin GetGcHandleTarget(NativeGcRefExpressDialog* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         return (ExpressDialogWin)handle.Target;
@@ -1454,7 +1454,7 @@ internal partial class Module1 {
     /// it is open.
     /// </summary>
     internal static unsafe int RunExpressDialog(ScaleExpressDialog* a) {
-        AllocGcHandle((gz*)&a->dialog);
+        AllocGcHandle((NativeGcRefString*)&a->dialog);
         SetGcHandleTarget(&a->dialog, new ExpressDialogWin(&a->model));
         int result = (GetGcHandleTarget(&a->dialog).ShowDialog() != DialogResult.OK) ? 1 : 0;
         if (result != 0) {
@@ -1786,29 +1786,29 @@ internal partial class Module1 {
     }
     
     internal static void ResetProgressStateA() {
-        ProgressStateA = f.Progress.State.Uninitialized;
+        ProgressStateA = ModuleSupport.Progress.State.Uninitialized;
     }
 
     internal static void ResetProgressStateC() {
-        ProgressStateC = f.Progress.State.Uninitialized;
+        ProgressStateC = ModuleSupport.Progress.State.Uninitialized;
     }
 
     internal static void ResetProgressStateD() {
-        ProgressStateD = f.Progress.State.Uninitialized;
+        ProgressStateD = ModuleSupport.Progress.State.Uninitialized;
     }
 
     internal static void ResetProgressStateB() {
-        ProgressStateB = f.Progress.State.Uninitialized;
+        ProgressStateB = ModuleSupport.Progress.State.Uninitialized;
     }
     
-    internal static unsafe void InitializeDefaultDomain(f.LanguageSupport* a) {
-        SetGcHandleTarget((gz*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+    internal static unsafe void InitializeDefaultDomain(ModuleSupport.LanguageSupport* a) {
+        SetGcHandleTarget((NativeGcRefString*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         bwj();
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void InitializeUninitializer(f.LanguageSupport* a) {
-        SetGcHandleTarget((gz*)a, "The C++ module failed to load during registration for the unload events.\n");
+    internal static unsafe void InitializeUninitializer(ModuleSupport.LanguageSupport* a) {
+        SetGcHandleTarget((NativeGcRefString*)a, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(DomainUnload));
     }
 
@@ -1850,7 +1850,7 @@ internal partial class Module1 {
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal static unsafe void CleanupAfterFailure(f.LanguageSupport* a, Exception innerException) {
+    internal static unsafe void CleanupAfterFailure(ModuleSupport.LanguageSupport* a, Exception innerException) {
         try {
             bool isLastDomain = Interlocked.Decrement(ref FilterLoadedDomainCount) == 0;
             RunAppExitCallback();
@@ -1868,7 +1868,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static unsafe void InitializeModule(f.LanguageSupport* a) {
+    internal static unsafe void InitializeModule(ModuleSupport.LanguageSupport* a) {
         // This stays false until the reference count is actually incremented, so a failure before
         // that point does not decrement a count that was never raised.
         bool countRaised = false;
@@ -1876,7 +1876,7 @@ internal partial class Module1 {
         try {
             // The stored message names the stage that failed. It is passed on with any exception
             // thrown below.
-            SetGcHandleTarget((gz*)a, "The C++ module failed to load.\n");
+            SetGcHandleTarget((NativeGcRefString*)a, "The C++ module failed to load.\n");
             // The increment and the flag are placed in a finally block of a constrained region, so
             // an asynchronous abort cannot separate them.
             RuntimeHelpers.PrepareConstrainedRegions();
@@ -1892,23 +1892,23 @@ internal partial class Module1 {
             if (countRaised) {
                 CleanupAfterFailure(a, ex);
             }
-            ThrowModuleLoadException(GetGcHandleTarget((gz*)a), ex);
+            ThrowModuleLoadException(GetGcHandleTarget((NativeGcRefString*)a), ex);
         }
         catch {
             if (countRaised) {
                 CleanupAfterFailure(a, (Exception)null);
             }
-            ThrowModuleLoadException(GetGcHandleTarget((gz*)a), (Exception)null);
+            ThrowModuleLoadException(GetGcHandleTarget((NativeGcRefString*)a), (Exception)null);
         }
     }
 
-    internal static unsafe f.LanguageSupport* ConstructLanguageSupport(f.LanguageSupport* a) {
-        AllocGcHandle((gz*)a);
+    internal static unsafe ModuleSupport.LanguageSupport* ConstructLanguageSupport(ModuleSupport.LanguageSupport* a) {
+        AllocGcHandle((NativeGcRefString*)a);
         return a;
     }
 
-    internal static unsafe void DestroyLanguageSupport(f.LanguageSupport* a) {
-        FreeGcHandle((gz*)a);
+    internal static unsafe void DestroyLanguageSupport(ModuleSupport.LanguageSupport* a) {
+        FreeGcHandle((NativeGcRefString*)a);
     }
 
     /// <summary>
@@ -1916,14 +1916,14 @@ internal partial class Module1 {
     /// SetGcHandleTarget.
     /// </summary>
     [DebuggerStepThrough]
-    internal static unsafe gz* AllocGcHandle(gz* a) {
+    internal static unsafe NativeGcRefString* AllocGcHandle(NativeGcRefString* a) {
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(IntPtr*)a = handle;
         return a;
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(gz* a) {
+    internal static unsafe void FreeGcHandle(NativeGcRefString* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
@@ -1931,14 +1931,14 @@ internal partial class Module1 {
     }
     
     [DebuggerStepThrough]
-    internal static unsafe gz* SetGcHandleTarget(gz* a, string t) {
+    internal static unsafe NativeGcRefString* SetGcHandleTarget(NativeGcRefString* a, string t) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         handle.Target = t;
         return a;
     }
     
-    internal static unsafe string GetGcHandleTarget(gz* a) {
+    internal static unsafe string GetGcHandleTarget(NativeGcRefString* a) {
         IntPtr pointer = new IntPtr(*(long*)a);
         GCHandle handle = (GCHandle)pointer;
         return (string)handle.Target;
@@ -2247,7 +2247,7 @@ internal partial class Module1 {
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void bwx(f.LanguageSupport* p0);
+    public static extern unsafe void bwx(ModuleSupport.LanguageSupport* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
