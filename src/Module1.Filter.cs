@@ -19,9 +19,9 @@ using ValvoNix;
 internal partial class Module1 {
 
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe std.p* StringConstruct(std.p* p0, sbyte* p1) {
+    public static unsafe std.NativeString* StringConstruct(std.NativeString* p0, sbyte* p1) {
         *(NativeBuffer*)p0 = default(NativeBuffer);
-        return (std.p*)AssignCString((std.NativeBuffer2*)p0, p1);
+        return (std.NativeString*)AssignCString((std.NativeBuffer2*)p0, p1);
     }
     
     [SuppressUnmanagedCodeSecurity]
@@ -32,15 +32,15 @@ internal partial class Module1 {
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringConstruct(std.p* p0, std.p* p1);
+    public static extern unsafe std.NativeString* StringConstruct(std.NativeString* p0, std.NativeString* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe void StringDestroy(std.p* p0) {
+    public static unsafe void StringDestroy(std.NativeString* p0) {
         DisposeNative((std.NativeBuffer2*)p0);
     }
     
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe sbyte* StringData(std.p* p0) {
+    public static unsafe sbyte* StringData(std.NativeString* p0) {
         return GetCString((NativeBuffer*)p0);
     }
 
@@ -181,7 +181,7 @@ internal partial class Module1 {
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* OutputStreamString(std.ej* p0, std.p* p1);
+    public static extern unsafe std.NativeString* OutputStreamString(std.ej* p0, std.NativeString* p1);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -221,7 +221,7 @@ internal partial class Module1 {
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void StringReserve(std.p* p0, ulong p1);
+    public static extern unsafe void StringReserve(std.NativeString* p0, ulong p1);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -237,12 +237,12 @@ internal partial class Module1 {
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringConstruct(std.p* p0);
+    public static extern unsafe std.NativeString* StringConstruct(std.NativeString* p0);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringAssign(std.p* p0, std.p* p1);
+    public static extern unsafe std.NativeString* StringAssign(std.NativeString* p0, std.NativeString* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -262,17 +262,17 @@ internal partial class Module1 {
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringAppend(std.p* p0, sbyte* p1);
+    public static extern unsafe std.NativeString* StringAppend(std.NativeString* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe ulong StringFind(std.p* p0, sbyte p1, ulong p2);
+    public static extern unsafe ulong StringFind(std.NativeString* p0, sbyte p1, ulong p2);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringAssignRange(std.p* p0, std.p* p1, ulong p2, ulong p3);
+    public static extern unsafe std.NativeString* StringAssignRange(std.NativeString* p0, std.NativeString* p1, ulong p2, ulong p3);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -282,22 +282,22 @@ internal partial class Module1 {
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringAssign(std.p* p0, sbyte* p1);
+    public static extern unsafe std.NativeString* StringAssign(std.NativeString* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe void StringPushBack(std.p* p0, sbyte p1) {
+    public static unsafe void StringPushBack(std.NativeString* p0, sbyte p1) {
         AppendChar((NativeBuffer*)p0, p1);
     }
     
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe ulong StringSize(std.p* p0) {
+    public static unsafe ulong StringSize(std.NativeString* p0) {
         return GetLength((NativeBuffer*)p0);
     }
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void StringClear(std.p* p0);
+    public static extern unsafe void StringClear(std.NativeString* p0);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -308,12 +308,12 @@ internal partial class Module1 {
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [return:  MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool StringEmpty(std.p* p0);
+    public static extern unsafe bool StringEmpty(std.NativeString* p0);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringAddAssign(std.p* p0, sbyte* p1);
+    public static extern unsafe std.NativeString* StringAddAssign(std.NativeString* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -366,35 +366,35 @@ internal partial class Module1 {
     public static extern unsafe HICON__* LoadCursorA(HINSTANCE__* p0, sbyte* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe std.p* StringErase(std.p* p0, ulong p1, ulong p2) {
-        return (std.p*)EraseRange((NativeBuffer*)p0, p1, p2);
+    public static unsafe std.NativeString* StringErase(std.NativeString* p0, ulong p1, ulong p2) {
+        return (std.NativeString*)EraseRange((NativeBuffer*)p0, p1, p2);
     }
 
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe ulong StringFindLast(std.p* p0, sbyte p1, ulong p2) {
+    public static unsafe ulong StringFindLast(std.NativeString* p0, sbyte p1, ulong p2) {
         return FindLast((NativeBuffer*)p0, p1, p2);
     }
     
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe std.p* StringAppend(std.p* p0, std.p* p1) {
-        return (std.p*)AppendString((NativeBuffer*)p0, (NativeBuffer*)p1);
+    public static unsafe std.NativeString* StringAppend(std.NativeString* p0, std.NativeString* p1) {
+        return (std.NativeString*)AppendString((NativeBuffer*)p0, (NativeBuffer*)p1);
     }
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [return:  MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool StringEquals(std.p* p0, std.p* p1);
+    public static extern unsafe bool StringEquals(std.NativeString* p0, std.NativeString* p1);
     
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe sbyte* StringAt(std.p* p0, ulong p1) {
+    public static unsafe sbyte* StringAt(std.NativeString* p0, ulong p1) {
         return CharAt((NativeBuffer*)p0, p1);
     }
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.p* StringConcat(std.p* p0, std.p* p1, sbyte* p2);
+    public static extern unsafe std.NativeString* StringConcat(std.NativeString* p0, std.NativeString* p1, sbyte* p2);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
@@ -1593,7 +1593,7 @@ internal partial class Module1 {
     /// <summary>
     /// Decodes the string's bytes as strict UTF-8. Malformed bytes throw instead of being replaced.
     /// </summary>
-    internal static unsafe string NewSystemString(std.p* s) {
+    internal static unsafe string NewSystemString(std.NativeString* s) {
         return new string(StringData(s), 0, (int)StringSize(s), new System.Text.UTF8Encoding(true, true));
     }
     
@@ -1688,7 +1688,7 @@ internal partial class Module1 {
     /// Joins a path and a component with a backslash (92). A separator is added only when the path
     /// is non-empty and does not already end in one, so an empty path yields just the component.
     /// </summary>
-    internal static unsafe void AppendPathComponent(std.p* path, std.p* component) {
+    internal static unsafe void AppendPathComponent(std.NativeString* path, std.NativeString* component) {
         ulong num = StringSize(path);
         if (num > (ulong)0L) {
             sbyte* value = StringAt(path, num - 1uL);
@@ -1731,8 +1731,8 @@ internal partial class Module1 {
     /// Constructs the string in place when storage is given. The placement delete in the finally
     /// block runs only if the copy throws.
     /// </summary>
-    internal static unsafe void ConstructString(std.fx* a, std.p* _Ptr, std.p* _Val) {
-        std.p* ptr = _Ptr;
+    internal static unsafe void ConstructString(std.fx* a, std.NativeString* _Ptr, std.NativeString* _Val) {
+        std.NativeString* ptr = _Ptr;
         void* place = _Ptr;
         bool flag = false;
         try {

@@ -4,7 +4,7 @@ using Microsoft.VisualC;
 
 /// <summary>
 /// The native C++ string: a heap block of chars kept NUL-terminated, its length and its capacity.
-/// std.NativeBuffer2 (001) and std.p (002) are the same string under other names.
+/// std.NativeBuffer2 (001) and std.NativeString (002) are the same string under other names.
 /// </summary>
 [NativeCppClass]
 [DebugInfoInPDB]

@@ -11,7 +11,7 @@ namespace std
 	[DebugInfoInPDB]
 	[MiscellaneousBits(64)]
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
-	internal struct p
+	internal struct NativeString
 	{
 		private NativeBuffer text;
 	}
