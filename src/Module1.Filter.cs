@@ -156,67 +156,67 @@ internal partial class Module1 {
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void OutputStreamDestroy(std.ej* p0);
+    public static extern unsafe void OutputStreamDestroy(std.NativeStringStream* p0);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void StreamClear(std.cv* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+    public static extern unsafe void StreamClear(std.NativeIos* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.cu* StreamBuffer(std.cv* p0);
+    public static extern unsafe std.NativeStreamBuffer* StreamBuffer(std.NativeIos* p0);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.cw* StreamFlush(std.cw* p0);
+    public static extern unsafe std.NativeOutputStream* StreamFlush(std.NativeOutputStream* p0);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.ej* OutputStreamConstruct(std.ej* p0, int p1, int p2);
+    public static extern unsafe std.NativeStringStream* OutputStreamConstruct(std.NativeStringStream* p0, int p1, int p2);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.NativeString* OutputStreamString(std.ej* p0, std.NativeString* p1);
+    public static extern unsafe std.NativeString* OutputStreamString(std.NativeStringStream* p0, std.NativeString* p1);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe int BufferPutChar(std.cu* p0, sbyte p1);
+    public static extern unsafe int BufferPutChar(std.NativeStreamBuffer* p0, sbyte p1);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void BufferLock(std.cu* p0);
+    public static extern unsafe void BufferLock(std.NativeStreamBuffer* p0);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void BufferUnlock(std.cu* p0);
+    public static extern unsafe void BufferUnlock(std.NativeStreamBuffer* p0);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.cw* StreamTie(std.cv* p0);
+    public static extern unsafe std.NativeOutputStream* StreamTie(std.NativeIos* p0);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void StreamFinish(std.cw* p0);
+    public static extern unsafe void StreamFinish(std.NativeOutputStream* p0);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe long BufferPutChars(std.cu* p0, sbyte* p1, long p2);
+    public static extern unsafe long BufferPutChars(std.NativeStreamBuffer* p0, sbyte* p1, long p2);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe sbyte StreamFill(std.cv* p0);
+    public static extern unsafe sbyte StreamFill(std.NativeIos* p0);
     
     [SuppressUnmanagedCodeSecurity]
     [DllImport("DortaLin.Native", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]

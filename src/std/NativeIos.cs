@@ -11,7 +11,7 @@ namespace std
 	[DebugInfoInPDB]
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	[NativeCppClass]
-	internal struct cv
+	internal struct NativeIos
 	{
 		private int data;
 	}
