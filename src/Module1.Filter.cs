@@ -449,11 +449,11 @@ internal partial class Module1 {
     internal static unsafe void* ModuleHandleValue;
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool LessThan(std.z* a, int* _Left, int* _Right) {
+    internal static unsafe bool LessThan(std.NativeIntLess* a, int* _Left, int* _Right) {
         return *(int*)_Left < *(int*)_Right;
     }
     
-    internal static unsafe int* ValueAddress(std.w* _Val) {
+    internal static unsafe int* ValueAddress(std.NativeIntValue* _Val) {
         return (int*)_Val;
     }
     
@@ -1731,7 +1731,7 @@ internal partial class Module1 {
     /// Constructs the string in place when storage is given. The placement delete in the finally
     /// block runs only if the copy throws.
     /// </summary>
-    internal static unsafe void ConstructString(std.fx* a, std.NativeString* _Ptr, std.NativeString* _Val) {
+    internal static unsafe void ConstructString(std.NativeStringAllocator* a, std.NativeString* _Ptr, std.NativeString* _Val) {
         std.NativeString* ptr = _Ptr;
         void* place = _Ptr;
         bool flag = false;

@@ -11,7 +11,7 @@ namespace std
 	[DebugInfoInPDB]
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	[NativeCppClass]
-	internal struct fx
+	internal struct NativeStringAllocator
 	{
 		private int data;
 	}
