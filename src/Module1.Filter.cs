@@ -467,11 +467,11 @@ internal partial class Module1 {
         return a;
     }
     
-    internal static unsafe std.u._Node** NodeLeft(std.u._Node* _Pnode) {
-        return (std.u._Node**)_Pnode;
+    internal static unsafe std.NativeTree._Node** NodeLeft(std.NativeTree._Node* _Pnode) {
+        return (std.NativeTree._Node**)_Pnode;
     }
     
-    internal static unsafe void DeallocateNode(std.ab* a, std.u._Node* _Ptr, ulong _Count) {
+    internal static unsafe void DeallocateNode(std.NativeTreeAllocator* a, std.NativeTree._Node* _Ptr, ulong _Count) {
         delete((void*)_Ptr);
     }
     

@@ -11,7 +11,7 @@ namespace std
 	[DebugInfoInPDB]
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	[NativeCppClass]
-	internal struct u
+	internal struct NativeTree
 	{
 		private int data;
 
