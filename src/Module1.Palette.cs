@@ -561,7 +561,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void AssignAllocatorBase(std.NativeAllocatorBase* a, std.NativeAllocatorBase* b);
+	public static extern unsafe void AssignAllocatorBase(std.LockHandle* a, std.LockHandle* b);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -569,5 +569,5 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void AssignHashAllocator(std.NativeHashAllocator* a, std.NativeHashAllocator* b);
+	public static extern unsafe void AssignHashAllocator(std.TimerHandle* a, std.TimerHandle* b);
 }

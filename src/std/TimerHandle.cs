@@ -9,13 +9,13 @@ namespace std
 	[NativeCppClass]
 	[DebugInfoInPDB]
 	[MiscellaneousBits(64)]
-	internal struct NativeHashAllocator
+	internal struct TimerHandle
 	{
 		/// <summary>
 		/// Copies b into a by native assignment.
 		/// </summary>
 		[SpecialName]
-		public static unsafe void Assign(NativeHashAllocator* a, NativeHashAllocator* b)
+		public static unsafe void Assign(TimerHandle* a, TimerHandle* b)
 		{
 			Module1.AssignHashAllocator(a, b);
 		}

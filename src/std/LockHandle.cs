@@ -9,13 +9,13 @@ namespace std
 	[NativeCppClass]
 	[DebugInfoInPDB]
 	[MiscellaneousBits(64)]
-	internal struct NativeAllocatorBase
+	internal struct LockHandle
 	{
 		/// <summary>
 		/// Copies b into a by native assignment.
 		/// </summary>
 		[SpecialName]
-		public static unsafe void Assign(NativeAllocatorBase* a, NativeAllocatorBase* b)
+		public static unsafe void Assign(LockHandle* a, LockHandle* b)
 		{
 			Module1.AssignAllocatorBase(a, b);
 		}
