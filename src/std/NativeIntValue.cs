@@ -11,15 +11,8 @@ namespace std
 	[DebugInfoInPDB]
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	[NativeCppClass]
-	internal struct u
+	internal struct NativeIntValue
 	{
 		private int data;
-
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct _Node
-		{
-			private int data;
-		}
 	}
 }

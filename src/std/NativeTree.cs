@@ -11,8 +11,15 @@ namespace std
 	[DebugInfoInPDB]
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	[NativeCppClass]
-	internal struct ab
+	internal struct NativeTree
 	{
 		private int data;
+
+		[StructLayout(LayoutKind.Sequential, Size = 4)]
+		[NativeCppClass]
+		internal struct _Node
+		{
+			private int data;
+		}
 	}
 }
