@@ -424,8 +424,8 @@ internal partial class Module1
 
 	/// <summary>
 	/// The one loader of the numbered UI strings. Their table is not part of this source, so every
-	/// number gives the empty string; aml, GetUIString, WGDStr, GetResourceString, GetEncodedString,
-	/// GfExports.GetString and LoadString reach it.
+	/// number gives the empty string; GetFilterString, GetUIString, WGDStr, GetResourceString,
+	/// GetEncodedString, GfExports.GetString and LoadString reach it.
 	/// </summary>
 	internal static unsafe sbyte* GetResourceText(int strID)
 	{
