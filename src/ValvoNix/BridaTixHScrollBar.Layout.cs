@@ -257,14 +257,14 @@ namespace ValvoNix
    		} 
 
 		// by virtue of the event declaration, this sends properly to all concerned
-		protected void raise_ValueChanged(Object value0, EventArgs value1)
+		protected void RaiseValueChanged(Object sender, EventArgs e)
 		{
    			// The handler is copied to a local so a removal between the null check and the call
    			// cannot leave it null.
    			System.EventHandler handler = valueChangedHandler;
 			if (handler != null) 
 			{
-         				handler(value0, value1);
+         				handler(sender, e);
 			} 
 		}
 

@@ -206,7 +206,7 @@ namespace ValvoNix
 		
 		protected virtual void OnValueChanged( EventArgs e)
 		{
-			raise_ValueChanged( this, e );
+			RaiseValueChanged( this, e );
 		}
 		
 		protected override void OnPaint( PaintEventArgs e)
