@@ -941,10 +941,8 @@ namespace ValvoNix
 
         protected virtual void drawThumb(Graphics g, Rectangle r)
         {
-            // x holds the top edge and y the left edge; each RectangleF below takes y as its X and
-            // x as its Y.
-            float x = r.Top;
-            float y = r.Left;
+            float y = r.Top;
+            float x = r.Left;
             float width = r.Width;
             float height;
 
@@ -961,16 +959,16 @@ namespace ValvoNix
             // offset of 2.
             if(size.Width < width)
             {
-                y = (y + (width - size.Width) * 0.5f);
+                x = (x + (width - size.Width) * 0.5f);
                 width = size.Width;
             }
 
             height = size.Height;
 			
-            RectangleF dest = new RectangleF(y, x, width, height);
+            RectangleF dest = new RectangleF(x, y, width, height);
             g.DrawImage(this._thumbTopLeftCap, dest);
 
-            x = (x + size.Height);
+            y = (y + size.Height);
 
             size = this._thumbBottomRightCap.Size;
             height = (float)r.Height - height ;
@@ -980,7 +978,7 @@ namespace ValvoNix
             for(int i = 0, count = (int)height; i < count; i++)
             {
                 dest = new RectangleF(
-                    y, (i + x), width, 1);
+                    x, (i + y), width, 1);
                 g.DrawImage(this._thumbFill, dest);
 
             }//for
@@ -990,18 +988,18 @@ namespace ValvoNix
 
             // The bottom cap is anchored to the thumb's bottom edge independently of the top cap,
             // so on a short thumb the two caps overlap.
-            x = r.Top + r.Height - size.Height;
-            y = r.Left;
+            y = r.Top + r.Height - size.Height;
+            x = r.Left;
             width = r.Width;
 
             if(size.Width < width)
             {
-                y = (y + (width - size.Width) * 0.5f);
+                x = (x + (width - size.Width) * 0.5f);
                 width = size.Width;
             }
             height = size.Height;
 
-            dest = new RectangleF(y, x, width, height);
+            dest = new RectangleF(x, y, width, height);
             g.DrawImage(this._thumbBottomRightCap, dest);
         }//drawThumb
 
