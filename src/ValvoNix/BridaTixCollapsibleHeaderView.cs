@@ -40,7 +40,7 @@ namespace ValvoNix
         {
             SetStyle(ControlStyles.DoubleBuffer, true);
             SetStyle(ControlStyles.UserPaint, true);
-            SetStyle(ControlStyles.AllPaintingInWmPaint, true);;
+            SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             _highlightState = HighlightState.HighlightOff;
             _mouseDown = false;
             _disclosureControl = null;
@@ -62,7 +62,6 @@ namespace ValvoNix
             if (_disclosureControl != null)
             {
                 BridaTixCollapsibleView collapsableView = (BridaTixCollapsibleView)containingView;
-                BridaTixDisclosureTriangleControl otc = (BridaTixDisclosureTriangleControl)_disclosureControl;
                 if (collapsableView.Expanded)
                     ((BridaTixDisclosureTriangleControl)_disclosureControl).State = BridaTixDisclosureTriangleControl.States.Expanded;
                 else
@@ -115,7 +114,6 @@ namespace ValvoNix
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Graphics g = e.Graphics;
             base.OnPaint(e);
         }
 			
@@ -159,7 +157,6 @@ namespace ValvoNix
         /// </summary>
         private void controlAdded(Object sender, ControlEventArgs e)
         {
-            string s = e.Control.GetType().ToString();
             // Type.GetType with a plain name searches only the calling assembly and mscorlib, so
             // these checks depend on both types living in this assembly.
             if (e.Control.GetType() == System.Type.GetType("ValvoNix.BridaTixDisclosureTriangleControl"))

@@ -53,7 +53,6 @@ namespace ValvoNix
             _mouseDown = false;
 
             Assembly myAssembly = Assembly.GetExecutingAssembly();
-            string thisExe = myAssembly.GetName().Name;
             // Images come from this assembly's resource set; a missing entry leaves that image
             // null and nothing is drawn for it.
             ResourceManager myResources = new ResourceManager("DortaLin.BridaTixDisclosureTriangleControl", myAssembly);
@@ -88,7 +87,6 @@ namespace ValvoNix
             _mouseDown = false;
 
             Assembly myAssembly = Assembly.GetExecutingAssembly();
-            string thisExe = myAssembly.GetName().Name;
             ResourceManager myResources = new ResourceManager("DortaLin.BridaTixDisclosureTriangleControl", myAssembly);
 		  
             _collapsedImage = (Image)myResources.GetObject("BridaTixDisclosureClosed");
