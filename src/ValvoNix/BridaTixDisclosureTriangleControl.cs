@@ -173,7 +173,7 @@ namespace ValvoNix
                 Image i = r.Contains( p ) ? ((_state == States.Expanded) ? _expandedPressedImage : _collapsedPressedImage) :
                     ((_state == States.Expanded) ? _expandedImage : _collapsedImage);
                 // Repaints only when the image changes, avoiding a refresh on every mouse move.
-                if ( (Object)i != (Object)_currentImage )
+                if ( i != _currentImage )
                 {
                     _currentImage = i;
                     Refresh();

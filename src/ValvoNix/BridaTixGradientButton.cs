@@ -76,12 +76,12 @@ namespace ValvoNix
 				Rectangle ab = ClientRectangle;
 				// The black copy drawn one pixel down and right sits behind the gray text as a
 				// drop shadow.
-				ab.X = (int)(ab.X + 1);
-				ab.Y = (int)(ab.Y + 1);
-				RectangleF rectBack = (RectangleF)ab;
+				ab.X = ab.X + 1;
+				ab.Y = ab.Y + 1;
+				RectangleF rectBack = ab;
 				e.Graphics.DrawString( this.Text, Font, blackBrush, rectBack, sf );
 				
-				RectangleF rect = (RectangleF)ClientRectangle;
+				RectangleF rect = ClientRectangle;
 				e.Graphics.DrawString( this.Text, Font, brush, rect, sf );
 				sf.Dispose();
 			}

@@ -51,7 +51,7 @@ namespace ValvoNix
 			capSize = _thumbBottomRightCap.Size;
     		// Example: a 40-wide thumb with 5-wide caps gets 30 slices. A thumb narrower than both
     		// caps together gets none.
-    		width = (float) (r.Width - width - capSize.Width);
+    		width = r.Width - width - capSize.Width;
 			int i = 0; 
 			int w = (int)width;
 			while( i < w)

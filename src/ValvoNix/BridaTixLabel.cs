@@ -141,9 +141,9 @@ namespace ValvoNix
                 Rectangle r2 = ClientRectangle;
                 // Moving X and Y by one keeps the same width and height, so a right- or
                 // bottom-aligned shadow still falls one pixel off the main text.
-                r2.X = (int)(r2.X + 1);
-                r2.Y = (int)(r2.Y + 1 );
-                RectangleF r2f = (RectangleF)r2;
+                r2.X = r2.X + 1;
+                r2.Y = r2.Y + 1;
+                RectangleF r2f = r2;
                 using (SolidBrush shadowBrush = new SolidBrush(c))
                     e.Graphics.DrawString( Text, Font, shadowBrush,
                         r2f, stringFormat1);
@@ -152,7 +152,7 @@ namespace ValvoNix
             {
                 // The grey is fixed here, so changing ForeColor does not alter the drawn text.
                 Color c = Color.FromArgb( 175, 175, 175 );
-                RectangleF r3f = (RectangleF)this.ClientRectangle;
+                RectangleF r3f = this.ClientRectangle;
                 using (SolidBrush textBrush = new SolidBrush(c))
                     e.Graphics.DrawString( Text, Font, textBrush,
                         r3f, stringFormat1);

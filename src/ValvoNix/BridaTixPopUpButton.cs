@@ -163,7 +163,7 @@ namespace ValvoNix
 
 
 			// first, get the text width so we can center the text
-			SizeF areaSize = (SizeF)ClientRectangle.Size;
+			SizeF areaSize = ClientRectangle.Size;
 			SizeF textSize = areaSize;
 			textSize = e.Graphics.MeasureString( currentItem.Text, Font, areaSize, sf );
 

@@ -971,7 +971,7 @@ namespace ValvoNix
             y = (y + size.Height);
 
             size = this._thumbBottomRightCap.Size;
-            height = (float)r.Height - height ;
+            height = r.Height - height ;
             height = height - size.Height;
 
             //##  Draw middle...
