@@ -45,7 +45,7 @@ namespace ValvoNix
 			
 		}
 		
-		private void dispose()
+		private void disposeComponents()
 		{
 			if ( components != null) 
 			{
@@ -73,12 +73,12 @@ namespace ValvoNix
 				StringFormat sf = new StringFormat();
 				sf.Alignment = StringAlignment.Center;
 				sf.LineAlignment = StringAlignment.Center;
-				Rectangle ab = ClientRectangle;
+				Rectangle shadowRect = ClientRectangle;
 				// The black copy drawn one pixel down and right sits behind the gray text as a
 				// drop shadow.
-				ab.X = ab.X + 1;
-				ab.Y = ab.Y + 1;
-				RectangleF rectBack = ab;
+				shadowRect.X = shadowRect.X + 1;
+				shadowRect.Y = shadowRect.Y + 1;
+				RectangleF rectBack = shadowRect;
 				e.Graphics.DrawString( this.Text, Font, blackBrush, rectBack, sf );
 				
 				RectangleF rect = ClientRectangle;
@@ -131,7 +131,7 @@ namespace ValvoNix
 			{
 				try
 				{
-					dispose();
+					disposeComponents();
 				}
 				finally
 				{

@@ -138,24 +138,24 @@ namespace ValvoNix
 
             {
                 Color c = Color.FromArgb( 0 , 0, 0 );
-                Rectangle r2 = ClientRectangle;
+                Rectangle shadowRect = ClientRectangle;
                 // Moving X and Y by one keeps the same width and height, so a right- or
                 // bottom-aligned shadow still falls one pixel off the main text.
-                r2.X = r2.X + 1;
-                r2.Y = r2.Y + 1;
-                RectangleF r2f = r2;
+                shadowRect.X = shadowRect.X + 1;
+                shadowRect.Y = shadowRect.Y + 1;
+                RectangleF shadowRectF = shadowRect;
                 using (SolidBrush shadowBrush = new SolidBrush(c))
                     e.Graphics.DrawString( Text, Font, shadowBrush,
-                        r2f, stringFormat1);
+                        shadowRectF, stringFormat1);
             }
  
             {
                 // The grey is fixed here, so changing ForeColor does not alter the drawn text.
                 Color c = Color.FromArgb( 175, 175, 175 );
-                RectangleF r3f = this.ClientRectangle;
+                RectangleF textRectF = this.ClientRectangle;
                 using (SolidBrush textBrush = new SolidBrush(c))
                     e.Graphics.DrawString( Text, Font, textBrush,
-                        r3f, stringFormat1);
+                        textRectF, stringFormat1);
             }
             stringFormat1.Dispose();
         }

@@ -54,7 +54,7 @@ namespace ValvoNix {
 			InitializeCustomComponent();
 		}
 
-		private void dispose() {
+		private void disposeComponents() {
 			if( components != null ) {
 				components.Dispose();
 			}
@@ -76,7 +76,7 @@ namespace ValvoNix {
 		protected override void Dispose( bool disposing ) {
 			if (disposing) {
 				try {
-					dispose();
+					disposeComponents();
 				} finally {
 					base.Dispose(true);
 				}
