@@ -72,8 +72,7 @@ namespace ValvoNix
             Location = panel.Location;
             // Set through base because the public Size here is read-only.
             base.Size = panel.Size;
-            Color c = Color.FromKnownColor(KnownColor.Transparent);
-            BackColor = c;
+            BackColor = Color.FromKnownColor(KnownColor.Transparent);
         }
         
         /// <summary>
@@ -222,8 +221,7 @@ namespace ValvoNix
         {
             this.AutoScaleMode = AutoScaleMode.Font;
             base.Size = new Size ( 9, 9 );
-            Color c = Color.Transparent;
-            this.BackColor = c;
+            this.BackColor = Color.Transparent;
         }
         
         #endregion Component Designer generated code

@@ -137,23 +137,21 @@ namespace ValvoNix
             }
 
             {
-                Color c = Color.FromArgb( 0 , 0, 0 );
                 Rectangle shadowRect = ClientRectangle;
                 // Moving X and Y by one keeps the same width and height, so a right- or
                 // bottom-aligned shadow still falls one pixel off the main text.
                 shadowRect.X = shadowRect.X + 1;
                 shadowRect.Y = shadowRect.Y + 1;
                 RectangleF shadowRectF = shadowRect;
-                using (SolidBrush shadowBrush = new SolidBrush(c))
+                using (SolidBrush shadowBrush = new SolidBrush(Color.FromArgb( 0 , 0, 0 )))
                     e.Graphics.DrawString( Text, Font, shadowBrush,
                         shadowRectF, stringFormat1);
             }
  
             {
                 // The grey is fixed here, so changing ForeColor does not alter the drawn text.
-                Color c = Color.FromArgb( 175, 175, 175 );
                 RectangleF textRectF = this.ClientRectangle;
-                using (SolidBrush textBrush = new SolidBrush(c))
+                using (SolidBrush textBrush = new SolidBrush(Color.FromArgb( 175, 175, 175 )))
                     e.Graphics.DrawString( Text, Font, textBrush,
                         textRectF, stringFormat1);
             }
@@ -173,26 +171,14 @@ namespace ValvoNix
 
         public void InitializeCustomComponent()
         {
-            {
-                // A transparent back color lets the parent's dark fill show around the text.
-                Color c = Color.Transparent;
-                this.BackColor = c;
-            }
-            {
-                Color c = Color.FromArgb( 175, 175, 175 );
-                this.ForeColor = c;
-            }
+            // A transparent back color lets the parent's dark fill show around the text.
+            this.BackColor = Color.Transparent;
+            this.ForeColor = Color.FromArgb( 175, 175, 175 );
 
             HasShadow = true;
-            {
-                Color c = Color.Black;
-                ShadowColor = c;
-            }
+            ShadowColor = Color.Black;
             
-            {
-                Size s = new Size( 2, 2 );
-                ShadowOffset = s;
-            }
+            ShadowOffset = new Size( 2, 2 );
         }
 
 

@@ -164,8 +164,7 @@ namespace ValvoNix
 
 			// first, get the text width so we can center the text
 			SizeF areaSize = ClientRectangle.Size;
-			SizeF textSize = areaSize;
-			textSize = e.Graphics.MeasureString( currentItem.Text, Font, areaSize, sf );
+			SizeF textSize = e.Graphics.MeasureString( currentItem.Text, Font, areaSize, sf );
 
 			// calculate our initial text draw area which will shrink if needed due to the width of the drop down
 			Rectangle drawArea = new Rectangle( ClientRectangle.X, ClientRectangle.Y, (int)textSize.Width + 1, ClientRectangle.Height );

@@ -164,10 +164,9 @@ namespace ValvoNix
 		protected override void OnMouseWheel(MouseEventArgs e)
 		{	
 
-			BridaTixVScrollBar scrollbar = _vScrollBar;
 			// Delta is multiplied straight by SmallChange, so one standard wheel notch of 120
 			// moves 120 units when SmallChange is 1.
-			_vScrollBar.Value = scrollbar.Value-e.Delta*scrollbar.SmallChange;
+			_vScrollBar.Value = _vScrollBar.Value-e.Delta*_vScrollBar.SmallChange;
 		}
 		#region Events
 
