@@ -515,13 +515,13 @@ namespace ValvoNix
                 }//if
                 else
                 {
-                    Rectangle nRectArrowLeft = this.SmallDecrementRectangle;
-                    if(nRectArrowLeft.Contains(e.X, e.Y))
+                    Rectangle nRectArrowUp = this.SmallDecrementRectangle;
+                    if(nRectArrowUp.Contains(e.X, e.Y))
                     {
                         this.Capture = true;
                         this._scrollbarAction = ScrollBarAction.SmallDecrement;
                         this._scrollbarActionFlag = true;
-                        this.Invalidate(nRectArrowLeft);
+                        this.Invalidate(nRectArrowUp);
                         // At the limit there is no immediate step and no timer is started, so
                         // holding the button does nothing until release.
                         if(this._value != this._minimum)
@@ -532,13 +532,13 @@ namespace ValvoNix
                     }//if
                     else
                     {
-                        Rectangle nRectArrowRight = this.SmallIncrementRectangle;
-                        if(nRectArrowRight.Contains(e.X, e.Y))
+                        Rectangle nRectArrowDown = this.SmallIncrementRectangle;
+                        if(nRectArrowDown.Contains(e.X, e.Y))
                         {
                             this.Capture = true;
                             this._scrollbarAction = ScrollBarAction.SmallIncrement;
                             this._scrollbarActionFlag = true;
-                            this.Invalidate(nRectArrowRight);
+                            this.Invalidate(nRectArrowDown);
                             if(this._value != this._maximum)
                             {
                                 this.SmallIncrement();
@@ -619,11 +619,11 @@ namespace ValvoNix
 					#region SmallDecrement_
                     case ScrollBarAction.SmallDecrement:
                     {
-                        Rectangle nRectArrowLeft = this.SmallDecrementRectangle;
+                        Rectangle nRectArrowUp = this.SmallDecrementRectangle;
                         // Leaving the arrow pauses the repeat timer and coming back resumes it
                         // without ending the press; the pressed state lasts until mouse up.
-                        this._scrollbarActionFlag = nRectArrowLeft.Contains(e.X, e.Y);
-                        this.Invalidate(nRectArrowLeft);
+                        this._scrollbarActionFlag = nRectArrowUp.Contains(e.X, e.Y);
+                        this.Invalidate(nRectArrowUp);
                         if(this._timer != null)
                         {
                             this._timer.Enabled = this._scrollbarActionFlag;
@@ -635,9 +635,9 @@ namespace ValvoNix
 					#region SmallIncrement_
                     case ScrollBarAction.SmallIncrement:
                     {
-                        Rectangle nRectArrowRight = this.SmallIncrementRectangle;
-                        this._scrollbarActionFlag = nRectArrowRight.Contains(e.X, e.Y);
-                        this.Invalidate(nRectArrowRight);
+                        Rectangle nRectArrowDown = this.SmallIncrementRectangle;
+                        this._scrollbarActionFlag = nRectArrowDown.Contains(e.X, e.Y);
+                        this.Invalidate(nRectArrowDown);
                         if(this._timer != null)
                         {
                             this._timer.Enabled = this._scrollbarActionFlag;
@@ -778,7 +778,7 @@ namespace ValvoNix
 
                 //we can expand the thumb according to the number of pages.
                 //for standard drawing the thumb should perhaps not go below a certain size
-                int maxThumbSize = 25; 
+                int minThumbSize = 25; 
 
 
                 int nPages = this._maximum - this._minimum ;
@@ -797,13 +797,12 @@ namespace ValvoNix
                 // so height = 66 - (int)(0.4 * 49) = 47. With the defaults (range 100, page 50)
                 // there is no remainder and height is 66.
                 int height = theoreticalHeight - (int)( ((float)extraPages / (float) pageSize) * (float)theoreticalPageHeight);
-                // maxThumbSize acts as a lower bound here, so any nonzero height under 25 is
-                // raised to 25. An empty range gives height 0, which drawThumb treats as nothing
-                // to draw.
+                // Any nonzero height under minThumbSize is raised to it. An empty range gives
+                // height 0, which drawThumb treats as nothing to draw.
                 if(this._maximum == this._minimum)
                     height = 0;
-                else if(height != 0 && height < maxThumbSize)
-                    height = maxThumbSize;
+                else if(height != 0 && height < minThumbSize)
+                    height = minThumbSize;
 
                 int width = rcInner.Width-2;
                 int y = this._thumbPosition + 1;
