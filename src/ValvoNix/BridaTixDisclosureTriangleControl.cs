@@ -53,7 +53,6 @@ namespace ValvoNix
             _mouseDown = false;
 
             Assembly myAssembly = Assembly.GetExecutingAssembly();
-            string thisExe = myAssembly.GetName().Name;
             // Images come from this assembly's resource set; a missing entry leaves that image
             // null and nothing is drawn for it.
             ResourceManager myResources = new ResourceManager("DortaLin.BridaTixDisclosureTriangleControl", myAssembly);
@@ -73,8 +72,7 @@ namespace ValvoNix
             Location = panel.Location;
             // Set through base because the public Size here is read-only.
             base.Size = panel.Size;
-            Color c = Color.FromKnownColor(KnownColor.Transparent);
-            BackColor = c;
+            BackColor = Color.FromKnownColor(KnownColor.Transparent);
         }
         
         /// <summary>
@@ -88,7 +86,6 @@ namespace ValvoNix
             _mouseDown = false;
 
             Assembly myAssembly = Assembly.GetExecutingAssembly();
-            string thisExe = myAssembly.GetName().Name;
             ResourceManager myResources = new ResourceManager("DortaLin.BridaTixDisclosureTriangleControl", myAssembly);
 		  
             _collapsedImage = (Image)myResources.GetObject("BridaTixDisclosureClosed");
@@ -175,7 +172,7 @@ namespace ValvoNix
                 Image i = r.Contains( p ) ? ((_state == States.Expanded) ? _expandedPressedImage : _collapsedPressedImage) :
                     ((_state == States.Expanded) ? _expandedImage : _collapsedImage);
                 // Repaints only when the image changes, avoiding a refresh on every mouse move.
-                if ( (Object)i != (Object)_currentImage )
+                if ( i != _currentImage )
                 {
                     _currentImage = i;
                     Refresh();
@@ -224,8 +221,7 @@ namespace ValvoNix
         {
             this.AutoScaleMode = AutoScaleMode.Font;
             base.Size = new Size ( 9, 9 );
-            Color c = Color.Transparent;
-            this.BackColor = c;
+            this.BackColor = Color.Transparent;
         }
         
         #endregion Component Designer generated code

@@ -45,7 +45,7 @@ namespace ValvoNix
 			
 		}
 		
-		private void dispose()
+		private void disposeComponents()
 		{
 			if ( components != null) 
 			{
@@ -73,15 +73,15 @@ namespace ValvoNix
 				StringFormat sf = new StringFormat();
 				sf.Alignment = StringAlignment.Center;
 				sf.LineAlignment = StringAlignment.Center;
-				Rectangle ab = ClientRectangle;
+				Rectangle shadowRect = ClientRectangle;
 				// The black copy drawn one pixel down and right sits behind the gray text as a
 				// drop shadow.
-				ab.X = (int)(ab.X + 1);
-				ab.Y = (int)(ab.Y + 1);
-				RectangleF rectBack = (RectangleF)ab;
+				shadowRect.X = shadowRect.X + 1;
+				shadowRect.Y = shadowRect.Y + 1;
+				RectangleF rectBack = shadowRect;
 				e.Graphics.DrawString( this.Text, Font, blackBrush, rectBack, sf );
 				
-				RectangleF rect = (RectangleF)ClientRectangle;
+				RectangleF rect = ClientRectangle;
 				e.Graphics.DrawString( this.Text, Font, brush, rect, sf );
 				sf.Dispose();
 			}
@@ -131,7 +131,7 @@ namespace ValvoNix
 			{
 				try
 				{
-					dispose();
+					disposeComponents();
 				}
 				finally
 				{

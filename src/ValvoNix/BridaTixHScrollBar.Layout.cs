@@ -51,7 +51,7 @@ namespace ValvoNix
 			capSize = _thumbBottomRightCap.Size;
     		// Example: a 40-wide thumb with 5-wide caps gets 30 slices. A thumb narrower than both
     		// caps together gets none.
-    		width = (float) (r.Width - width - capSize.Width);
+    		width = r.Width - width - capSize.Width;
 			int i = 0; 
 			int w = (int)width;
 			while( i < w)
@@ -257,14 +257,14 @@ namespace ValvoNix
    		} 
 
 		// by virtue of the event declaration, this sends properly to all concerned
-		protected void raise_ValueChanged(Object value0, EventArgs value1)
+		protected void RaiseValueChanged(Object sender, EventArgs e)
 		{
    			// The handler is copied to a local so a removal between the null check and the call
    			// cannot leave it null.
    			System.EventHandler handler = valueChangedHandler;
 			if (handler != null) 
 			{
-         				handler(value0, value1);
+         				handler(sender, e);
 			} 
 		}
 

@@ -137,25 +137,23 @@ namespace ValvoNix
             }
 
             {
-                Color c = Color.FromArgb( 0 , 0, 0 );
-                Rectangle r2 = ClientRectangle;
+                Rectangle shadowRect = ClientRectangle;
                 // Moving X and Y by one keeps the same width and height, so a right- or
                 // bottom-aligned shadow still falls one pixel off the main text.
-                r2.X = (int)(r2.X + 1);
-                r2.Y = (int)(r2.Y + 1 );
-                RectangleF r2f = (RectangleF)r2;
-                using (SolidBrush shadowBrush = new SolidBrush(c))
+                shadowRect.X = shadowRect.X + 1;
+                shadowRect.Y = shadowRect.Y + 1;
+                RectangleF shadowRectF = shadowRect;
+                using (SolidBrush shadowBrush = new SolidBrush(Color.FromArgb( 0 , 0, 0 )))
                     e.Graphics.DrawString( Text, Font, shadowBrush,
-                        r2f, stringFormat1);
+                        shadowRectF, stringFormat1);
             }
  
             {
                 // The grey is fixed here, so changing ForeColor does not alter the drawn text.
-                Color c = Color.FromArgb( 175, 175, 175 );
-                RectangleF r3f = (RectangleF)this.ClientRectangle;
-                using (SolidBrush textBrush = new SolidBrush(c))
+                RectangleF textRectF = this.ClientRectangle;
+                using (SolidBrush textBrush = new SolidBrush(Color.FromArgb( 175, 175, 175 )))
                     e.Graphics.DrawString( Text, Font, textBrush,
-                        r3f, stringFormat1);
+                        textRectF, stringFormat1);
             }
             stringFormat1.Dispose();
         }
@@ -173,26 +171,14 @@ namespace ValvoNix
 
         public void InitializeCustomComponent()
         {
-            {
-                // A transparent back color lets the parent's dark fill show around the text.
-                Color c = Color.Transparent;
-                this.BackColor = c;
-            }
-            {
-                Color c = Color.FromArgb( 175, 175, 175 );
-                this.ForeColor = c;
-            }
+            // A transparent back color lets the parent's dark fill show around the text.
+            this.BackColor = Color.Transparent;
+            this.ForeColor = Color.FromArgb( 175, 175, 175 );
 
             HasShadow = true;
-            {
-                Color c = Color.Black;
-                ShadowColor = c;
-            }
+            ShadowColor = Color.Black;
             
-            {
-                Size s = new Size( 2, 2 );
-                ShadowOffset = s;
-            }
+            ShadowOffset = new Size( 2, 2 );
         }
 
 
