@@ -1339,26 +1339,26 @@ internal partial class Module1
     internal static unsafe AutomationPlugin* AllocatePlugin(SPPlugin* pluginRef)
     {
         GFAction* gFAction = (GFAction*)@new(880uL);
-        bool flag = false;
+        bool constructed = false;
         GFAction* result;
         try
         {
             if (gFAction != null)
             {
                 result = ConstructGFAction(gFAction, pluginRef);
-                flag = true;
+                constructed = true;
             }
             else
             {
                 result = null;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
             // The flag is set only after ConstructGFAction returns, so the delete runs only on the
             // exception path.
-            if (!flag)
+            if (!constructed)
             {
                 delete(gFAction);
             }
@@ -1713,10 +1713,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void AppendPathPart(NativeBuffer2* path, NativeBuffer2* component)
     {
-        ulong num = NativeSize(path);
+        ulong length = NativeSize(path);
         // An empty path gets no leading separator, so the component becomes the whole path. The
         // size check also keeps NativeCharAt from reading index -1.
-        if (num > 0 && *NativeCharAt(path, num - 1) != 92)
+        if (length > 0 && *NativeCharAt(path, length - 1) != 92)
         {
             AppendChar(path, 92);
         }
@@ -2126,7 +2126,7 @@ internal partial class Module1
     internal static unsafe std.NativeBlock* AllocateBlock(std.NativeBlock* e, std.NativeBlockAllocator* _Al)
     {
         void* ptr = @new(8uL);
-        bool flag = false;
+        bool constructed = false;
         _Aux_cont* result;
         try
         {
@@ -2134,17 +2134,17 @@ internal partial class Module1
             {
                 *(long*)ptr = (long)e;
                 result = (_Aux_cont*)ptr;
-                flag = true;
+                constructed = true;
             }
             else
             {
                 result = null;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 delete(ptr, ptr);
             }
@@ -2222,15 +2222,15 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ClampSize(int* size)
     {
-        int num = *size;
-        if (num < 0)
+        int requested = *size;
+        if (requested < 0)
         {
             *size = 0;
         }
         else
         {
             // An in-range value leaves *size untouched and reports no change.
-            if (num <= 30000)
+            if (requested <= 30000)
             {
                 return false;
             }
@@ -2276,7 +2276,7 @@ internal partial class Module1
     internal static unsafe std.NativeContainer* AllocateContainer(std.NativeContainer* e, std.NativeRawAllocator* _Al)
     {
         void* ptr = @new(8uL);
-        bool flag = false;
+        bool constructed = false;
         _Aux_cont* result;
         try
         {
@@ -2284,17 +2284,17 @@ internal partial class Module1
             {
                 *(long*)ptr = (long)e;
                 result = (_Aux_cont*)ptr;
-                flag = true;
+                constructed = true;
             }
             else
             {
                 result = null;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 delete(ptr, ptr);
             }
@@ -2427,8 +2427,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void AppendPathComponent(NativeBuffer2* path, NativeBuffer2* component)
     {
-        ulong num = NativeSize(path);
-        if (num > 0 && *NativeCharAt(path, num - 1) != 92)
+        ulong length = NativeSize(path);
+        if (length > 0 && *NativeCharAt(path, length - 1) != 92)
         {
             AppendChar(path, 92);
         }
@@ -2618,7 +2618,7 @@ internal partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     internal static unsafe void InitializeBridge(LanguageSupport* e)
     {
-        bool flag = false;
+        bool countRaised = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
@@ -2632,13 +2632,13 @@ internal partial class Module1
             finally
             {
                 Interlocked.Increment(ref LoadedDomainCount);
-                flag = true;
+                countRaised = true;
             }
             bbn(e);
         }
         catch (System.Exception ex)
         {
-            if (flag)
+            if (countRaised)
             {
                 ReleaseAfterFailure(e, ex);
             }
@@ -2647,7 +2647,7 @@ internal partial class Module1
         }
         catch
         {
-            if (flag)
+            if (countRaised)
             {
                 ReleaseAfterFailure(e, null);
             }
