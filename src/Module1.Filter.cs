@@ -481,30 +481,30 @@ internal partial class Module1 {
     /// codes through safely.
     /// </summary>
     internal static int displayPixelsMode(short mode) {
-        int num = mode;
+        int displayMode = mode;
         // The switch is on mode minus 10, so case 0 is mode 10. Modes below 10 give negative cases
         // and fall through to the default.
         switch (mode - 10) {
             case 0:
-                num = 1;
+                displayMode = 1;
                 break;
             case 1:
-                num = 3;
+                displayMode = 3;
                 break;
             case 2:
-                num = 9;
+                displayMode = 9;
                 break;
             case 3:
-                num = 4;
+                displayMode = 4;
                 break;
             case 4:
-                num = 7;
+                displayMode = 7;
                 break;
             case 5:
-                num = 8;
+                displayMode = 8;
                 break;
         }
-        return num;
+        return displayMode;
     }
     
     internal static unsafe int GetImageStatus(GFImage* a) {
@@ -606,21 +606,21 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe Plugin* AllocatePlugin() {
         GFFilter* ptr = (GFFilter*)@new(824ul);
-        bool flag = false;
+        bool constructed = false;
         GFFilter* result;
         try {
             // A failed allocation returns null rather than throwing, and nothing is freed in that
             // case.
             if (ptr != null) {
                 result = (GFFilter*)ati(ptr);
-                flag = true;
+                constructed = true;
                 return (Plugin*)result;
             }
             result = (GFFilter*)null;
-            flag = true;
+            constructed = true;
         }
         finally {
-            if (!flag) {
+            if (!constructed) {
                 delete(ptr);
             }
         }
@@ -988,14 +988,14 @@ internal partial class Module1 {
         array[2] = new string(GetFilterString(4142));
         string text = Path.Combine(array);
         Directory.CreateDirectory(text);
-        string text2 = new string(GetFilterString(videoFileNameString));
-        if (text2.StartsWith("http:")) {
-            LaunchPath(text2);
+        string video = new string(GetFilterString(videoFileNameString));
+        if (video.StartsWith("http:")) {
+            LaunchPath(video);
         }
         else {
             string[] array3 = new string[2];
             array3[0] = text;
-            array3[1] = text2;
+            array3[1] = video;
             text = Path.Combine(array3);
             LaunchPath(text);
         }
@@ -1505,9 +1505,9 @@ internal partial class Module1 {
         if (fileSpec == null) {
             return 1346458189;
         }
-        ulong num = (ulong)(*(long*)fileSpec);
-        if (num != 0uL) {
-            fclose((_iobuf*)num);
+        ulong stream = (ulong)(*(long*)fileSpec);
+        if (stream != 0uL) {
+            fclose((_iobuf*)stream);
             *(long*)fileSpec = 0L;
         }
         return 0;
@@ -1531,41 +1531,41 @@ internal partial class Module1 {
     /// allowed range. Any other ZoomDirection value returns 0.
     /// </summary>
     internal static float NextZoomLevel(float curMag, float minMag, float maxMag, ZoomDirection direction) {
-        float num = 0f;
-        float num2;
+        float level = 0f;
+        float clamped;
         if (direction != ZoomDirection.ZoomDirectionIn) {
             if (direction == ZoomDirection.ZoomDirectionOut) {
                 // Zooming out rounds up to the next tenth and then drops one tenth. For curMag
                 // 0.55: 5.5 + 0.99999 truncates to 6, and (6 - 1) / 10 = 0.5. For curMag exactly
                 // 0.5 it gives 0.4.
-                float num3 = curMag * 10f;
-                num = (float)(((float)(int)(num3 + 0.99999) - 1.0) / 10.0);
+                float tenths = curMag * 10f;
+                level = (float)(((float)(int)(tenths + 0.99999) - 1.0) / 10.0);
                 // Never goes below minMag. If the stepped value is not greater than minMag, minMag
                 // itself is returned.
-                if ((double)num > (double)minMag) {
-                    num2 = num;
+                if ((double)level > (double)minMag) {
+                    clamped = level;
                 }
                 else {
-                    num2 = minMag;
+                    clamped = minMag;
                 }
-                num = num2;
+                level = clamped;
             }
         }
         else {
             // Zooming in counts tenths down from maxMag. With maxMag 1 and curMag 0.55: 4.5 +
             // 0.99999 truncates to 5, so 1 - 0.4 = 0.6.
-            float num3 = (float)((double)maxMag - (double)curMag) * 10f;
-            num = (float)((double)maxMag - (float)(((float)(int)(num3 + 0.99999) - 1.0) / 10.0));
+            float tenths = (float)((double)maxMag - (double)curMag) * 10f;
+            level = (float)((double)maxMag - (float)(((float)(int)(tenths + 0.99999) - 1.0) / 10.0));
             // Never exceeds maxMag. A value at or above maxMag is replaced by maxMag.
-            if ((double)num < (double)maxMag) {
-                num2 = num;
+            if ((double)level < (double)maxMag) {
+                clamped = level;
             }
             else {
-                num2 = maxMag;
+                clamped = maxMag;
             }
-            num = num2;
+            level = clamped;
         }
-        return num;
+        return level;
     }
     
     /// <summary>
@@ -1634,9 +1634,9 @@ internal partial class Module1 {
     /// value is left as it was, so callers should preset a default.
     /// </summary>
     internal static unsafe void GetDictionaryBool(__CFDictionary* dictionary, __CFString* key, bool* value) {
-        void* value2 = CFDictionaryGetValue(dictionary, (void*)key);
-        if (value2 != null && CFGetTypeID(value2) == CFBooleanGetTypeID()) {
-            byte b = (byte)((CFBooleanGetValue((__CFBoolean*)value2) == 0) ? 0 : 1);
+        void* stored = CFDictionaryGetValue(dictionary, (void*)key);
+        if (stored != null && CFGetTypeID(stored) == CFBooleanGetTypeID()) {
+            byte b = (byte)((CFBooleanGetValue((__CFBoolean*)stored) == 0) ? 0 : 1);
             *(byte*)value = b;
         }
     }
@@ -1653,20 +1653,20 @@ internal partial class Module1 {
         void* ptr = @new(8ul);
         std._Aux_cont* result;
         std._Aux_cont* p = (std._Aux_cont*)ptr;
-        bool flag = false;
+        bool constructed = false;
         try {
             if (ptr != null) {
                 *(std.gs**)ptr = a;
                 result = (std._Aux_cont*)ptr;
-                flag = true;
+                constructed = true;
             }
             else {
                 result = (std._Aux_cont*)null;
-                flag = true;
+                constructed = true;
             }
         }
         finally {
-            if (!flag) {
+            if (!constructed) {
                 delete(p, ptr);
             }
         }
@@ -1689,9 +1689,9 @@ internal partial class Module1 {
     /// is non-empty and does not already end in one, so an empty path yields just the component.
     /// </summary>
     internal static unsafe void AppendPathComponent(std.NativeString* path, std.NativeString* component) {
-        ulong num = StringSize(path);
-        if (num > (ulong)0L) {
-            sbyte* value = StringAt(path, num - 1uL);
+        ulong length = StringSize(path);
+        if (length > (ulong)0L) {
+            sbyte* value = StringAt(path, length - 1uL);
             if (*value != 92) {
                 StringPushBack(path, 92);
             }
@@ -1704,27 +1704,27 @@ internal partial class Module1 {
     /// returns all ones). 8 means a file, 16 a directory, 4 not hidden and 2 not read-only.
     /// </summary>
     internal static unsafe int FileExists(sbyte* path) {
-        int num = 0;
+        int flags = 0;
         uint fileAttributesA = GetFileAttributesA(path);
         if (fileAttributesA != uint.MaxValue) {
-            int num2;
+            int kind;
             // Bit 16 of the Win32 attributes is the directory flag.
             if ((fileAttributesA & 16u) == 0u) {
-                num2 = 8;
+                kind = 8;
             }
             else {
-                num2 = 16;
+                kind = 16;
             }
-            num = num2;
+            flags = kind;
             // Shifting left by one moves the hidden bit (2) to 4 and the read-only bit (1) to 2.
             // Inverting the result sets each flag when the attribute is absent. A plain file with
             // attributes 0x20 gives 8|4|2 = 14; a read-only file with 0x21 gives 12.
-            int num3 = ~((int)fileAttributesA << 1) & 4;
-            num |= num3;
-            int num4 = ~((int)fileAttributesA << 1) & 2;
-            num |= num4;
+            int notHidden = ~((int)fileAttributesA << 1) & 4;
+            flags |= notHidden;
+            int notReadOnly = ~((int)fileAttributesA << 1) & 2;
+            flags |= notReadOnly;
         }
-        return num;
+        return flags;
     }
     
     /// <summary>
@@ -1734,15 +1734,15 @@ internal partial class Module1 {
     internal static unsafe void ConstructString(std.NativeStringAllocator* a, std.NativeString* _Ptr, std.NativeString* _Val) {
         std.NativeString* ptr = _Ptr;
         void* place = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try {
             if (_Ptr != null) {
                 StringConstruct(_Ptr, _Val);
             }
-            flag = true;
+            constructed = true;
         }
         finally {
-            if (!flag) {
+            if (!constructed) {
                 delete(ptr, place);
             }
         }
