@@ -100,32 +100,24 @@ namespace DortaLin
 			// 
 			// collapsibleHeaderLabel
 			// 
-			Color value = Color.Transparent;
-			this.collapsibleHeaderLabel.BackColor = value;
-			value = SystemColors.Info;
-			this.collapsibleHeaderLabel.ForeColor = value;
+			this.collapsibleHeaderLabel.BackColor = Color.Transparent;
+			this.collapsibleHeaderLabel.ForeColor = SystemColors.Info;
 			this.collapsibleHeaderLabel.HasShadow = false;
 			resources.ApplyResources (this.collapsibleHeaderLabel, "collapsibleHeaderLabel");
 			this.collapsibleHeaderLabel.Name = "collapsibleHeaderLabel";
-			Color value2 = default(Color);
-			value2 = Color.Black;
-			this.collapsibleHeaderLabel.ShadowColor = value2;
-			Size value3 = default(Size);
-			value3 = new Size (2, 2);
-			this.collapsibleHeaderLabel.ShadowOffset = value3;
+			this.collapsibleHeaderLabel.ShadowColor = Color.Black;
+			this.collapsibleHeaderLabel.ShadowOffset = new Size (2, 2);
 			// 
 			// GrainEnabledCheckBox
 			// 
-			value = Color.Transparent;
-			this.GrainEnabledCheckBox.BackColor = value;
+			this.GrainEnabledCheckBox.BackColor = Color.Transparent;
 			resources.ApplyResources (this.GrainEnabledCheckBox, "GrainEnabledCheckBox");
 			this.GrainEnabledCheckBox.Name = "GrainEnabledCheckBox";
 			this.GrainEnabledCheckBox.UseVisualStyleBackColor = false;
 			// 
 			// bridaTixDisclosureTriangleControl1
 			// 
-			value = Color.Transparent;
-			this.bridaTixDisclosureTriangleControl1.BackColor = value;
+			this.bridaTixDisclosureTriangleControl1.BackColor = Color.Transparent;
 			resources.ApplyResources (this.bridaTixDisclosureTriangleControl1, "bridaTixDisclosureTriangleControl1");
 			this.bridaTixDisclosureTriangleControl1.Name = "bridaTixDisclosureTriangleControl1";
 			this.bridaTixDisclosureTriangleControl1.State = ValvoNix.BridaTixDisclosureTriangleControl.States.Expanded;
@@ -154,34 +146,27 @@ namespace DortaLin
 			// 
 			// GrainStrengthLabel
 			// 
-			value = Color.Transparent;
-			this.GrainStrengthLabel.BackColor = value;
+			this.GrainStrengthLabel.BackColor = Color.Transparent;
 			resources.ApplyResources (this.GrainStrengthLabel, "GrainStrengthLabel");
 			this.GrainStrengthLabel.Name = "GrainStrengthLabel";
 			// 
 			// GrainStrengthTitle
 			// 
 			resources.ApplyResources (this.GrainStrengthTitle, "GrainStrengthTitle");
-			Color value4 = Color.Transparent;
-			this.GrainStrengthTitle.BackColor = value4;
-			Color value5 = Color.FromArgb (175, 175, 175);
-			this.GrainStrengthTitle.ForeColor = value5;
+			this.GrainStrengthTitle.BackColor = Color.Transparent;
+			this.GrainStrengthTitle.ForeColor = Color.FromArgb (175, 175, 175);
 			this.GrainStrengthTitle.HasShadow = false;
 			this.GrainStrengthTitle.Name = "GrainStrengthTitle";
-			Color value6 = Color.Black;
-			this.GrainStrengthTitle.ShadowColor = value6;
-			Size value7 = new Size (2, 2);
-			this.GrainStrengthTitle.ShadowOffset = value7;
+			this.GrainStrengthTitle.ShadowColor = Color.Black;
+			this.GrainStrengthTitle.ShadowOffset = new Size (2, 2);
 			// 
 			// GrainStrengthTrackBar
 			// 
-			value = Color.Transparent;
-			this.GrainStrengthTrackBar.BackColor = value;
+			this.GrainStrengthTrackBar.BackColor = Color.Transparent;
 			this.GrainStrengthTrackBar.floatMax = 10f;
 			this.GrainStrengthTrackBar.floatMin = 10f;
 			this.GrainStrengthTrackBar.floatValue = 10f;
-			Color value8 = Color.FromArgb (123, 125, 123);
-			this.GrainStrengthTrackBar.ForeColor = value8;
+			this.GrainStrengthTrackBar.ForeColor = Color.FromArgb (123, 125, 123);
 			resources.ApplyResources (this.GrainStrengthTrackBar, "GrainStrengthTrackBar");
 			this.GrainStrengthTrackBar.Maximum = 10;
 			this.GrainStrengthTrackBar.Minimum = 0;
