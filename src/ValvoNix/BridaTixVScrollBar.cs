@@ -904,7 +904,7 @@ namespace ValvoNix
             int sep = rect.Height * 2 + 6;
             // With the empty arrow rectangle sep is 6, so the thumb is hidden when the control is
             // shorter than 12 pixels.
-            this._thumbVisible = this.Height - sep < 6 ? false : true;
+            this._thumbVisible = this.Height - sep >= 6;
         }
 
         /// <summary>
